@@ -1,0 +1,24 @@
+using UiFramework;
+using AssetTaskMgr;
+using UiFramework.IGS;
+using UiFramework.Warning;
+using GameData.Player;
+using CSScrData;
+using UiFramework.ChatWindow;
+using Client.Network;
+using CSUtility.Helper.LitJson;
+using Client.InterFace;
+
+namespace Client.Stage
+{
+    /// <summary>
+    /// Pairs a name and value with an index and the form it belongs to.
+    /// </summary>
+    public struct RecordV
+    {
+        public string name;
+        public string value;
+        public int index;
+        public UISystem.WinForm form;
+    }
+}

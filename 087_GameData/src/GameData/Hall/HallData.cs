@@ -1,0 +1,9 @@
+namespace GameData.Hall
+{
+    /// <summary>
+    /// Empty placeholder type with internal visibility.
+    /// </summary>
+    class HallData
+    {
+    }
+}

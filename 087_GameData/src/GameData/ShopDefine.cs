@@ -1,0 +1,4 @@
+using CSUtility.AISystem.Attribute;
+namespace GameData
+{
+}

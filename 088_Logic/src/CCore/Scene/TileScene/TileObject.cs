@@ -1,0 +1,8 @@
+using CSUtility.Support;
+
+namespace CCore.Scene.TileScene
+{
+    public class TileObject : SceneObjectBase
+    {
+    }
+}

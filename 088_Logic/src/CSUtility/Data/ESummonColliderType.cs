@@ -1,0 +1,20 @@
+using System.Xml.Serialization;
+using CSUtility;
+using CSUtility.Helper;
+using CSUtility.Support;
+using ProtoBuf;
+
+
+namespace CSUtility.Data
+{
+    /// <summary>
+    /// Collider shapes with fixed explicit values.
+    /// </summary>
+    public enum ESummonColliderType
+    {
+        Ball = 0,
+        Column = 1,
+        Cuboid = 2,
+        Bomb = 3,
+    }
+}
