@@ -1,21 +1,5 @@
-using Blueprint;
-using Defines;
-using GameCore;
-using NetProto;
-using StorySystem;
-using UnityEngine;
 using UISystem;
-using UISystem.Button;
-using UISystem.TabButton;
-using ClientServerCommon;
-using UISystem.Pagination;
-using com.bbbirder;
-using SocialInternational;
-using Role.Player;
-using com.bbbirder.async;
-using UISystem.Input;
 #if UNITY_EDITOR
-using UnityEditor;
 #endif
 namespace EventCallBack
 {

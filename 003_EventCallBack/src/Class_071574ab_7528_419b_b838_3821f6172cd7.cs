@@ -8,22 +8,10 @@
 using System;
 
 using CSUtility;
-using CSUtility.Tools;
 using CSUtility.Support;
-using CSUtility.Program;
-using CSUtility.DebugTools;
-using CSUtility.DataStructure;
-using CSUtility.CodeCompilers;
-using CSUtility.Support.Watcher;
-using CSUtility.Support.IFliper;
-using CSUtility.Support.Attribute;
-using CSUtility.Support.JsonSerializer;
 
 using CCore;
 using CCore.Game;
-using CCore.Name;
-using CCore.Event;
-using MathLib;
 using UISystem;
 
 namespace EventCallBack

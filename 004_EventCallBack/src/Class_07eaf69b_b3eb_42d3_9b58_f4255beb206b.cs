@@ -7,7 +7,6 @@ using UISystem;
 using Client;
 using Client.UI;
 using CSUtility.Support.Fiber;
-using CSUtility.Program;
 using CSUtility.Support.Runner;
 using CSUtility.Support;
 namespace EventCallBack

@@ -4,11 +4,6 @@
  */
 using EventCallBack;
 using CCore.Game;
-using GameBase.Game;
-using GameBase.Debug;
-using GameBase.Helper;
-using GameBase.Task;
-using GameBase.Setting;
 
 namespace EventCallBack
 {

@@ -9,36 +9,11 @@ using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
 using CSUtility;
 using CSUtility.Component;
-using CSUtility.Components;
-using CSUtility.Converter;
-using CSUtility.DataStructure;
-using CSUtility.DebugTools;
-using CSUtility.Extend;
-using CSUtility.IOWrap;
 using CSUtility.Support;
-using CSUtility.Support.DebugMode;
 using CSUtility.Support.Fiber;
-using CSUtility.Support.NodeColor;
 using CSUtility.Support.Runner;
-using CSUtility.Support.Utility;
-using CSUtility.Tools;
-using CSUtility.Tools.ColorPicker;
-using CSUtility.Tools.Expression;
-using CSUtility.Tools.Helper;
-using CSUtility.Tools.IO;
-using CSUtility.Tools.MiniMap;
-using CSUtility.Tools.MsgBox;
-using CSUtility.Tools.Name;
-using CSUtility.Tools.omponents_objhooks;
-using CSUtility.Tools.UICommand;
-using CSUtility.Tools.UTString;
-using CSUtility.UISystem;
-using CSUtility.UISystem.Message;
-using CSUtility.UISystem.UnitEditor;
 using UISystem;
 using UISystem.Message;
-using UISystem.UnitEditor;
-using ConfigPanel;
 
 namespace EventCallBack {
 	public class Class_18ac9dd7_8d8a_46cc_9aec_430f99c49531

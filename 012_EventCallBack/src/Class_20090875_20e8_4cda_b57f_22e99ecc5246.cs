@@ -14,7 +14,6 @@ using System.Windows.Forms;
 
 using CSUtility;
 using CSUtility.Helper;
-using CSUtility.Tools;
 using CSUtility.Component;
 using this64 = EventCallBack.Class_20090875_20e8_4cda_b57f_22e99ecc5246;
 namespace EventCallBack

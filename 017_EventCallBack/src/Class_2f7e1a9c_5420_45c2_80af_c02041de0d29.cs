@@ -5,10 +5,8 @@
  */
 using System;
 using CSUtility.Animation;
-using CSUtility.AssistForm;
 using CSUtility.Component;
 using CSUtility.Helper;
-using CSUtility.InputDevice;
 using CSUtility.Support;
 using CSUtility.Support.Fiber;
 using UISystem;

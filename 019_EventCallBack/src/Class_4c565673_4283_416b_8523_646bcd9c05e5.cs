@@ -7,14 +7,12 @@ using CCore.MsgProc;
 using CSUtility.Support.Runner;
 using CSUtility.Support;
 using CSUtility;
-using UISystem.Button;
+using static UISystem.Button;
 using UISystem;
 using System;
 using System.Xml.Serialization;
 using CCore;
 using Client.Stage;
-using Client.Player;
-using CSUtility.Resource;
 
 namespace EventCallBack
 {

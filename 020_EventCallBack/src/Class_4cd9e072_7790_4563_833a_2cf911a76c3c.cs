@@ -7,12 +7,7 @@ using System;
 using CSUtility; 
 using CSUtility.Support; 
 using CSUtility.Map.Trigger; 
-using CSUtility.Tools.Node; 
-using CSUtility.Tools.CustomFunctionNode; 
-using CSUtility.Tools.Node.Description; 
 using Client;  
-using Client.Map.Trigger; 
-using Client.Map.Trigger.Node; 
 namespace EventCallBack 
 { 
     public class Class_4cd9e072_7790_4563_833a_2cf911a76c3c

@@ -3,49 +3,20 @@
  * seven breakpoint switches. Since every member is static, all callers share one delegate and one
  * set of flags.
  */
-using EngineNS;
 using CSUtility.Component;
 using CSUtility.Support;
 using CSUtility.Helper;
-using CSUtility.AssistCommon;
 using CSUtility;
-using CSUtility.Program;
-using CSUtility.VFX;
 using CSUtility.Animation;
 using CSUtility.Editor;
-using CSUtility.Thread;
-using CSUtility.Render;
-using CSUtility.UI;
-using CSUtility.VRender;
-using EngineNS.UI;
-using CSUtility.GamePlay;
-using MathNS;
-using CSUtility.Tools;
-using EngineNS.Tools;
-using CSUtility.Snap;
-using CSUtility.Particle;
 using System.Xml.Serialization;
-using CSUtility.Math;
-using ImGuiNET;
-using EngineNS.Bricks.CodeBuilder;
-using EngineNS.Bricks.Animation.Playable;
 using CSUtility.Support.Fiber;
-using EngineNS.Bricks.FairyGUI.FairyEditor;
-using EngineNS.Bricks.FairyGUI;
-using EngineNS.Bricks.FgBuilder;
-using CCore.FairyGUIPackages;
-using EngineNS.Bricks.FgBuilder.Base;
 using CCore.MsgProc;
-using CCore.FairyGUIPackages.Components;
-using UIBehaviorTrees.Demo;
-using CSUtility.Support.Fiber.MsgNode.Storage;
 
 using Client.UI;
-using UISystem.WindowHub.Common;
 using VMessageBox;
 using UISystem;
 using CCore;
-using ClientCommon;
 
 namespace EventCallBack
 {

@@ -7,15 +7,12 @@
  * is set, execution pauses and the inputs are read back, so a paused session can replace them.
  */
 using System;
-using SPlatform;
 using UISystem;
 using CCore;
 using CCore.Support;
 using CSUtility;
-using CSUtility.Events;
 using CSUtility.Support;
 using CSUtility.Support.Runner;
-using CCore.Localize;
 using CCore.MsgProc;
 namespace EventCallBack
 {

@@ -2,14 +2,8 @@
  * Static state for a stage-enter hook: one delegate field bound to Invoke and five mutable boolean
  * flags, all starting false.
  */
-using UnityEngine;
-using CCore.Game.StageCallBack;
-using static CCore.Game.StageCallBack.StageRandomComponent;
+using static CCore.Game.StageCallBack;
 using CCore.Game;
-using CCore.Game.Stage;
-using CCore.Game.Stage.Component;
-using CCore.Game.CommonGame.Component;
-using CCore.Game.CommonGame;
 
 namespace EventCallBack
 {

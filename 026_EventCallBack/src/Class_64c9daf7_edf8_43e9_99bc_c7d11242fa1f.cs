@@ -10,15 +10,10 @@ using System;
 using RPC;
 using CSUtility;
 using CSUtility.Support;
-using CSUtility.Tools;
 using CSUtility.Helper;
 using CSUtility.Event;
 using CSUtility.Data;
-using CSUtility.Serialize;
-using CSUtility.Fiber;
-using CSUtility.Resource;
 using CSUtility.Component;
-using CSUtility.Generic;
 using CSUtility.Support.Runner;
 
 namespace EventCallBack

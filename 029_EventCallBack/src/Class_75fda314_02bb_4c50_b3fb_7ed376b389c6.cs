@@ -15,7 +15,6 @@ using CSUtility.Support;
 using CSUtility.Support.Fiber;
 using CSUtility.Support.Runner;
 using UISystem;
-using UISystem.Event;
 
 /*-------------------------------
     类型分类：事件响应方法

@@ -2,7 +2,7 @@
  * Publishes a static mouse-button-down callback bound to Invoke, along with three static break
  * switches that all start false.
  */
-using UISystem.WinBase;
+using static UISystem.WinBase;
 
 namespace EventCallBack {
     public partial class Class_7d214da2_ab2a_4f04_a9b5_b3b2f5584b65 {

@@ -7,15 +7,10 @@ using System;
 using CSUtility;
 using CSUtility.Support;
 using CSUtility.Data;
-using SerializerAssist;
 using CSUtility.Component;
 using CSUtility.Event;
 using EventCallBack;
-using CSUtility.Tween;
-using CSUtility.Tween.UAnim;
-using CoreSystem;
 using CSUtility.Map;
-using CSScripts;
 namespace EventCallBack
 {
     public class Class_81be6f2d_52a7_4902_9901_72e3139f9e9e

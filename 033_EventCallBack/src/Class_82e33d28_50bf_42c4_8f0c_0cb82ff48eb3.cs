@@ -4,51 +4,9 @@
  * always targets Invoke; the flags are process-wide and all start off.
  */
 using CCore;
-using CCore.P2p;
-using UnityEngine;
-using CCore.Cfg;
-using CCore.Pak;
-using CCore.Ket;
 using CCore.Game;
-using Random;
-using UnityEngine.UI;
-using CCore.Lg;
-using CCore.Ket.unity;
 using System.Net.NetworkInformation;
-using CCore.Net;
-using CCore.Face;
-using CCore.VoteMap;
-using Random.Other.Plugin;
-using Random.Other.Robots;
-using Yanyu.Gi;
-using CCore.Event;
-using CCore.Game.Doing;
-using UnityEngine.Events;
-using CCore.Buffs;
-using CCore.Meor.Special;
-using CCore.Game.Cam;
-using CCore.Link;
-using CCore.View.Dot;
-using CCore.Game.Role.Animation;
 using CCore.Game;
-using CCore.Game.Scene;
-using Random.Other.UI.Login;
-using Random.Other.UI.GiftsSys.Main;
-using Random.Other.UI.GiftsSys.Notice;
-using Random.Other.UI.MainUI;
-using Random.Other.UI.WareHouse;
-using Random.Other.UI.Bag;
-using Random.Other.UI.Cave;
-using Random.Other.UI.TaskSys.Notice;
-using Cal;
-using CCore.Game.Role;
-using EventCallBack.Method;
-using CCore.Message;
-using CCore.Matter;
-using CCore.SceneExtend;
-using Random.Other.UI.DialogSys.Chat;
-using CCore.Game.Map;
-using PackMessage;
 
 namespace EventCallBack
 {

@@ -2,27 +2,13 @@ using System;
 
 using CSUtility;
 using CSUtility.Data;
-using CSUtility.Tools;
 using CSUtility.Support;
 using CSUtility.Component;
-using CSUtility.Calculate;
-using CSUtility.Resource;
 using CSUtility.Performance;
-using CSUtility.DataStructure;
 
 using CCore;
-using CCore.Graph;
-using CCore.Sound;
-using CCore.Server;
-using CCore.NetWork;
-using CCore.GuiRenderer;
-using CCore.Event;
 using CCore.World;
-using CCore.Bullet;
-using CCore.Motion;
 using CCore.Light;
-using CCore.WorkSpaceRegion;
-using CCore.InteractiveData;
 
 using CSUtility.Support.Fiber;
 using CSUtility.Support.Runner;

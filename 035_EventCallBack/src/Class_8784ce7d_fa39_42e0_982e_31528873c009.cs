@@ -5,7 +5,6 @@
  */
 using System;
 using SystemHelper;
-using EngineNS.SharpGameEngine.Analysis;
 namespace EventCallBack
 {
     public class Class_8784ce7d_fa39_42e0_982e_31528873c009 

@@ -1,13 +1,10 @@
 using System;
 using CCore;
-using CCore.Data;
 using UISystem;
-using CCore.UISystem;
 using CCore.Support;
 using CSUtility.Support;
 using CSUtility.Event;
 using CSUtility.Data;
-using VirtualRole;
 
 namespace EventCallBack
 {

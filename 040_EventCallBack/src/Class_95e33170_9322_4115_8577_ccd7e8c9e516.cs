@@ -13,13 +13,8 @@ using CCore;
 using CSUtility;
 using CSUtility.Data;
 using CSUtility.Helper;
-using CSUtility.Plugin;
-using CSUtility.UIControl;
 using CSUtility.Component;
-using CSUtility.Tools;
 using CSUtility.Support;
-using CSUtility.Support.ArgAttribute;
-using LPUnion;
 using SlimDX;
 
 namespace EventCallBack

@@ -2,13 +2,7 @@
  * Exposes a static button-click delegate and a set of static flags, all shared across the class
  * with no instance needed.
  */
-using UnityEngine.EventSystems;
-using UnityEngine.UI;
 using System;
-using XTable;
-using UnityEngine;
-using Object = UnityEngine.Object;
-using XLua;
 namespace EventCallBack
 {
 	public partial class Class_976a5b17_0704_4f97_8b79_4979517bad3b

@@ -11,7 +11,7 @@ using CSUtility.Support.Fiber;
 using CSUtility.Support.Runner;
 using Client;
 using Client.Stage;
-using UISystem.Button;
+using static UISystem.Button;
 using UISystem;
 using CCore;
 using CCore.MsgProc;

@@ -7,14 +7,10 @@
  */
 using System;
 using CSUtility.Support;
-using CSUtility.Tools.BehaviorTree;
-using CSUtility.PathFinder;
-using CSUtility.Tools.FSM;
 using CSUtility.Component;
 using CSUtility.Helper;
 using CSUtility;
 using UISystem;
-using CSUtility.UI;
 namespace EventCallBack
 {
 	public class Class_a7049b68_19e5_453a_9044_7b0adac3a56c

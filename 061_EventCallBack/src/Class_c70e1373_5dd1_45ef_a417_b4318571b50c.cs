@@ -9,24 +9,11 @@
 using System;
 using CCore.Support;
 using CCore.Game;
-using CCore.Game.EffectData;
 using CCore.Graphics;
-using CCore.Net;
 using CSUtility;
 using CSUtility.Support;
-using Language.Lang;
-using PlayerData;
-using Profiling;
 using UISystem;
 using CSUtility.Support.Fiber;
-using CSScript.IDataType;
-using CS.Script;
-using CS.Core;
-using CS.Lang;
-using CS.Logic;
-using CSScript;
-using CS.Command;
-using CCore.Support.Fiber;
 
 namespace EventCallBack
 {

@@ -9,11 +9,7 @@ using System.Runtime.CompilerServices;
 using CSUtility;
 using CSUtility.Support;
 using CSUtility.Support.Fiber;
-using CSUtility.Components;
-using CSUtility.Extention;
-using CSUtility.Generic;
 using CSUtility.Event;
-using CSUtility.Reflection;
 
 namespace EventCallBack
 {

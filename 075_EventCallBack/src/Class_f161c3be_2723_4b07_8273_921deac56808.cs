@@ -8,13 +8,9 @@
  * try block, and any exception silently ends the handler.
  */
 using System;
-using UISystem.Parser;
 using UISystem;
 using CCore.MsgProc;
-using UISystem.Panel;
-using UISystem.Button;
-using UISystem.DataBind;
-using UISystem.Speciality;
+using static UISystem.Button;
 using CSUtility.Support.Fiber;
 namespace EventCallBack
 {

@@ -6,22 +6,15 @@
  * under its own GUID and can pause on its BreakEnable flag, then reads those inputs back, so the
  * values in use when the call runs are the ones applied.
  */
-using EngineNS;
 using CCore;
 using CSUtility;
 using CSUtility.Helper;
 using CSUtility.Support;
 using CSUtility.Support.Fiber;
-using CSUtility.PerfAssist;
-using CSUtility.AutoReflect;
 using CSUtility.Map;
 using CSUtility.Map.Trigger;
 using CSUtility.Data;
 using CSUtility.Component;
-using CSUtility.AutoPackage;
-using CSUtility.Components;
-using CSUtility.Tools.Navigation;
-using NVector;
 using CCore.Graphics;
 using CCore.World;
 using EventCallBack;

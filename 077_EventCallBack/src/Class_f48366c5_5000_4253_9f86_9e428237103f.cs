@@ -7,7 +7,6 @@
  */
 using System;
 
-using CSUtility.Runner;
 using CSUtility;
 using CSUtility.Support;
 

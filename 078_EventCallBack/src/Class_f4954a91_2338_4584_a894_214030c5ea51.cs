@@ -13,7 +13,6 @@ using CSUtility.Support.Fiber;
 using CCore.Game;
 using Client;
 using UISystem;
-using CCore.Game.StageCallBack;
 namespace EventCallBack
 {
     public class Class_f4954a91_2338_4584_a894_214030c5ea51

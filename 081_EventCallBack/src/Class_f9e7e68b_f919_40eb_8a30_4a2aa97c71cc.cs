@@ -14,7 +14,7 @@ namespace EventCallBack
     using CSUtility.Support.Runner;
     using System;
     using UISystem;
-    using UISystem.Button;
+    using static UISystem.Button;
 
     public class Class_f9e7e68b_f919_40eb_8a30_4a2aa97c71cc
     {

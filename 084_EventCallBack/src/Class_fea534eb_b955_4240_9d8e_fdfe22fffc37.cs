@@ -4,52 +4,9 @@
  * first initialized.
  */
 using CCore;
-using CCore.Pattern;
-using CCore.Unity;
-using CCore.Event;
-using CCore.Data;
-using CCore.Asset;
-using CCore.Game.Event;
-using CCore.Game.Stage;
-using CCore.Game.World;
 
-using CoreT.RDLogic;
-using Native;
 
-using Source.Game.Effect;
-using Source.Game.GameLogic.GameCore.Goods;
-using Source.Game.GameLogic.GameCore.Help;
-using Source.Game.GameLogic.GameCore.Init;
-using Source.Game.GameLogic.GameCore.Item;
-using Source.Game.GameLogic.GameCore.NetReceiveData;
-using Source.Game.GameLogic.GameCore.Npc;
-using Source.Game.GameLogic.GameCore.Player;
-using Source.Game.GameLogic.GameCore.Role;
-using Source.Game.GameLogic.GameCore.Skill;
-using Source.Game.GameLogic.GameCore.Stage;
-using Source.Game.GameLogic.GameCore.Table;
-using Source.Game.GameLogic.GameCore.Track;
-using Source.Game.GameLogic.GameCore.UI;
-using Source.Game.GameLogic.GameCore.Warcraft;
-using Source.Game.GameLogic.GameCore.Warcraft.EffectElement;
-using Source.Game.GameLogic.GameCore.Warcraft.SkillTurn;
-using Source.Game.GameLogic.Game.UI;
-using Source.Game.GameLogic.LocalLogic.ClientTurn;
-using Source.Game.GameLogic.LocalLogic.GuideWeakLogic;
-using Source.Game.GameLogic.LocalLogic.LogicEntity;
-using Source.Game.GameLogic.LogicTurn.SocketSerivce;
-using Source.Game.GameLogic.LogicTurn.Turn;
-using Source.Game.GameLogic.Message.RequestMessage;
-using Source.Game.Module.CoreModule.ClientAb;
-using Source.Game.Module.CoreModule.ClientModule;
-using Source.Game.Module.HomeModule;
-using Source.Game.Module.HomeModule.HomeFurnitureBuild;
-using Source.Game.Module.ModuleSys;
-using Source.Game.UI.Logic.UIWGMessageMenu;
-using Source.Game.UI.Tooltip;
-using Source.Game.UI.UIPackage.UIActorTranscriptPackage;
 
-using UIDefine;
 
 
 namespace EventCallBack

@@ -11,24 +11,11 @@ using CCore.MsgProc;
 using CCore.Support;
 using CCore.World;
 using CSUtility;
-using CSUtility.Generic;
-using CSUtility.Networks;
-using CSUtility.Resource;
-using CSUtility.Resource.FileExtend.OceanTexture;
-using CSUtility.Resource.Shader;
 using CSUtility.Support;
 using CSUtility.Support.Fiber;
 using CSUtility.Support.Runner;
-using CSUtility.Tools.ToolsMonitor;
 using SlimDX;
-using UIExpress.FormExpress;
-using UIExpress.FormExpress.Controls;
-using UIExpress.FormExpress.Controls.EventEditor;
-using UIExpress.FormExpress.Controls.EventEditor.Arguments;
 using UISystem;
-using UISystem.ControlEx;
-using UISystem.TextEdit;
-using UISystem.Windows.Aero;
 namespace EventCallBack
 {
 	/// <summary>

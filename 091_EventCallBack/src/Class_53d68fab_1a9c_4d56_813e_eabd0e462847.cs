@@ -13,7 +13,6 @@ namespace EventCallBack
     using EventCallBack;
     using CSUtility.Support;
     using CSUtility;
-    using CSUtility.Support.Fibers;
     using CSUtility.Support.Runner;
     using CCore.World;
     

@@ -3,8 +3,6 @@ using CSUtility.AISystem;
 using CSUtility.AISystem.Attribute;
 using System.Collections.Generic;
 using CSUtility.Helper;
-using Client.FSM.Condition;
-using Client.FSM.Action;
 using Client.GameState;
 namespace FSM_dbc19eeb_4f0d_4834_9374_a1047b36ee87_Client
 {

@@ -9,25 +9,16 @@ using CSUtility;
 using CSUtility.Support;
 using CSUtility.Event.Attribute;
 using CSUtility.Data;
-using CSUtility.Tools;
-using CSUtility.AutoLayout;
-using CSUtility.Tools.behavior;
 
 using CCore;
-using CCore.Emit;
-using CCore.Share;
 
 using Client;
 using Client.Role;
-using Client.Role.Soldier;
-using Client.Role.Wheel;
 using Logic;
 using CCore.Game;
-using Logic.SceneEntity;
 using CSUtility.Event;
 using CSUtility.Component;
 using CSUtility.Helper;
-using Logic.Interface;
 
 namespace Client
 {

@@ -1,5 +1,4 @@
 using CSUtility;
-using CSUtility.Tools;
 using System;
 
 namespace Client

@@ -5,11 +5,8 @@
 using CSUtility;
 using CSUtility.Data;
 using RPC;
-using RPC.Net;
 using CSUtility.Support;
-using CSUtility.Json;
 using System.Diagnostics;
-using BehaviorEditor;
 
 namespace Network
 {

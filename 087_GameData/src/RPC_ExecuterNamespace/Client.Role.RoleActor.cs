@@ -12,8 +12,6 @@ using CSUtility.Support;
 using CSUtility.Component;
 using CSUtility.Data;
 using CSUtility.Performance;
-using CSUtility.Tools;
-using CSUtility.Tools.Behavior;
 
 namespace RPC_ExecuterNamespace
 {

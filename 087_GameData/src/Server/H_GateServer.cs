@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using CSUtility;
 using CSUtility.Data;
 using RPC;
-using CSUtility.Tools;
 using SlimDX;
 using CSUtility.Support.Runner;
 using CSUtility.Support;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using RPC;
 using CSUtility.Support;
-using SearchPath;
 
 namespace Server
 {

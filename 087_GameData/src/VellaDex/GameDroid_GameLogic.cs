@@ -12,18 +12,14 @@ using Android.Content.PM;
 using Client;
 using Client.UI;
 using Client.Stage;
-using CCore.Engine;
 using CCore.Graphics;
 using CCore;
 using CCore.MsgProc;
 using CSUtility.Performance;
-using CSUtility.Datas;
-using Support;
 using CCore.Phone;
 using Client_A.Phone;
 using Client_A.KeyBoard;
 using Client.Title;
-using CCore.OpenAPI.Android.Analytics;
 
 namespace VellaDex
 {

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 
 namespace CSUtility
 {
-    using CSUtility.BinaryTable;
     using CSUtility.Event;
 	using CSUtility.AISystem;
 

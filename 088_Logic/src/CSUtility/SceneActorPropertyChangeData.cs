@@ -2,7 +2,6 @@ using CSUtility.Event;
 using CSUtility.Event.Attribute;
 using CSUtility.Helper;
 using CSUtility.Support;
-using CSUtility.Tween;
 using SlimDX;
 using System;
 using System.Runtime.CompilerServices;

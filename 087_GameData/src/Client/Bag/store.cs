@@ -9,17 +9,12 @@ using CCore.MsgProc;
 using CCore.Support;
 using UISystem;
 using UISystem.Message;
-using UISystem.Extension;
 using UISystem.Container.Grid;
 using CSUtility.Support;
 using CSUtility.Event.Attribute;
-using CSUtility.Tools.Behavior;
 using Logic.Item;
 using CSUtility.Support.Fiber;
-using Logic.Role.Common;
 using CSUtility.Component;
-using CSUtility.Tools;
-using CSUtility.Tools.Script;
 using CSUtility.Data;
 using Client.Stage;
 

@@ -13,12 +13,9 @@ using SlimDX;
 using CSUtility.Helper;
 using GameData.AI;
 using Client.Role;
-using Client.GameData;
-using CSUtility.Tools;
 using CSUtility.Performance;
 using CSUtility.Component;
 using CSUtility.Support.Fiber;
-using CSUtility.Action;
 using CSUtility.AISystem;
 
 

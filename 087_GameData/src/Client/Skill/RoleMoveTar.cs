@@ -13,10 +13,6 @@ using CCore.Navigation;
 using CSUtility.Support;
 using CSUtility.Component;
 using SlimDX;
-using EngineNS.Graphics.Pipeline;
-using EngineNS.Bleach.Actor;
-using EngineNS.Bleach.Action;
-using CSUtility.Tools.Navigation;
 
 namespace Client.Skill
 {

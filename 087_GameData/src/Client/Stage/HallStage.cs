@@ -5,31 +5,19 @@ using System.Runtime.InteropServices;
 
 using CSUtility;
 using CSUtility.Support;
-using CSUtility.Tools;
 using CSUtility.Helper;
-using CSharpLog4CSharp;
 using CSUtility.Event.Attribute;
-using CSUtility.Interface;
-using CSUtility.BehaviorAnalysis;
-using Share.Graphics;
-using Engine.Graphics;
-using Share.FileExchanger;
 using Client;
 using Logic.Player;
 using VMessageBox;
 using RPC;
-using CSScriptEngine;
 using CCore.MsgProc;
 using CCore;
 using CCore.Game;
 using CCore.World;
 using CCore.Support;
-using Engine;
-using Engine.Utility;
 using Server;
 using UISystem;
-using CSUtility.FileSystem.TableFiles;
-using CSUtility.FileSystem.MemoryFiles;
 
 namespace Client.Stage
 {

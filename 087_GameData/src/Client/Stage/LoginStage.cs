@@ -6,15 +6,12 @@ using CSUtility;
 using CSUtility.Data;
 using CSUtility.Support;
 using CSUtility.Component;
-using CCore.Net;
 using CCore.Support;
 using CCore.MsgProc;
 using CSUtility.Event.Attribute;
-using CSUtility.Http;
 using UISystem;
 using UISystem.Message;
 using CSUtility.FileDownload;
-using CSUtility.FileDownload.ServiceDownload;
 
 namespace Client.Stage
 {

@@ -5,7 +5,6 @@
 using CSUtility.Support;
 using CSUtility;
 using CSUtility.Data;
-using CSUtility.Table;
 
 namespace Client.Stage
 {

@@ -1,13 +1,3 @@
-using UiFramework;
-using AssetTaskMgr;
-using UiFramework.IGS;
-using UiFramework.Warning;
-using GameData.Player;
-using CSScrData;
-using UiFramework.ChatWindow;
-using Client.Network;
-using CSUtility.Helper.LitJson;
-using Client.InterFace;
 
 namespace Client.Stage
 {

@@ -1,4 +1,3 @@
-using GameData.Title;
 namespace Client.Title
 {
     /// <summary>

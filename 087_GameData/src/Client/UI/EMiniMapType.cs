@@ -1,6 +1,4 @@
-using GameData.Player.OperCtrl;
 using SlimDX;
-using UiFramework;
 namespace Client.UI
 {
     /// <summary>

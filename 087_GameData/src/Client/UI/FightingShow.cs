@@ -4,35 +4,11 @@ using UISystem;
 using CSUtility.Support;
 using CSUtility.Component;
 using CSUtility.Data;
-using CSUtility.Resources;
-using EngineNS;
 using CSUtility;
 using CSUtility.Editor;
-using CSUtility.Tools.UIWindowEditor;
-using GamePlay;
 using CCore;
-using CCore.Weathers;
-using CCore.Item;
-using CSUtility.UI;
-using CSUtility.UI.Animation;
-using UISystem.Layouts;
-using CSUtility.UI.Event;
-using GamePlay.UISys;
 using CCore.World;
-using CCore.Name;
-using CSUtility.Sound;
-using GamePlay.Gameplay;
 using GameData.Role;
-using CSUtility.UI.DataSource;
-using CSUtility.Language;
-using CSUtility.Controller;
-using CCore.Achievement;
-using CCore.Action;
-using GamePlay.UISys.Chat;
-using CCore.Social.Chat;
-using GamePlay.Action;
-using CCore.Rank;
-using CCore.WorldLine;
 
 namespace Client.UI
 {

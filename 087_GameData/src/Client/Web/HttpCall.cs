@@ -1,9 +1,7 @@
 using System;
-using CCore.Net.Packets;
 using CCore;
 using CSUtility;
 using CSUtility.Support;
-using EngineNS;
 
 namespace Client.Web
 {

@@ -1,5 +1,4 @@
 using System;
-using CCore.Net.Packets;
 using CCore;
 using CSUtility;
 using CSUtility.Support;

@@ -1,6 +1,5 @@
 using CSUtility.Data;
 using CSUtility.Event.Attribute;
-using CSUtility.FileIO;
 using CSUtility.Helper;
 using CSUtility.Support;
 using System;

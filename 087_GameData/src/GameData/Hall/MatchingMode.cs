@@ -1,7 +1,5 @@
-using CSScrData;
 using CSUtility.AISystem.Attribute;
 using CSUtility.Helper;
-using CSUtility.Helper.LitJson;
 namespace GameData.Hall
 {
     /// <summary>

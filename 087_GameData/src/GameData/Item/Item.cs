@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using CSUtility.Data;
-using CSUtility.FileIO;
 using CSUtility.Support;
 
 namespace GameData.Item

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.ComponentModel;
-using CSUtility.FileIO;
 using CSUtility.Support;
 using CSUtility.Data;
 

@@ -1,4 +1,3 @@
-using CSUtility.FileIO;
 using CSUtility.Support;
 using System.ComponentModel;
 

@@ -7,7 +7,6 @@ using CSUtility.Support;
 using CSUtility.Data;
 using CSUtility.Editor;
 using CSUtility.Animation;
-using CSUtility.Tool;
 using CSUtility;
 using CSUtility.AISystem.Attribute;
 using CSUtility.Event.Attribute;

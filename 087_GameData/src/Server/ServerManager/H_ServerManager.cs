@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using RPC;
 using CSUtility.Support;
-using SearchPath;
 
 namespace Server.ServerManager
 {

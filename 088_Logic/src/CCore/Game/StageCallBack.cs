@@ -1,7 +1,6 @@
 using System;
 using CSUtility;
 using CSUtility.Support;
-using CSUtility.Tools;
 using CSUtility.Helper;
 using CSUtility.Event;
 using CSUtility.Event.Attribute;

@@ -9,8 +9,6 @@ namespace CCore.Graphics
     using CSUtility;
     using CSUtility.Support;
     using System.ComponentModel;
-    using CSUtility.AutoTypeDescriptor.Editors;
-    using CSUtility.AutoTypeDescriptor;
 
     
     public class TextureImageInfo : XndSaveLoadProxy, INotifyPropertyChanged

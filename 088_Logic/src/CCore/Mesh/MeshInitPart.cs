@@ -5,7 +5,6 @@
  */
 using System;
 using CSUtility.Support;
-using CSUtility.Tools.Resources;
 using CSUtility;
 using System.Collections.Generic;
 

@@ -11,13 +11,10 @@ using System;
 using System.Runtime.InteropServices;
 using SlimDX;
 using CSUtility.Support;
-using CSUtility.Tools;
 using CSUtility.Component;
 using CCore;
 using CCore.Graphics;
 using CCore.World;
-using CCore.UI;
-using CCore.Windows.Controls;
 
 namespace CCore.Scene
 {

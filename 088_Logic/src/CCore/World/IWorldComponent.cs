@@ -17,15 +17,10 @@ using CSUtility.Helper;
 using CSUtility.Data;
 using CCore.Mesh;
 using CCore.Component;
-using CCore.World.Scene;
-using CCore.Component.RecastNav;
 using CSUtility.Map;
 using System.ComponentModel;
 using CSUtility.Editor;
-using CSUtility.NavPath;
-using CCore.Expression;
 using SlimDX;
-using CCore.Component.Decal;
 
 namespace CCore.World
 {

@@ -17,10 +17,7 @@ using RPC;
 using CSUtility;
 using CSUtility.Net;
 using CSUtility.Data;
-using CSUtility.DataStructure;
 using CSUtility.Component;
-using CSUtility.Tools.Table;
-using CSUtility.Tools;
 
 namespace CSUtility.Data
 {

@@ -9,8 +9,6 @@
 using CSUtility;
 using CSUtility.Data;
 using CSUtility.Helper;
-using CSUtility.Miscellaneous;
-using CSUtility.Resouce;
 using CSUtility.Support;
 using System;
 using System.ComponentModel;

@@ -5,7 +5,6 @@
 using System;
 using RPC;
 using CSUtility.Support;
-using CSUtility.Tools.Table;
 
 namespace CSUtility.Data
 {

@@ -5,14 +5,8 @@
 using System.Net.Sockets;
 
 using CSUtility;
-using CSUtility.RPC;
-using CSUtility.Program;
 using CSUtility.Data;
-using CSUtility.BaseDataStructure;
-using CSUtility.Tools.Robot;
-using CSUtility.HttpTools;
 using CSUtility.Support;
-using Logic.Bullet;
 using Logic.Skill;
 
 namespace CSUtility.Data

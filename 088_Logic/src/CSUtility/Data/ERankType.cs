@@ -2,7 +2,6 @@ using System.Xml.Serialization;
 using CSUtility;
 using CSUtility.Helper;
 using CSUtility.Support;
-using ProtoBuf;
 
 
 namespace CSUtility.Data

@@ -3,17 +3,11 @@
  * database. Every property is a field-backed getter and setter with no checks. DBBindField names
  * the column each property maps to, and EditorBindNameAttribute gives its label in editors.
  */
-using CSUtility.RPC;
 using CSUtility.Support;
 using RPC;
 using CSUtility.Event;
 using CSUtility.AISystem;
-using CSUtility.BaseDataStructure;
 using CSUtility.Helper;
-using CSUtility.Tools;
-using CSUtility.Tools.Editor;
-using CSUtility.Tools.Watcher;
-using CSUtility.UI;
 using Logic;
 using System;
 

@@ -3,17 +3,12 @@
  * field-backed property maps to the column named in its DBBindField attribute, and no setter
  * validates its value.
  */
-using CSUtility.RPC;
 using CSUtility.Support;
 using RPC;
 using CSUtility.Event;
 using CSUtility.AISystem;
-using CSUtility.BaseDataStructure;
 using CSUtility.Data;
 using CSUtility.Helper;
-using CSUtility.Tools;
-using CSUtility.Tools.Watcher;
-using CSUtility.UI;
 using System;
 
 namespace CSUtility.Data

@@ -6,7 +6,6 @@
 using System;
 using System.Collections.Generic;
 using CSUtility.Support;
-using CSUtility.Tools;
 
 namespace CSUtility.Data
 {

@@ -3,17 +3,12 @@
  * to the Mail table of the DBData database. Every property is a field-backed getter and setter
  * mapped to its DBBindField column, and no setter checks or converts its value.
  */
-using CSUtility.RPC;
 using CSUtility.Support;
 using RPC;
 using CSUtility.Event;
 using CSUtility.AISystem;
-using CSUtility.BaseDataStructure;
 using CSUtility.Data;
 using CSUtility.Helper;
-using CSUtility.Tools;
-using CSUtility.Tools.Watcher;
-using CSUtility.UI;
 using System;
 
 namespace CSUtility.Data

@@ -2,18 +2,12 @@
  * Persistent record of one map instance, bound to the MapInstanceData table of the DBData
  * database. Each auto-property maps to the column named in its DBBindField attribute.
  */
-using CSUtility.RPC;
 using CSUtility.Support;
 using RPC;
 using CSUtility.Event;
 using CSUtility.AISystem;
-using CSUtility.BaseDataStructure;
 using CSUtility.Data;
 using CSUtility.Helper;
-using CSUtility.Program;
-using CSUtility.Tools;
-using CSUtility.Tools.Watcher;
-using CSUtility.UI;
 using System;
 
 namespace CSUtility.Data

@@ -10,21 +10,10 @@ using System.Collections.Generic;
 using System.Net.Sockets;
 
 using CSUtility;
-using CSUtility.RPC;
-using CSUtility.Program;
 using CSUtility.Data;
-using CSUtility.BaseDataStructure;
-using CSUtility.Tools.Robot;
-using CSUtility.HttpTools;
 using CSUtility.Support;
-using Logic.Bullet;
 using Logic.Skill;
 using CSUtility.Helper;
-using CSUtility.Tools;
-using SCore.Tools;
-using Logic.RoleSlots;
-using Logic.RoleFSM.AI;
-using Logic.RoleFSM;
 
 namespace CSUtility.Data
 {

@@ -1,6 +1,5 @@
 using System;
 using CSUtility.Data;
-using CSUtility.PlayerDataBase;
 using CSUtility.Support;
 namespace CSUtility.Data
 {

@@ -2,7 +2,6 @@ using System;
 using RPC;
 using CSUtility.Data;
 using CSUtility.Helper;
-using CSUtility.DataBase;
 
 namespace CSUtility.Data
 {

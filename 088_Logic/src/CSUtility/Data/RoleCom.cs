@@ -3,7 +3,6 @@ using RPC;
 using CSUtility;
 using CSUtility.Data;
 using CSUtility.Helper;
-using CSUtility.DataBase;
 
 namespace CSUtility.Data
 {

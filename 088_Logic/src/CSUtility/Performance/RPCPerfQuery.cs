@@ -6,7 +6,6 @@
  * PfValue_Data.ReadDataRPC. CreateQuery and ReleaseQuery switch the named counters on and off.
  */
 using System;
-using CSUtility.Tools;
 
 namespace CSUtility.Performance
 {

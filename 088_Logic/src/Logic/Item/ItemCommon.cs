@@ -4,7 +4,6 @@ using System.Linq;
 using CSUtility.Data;
 using CSUtility.Support;
 using System.ComponentModel;
-using CSUtility.Tools;
 using CSUtility.Helper;
 using CSUtility.Editor;
 using Logic.Player;

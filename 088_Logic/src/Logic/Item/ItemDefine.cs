@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using System.ComponentModel;
 using CSUtility.Support;
 using CSUtility.Component;
-using CSUtility.UI;
 using SlimDX;
 
 namespace Logic.Item

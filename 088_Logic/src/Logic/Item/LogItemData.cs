@@ -4,7 +4,6 @@ using CSUtility;
 using CSUtility.Support;
 using CSUtility.Data;
 using CSUtility.Helper;
-using DBAccessLib;
 
 namespace Logic.Item
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using CSUtility;
 using CSUtility.Data;
 using CSUtility.Support;
-using DataCenter;
 
 namespace Logic.Item
 {

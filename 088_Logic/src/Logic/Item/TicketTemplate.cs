@@ -4,7 +4,6 @@ using System.ComponentModel;
 using CSUtility;
 using CSUtility.Data;
 using CSUtility.Support;
-using DataCenter;
 
 namespace Logic.Item
 {

@@ -2,9 +2,6 @@ using System;
 using System.ComponentModel;
 using CSUtility.Support;
 using CSUtility.Data;
-using CSUtility.Tools;
-using CSUtility.Tools.UIPropertyGrid;
-using TableDefines;
 
 namespace Logic.Player
 {

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using CSUtility;
 using CSUtility.Data;
-using CSUtility.Tools;
 using CSUtility.Support;
 using SlimDX;
 

@@ -5,7 +5,6 @@ using CSUtility;
 using CSUtility.Support;
 using Logic.Player;
 using CSUtility.Data;
-using CSUtility.Tools;
 
 namespace Logic.Player
 {

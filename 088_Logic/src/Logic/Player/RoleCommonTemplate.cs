@@ -6,7 +6,6 @@ using CSUtility.Support;
 using CSUtility.Data;
 using SlimDX;
 using CSUtility.Editor;
-using CSUtility.Resource;
 using CSUtility.Helper;
 
 namespace Logic.Player

@@ -4,7 +4,6 @@ using CSUtility.Data;
 using System.ComponentModel;
 using CSUtility.Data;
 using CSUtility.Support;
-using CSUtility.Tools;
 using CSUtility;
 using CSUtility.Helper;
 

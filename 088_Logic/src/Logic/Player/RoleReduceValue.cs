@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using CSUtility.Data;
 using CSUtility.Support;
-using CSUtility.Tools;
-using CSUtility.Tools.UIPropertyGrid;
 
 namespace Logic.Player
 {

@@ -12,7 +12,6 @@ using CSUtility.Support;
 using CSUtility.Editor;
 using CSUtility.Helper;
 using Logic.Skill;
-using SkillTemplate;
 
 namespace Logic.Skill
 {

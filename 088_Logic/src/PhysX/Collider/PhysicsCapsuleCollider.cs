@@ -10,7 +10,6 @@ using System;
 using CSUtility.Support;
 using System.ComponentModel;
 using SlimDX;
-using AuxPhysX.PhysBodyLib;
 
 namespace PhysX.Collider
 {

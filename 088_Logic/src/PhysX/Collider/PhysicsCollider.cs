@@ -8,7 +8,6 @@ using System;
 using SlimDX;
 using System.Xml.Serialization;
 using CSUtility.Support;
-using AuxPhysX.PhysBodyLib;
 
 namespace PhysX.Collider
 {

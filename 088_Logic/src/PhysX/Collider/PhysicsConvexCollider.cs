@@ -9,7 +9,6 @@ using System;
 using CSUtility.Support;
 using System.ComponentModel;
 using SlimDX;
-using AuxPhysX.PhysBodyLib;
 
 namespace PhysX.Collider
 {

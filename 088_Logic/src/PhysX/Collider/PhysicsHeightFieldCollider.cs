@@ -3,7 +3,6 @@
  * settings, including the shared native shape handle, in CopyFrom.
  */
 using CSUtility.Support;
-using AuxPhysX.PhysBodyLib;
 
 namespace PhysX.Collider
 {

@@ -1,7 +1,6 @@
 using SlimDX;
 using CSUtility;
 using CSUtility.Support;
-using CSUtility.Tools;
 
 namespace PhysX.Joint
 {

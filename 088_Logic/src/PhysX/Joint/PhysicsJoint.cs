@@ -1,5 +1,4 @@
 using System;
-using CSUtility.Tools;
 using SlimDX;
 using PhysX.Collider;
 using PhysX.Rigid;

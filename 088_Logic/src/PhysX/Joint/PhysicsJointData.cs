@@ -10,7 +10,6 @@ using CCore.Graphics;
 using CCore.Material;
 using PhysX.Rigid;
 using PhysX.Collider;
-using CSUtility.Tools;
 
 namespace PhysX.Joint
 {

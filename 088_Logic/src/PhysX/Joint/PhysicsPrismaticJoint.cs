@@ -3,7 +3,6 @@ using PhysX.Rigid;
 using SlimDX;
 using CSUtility.Support;
 using CCore.Component;
-using CCore.Helper;
 
 namespace PhysX.Joint
 {

@@ -4,7 +4,6 @@ using PhysX.Rigid;
 using CCore.Component;
 using SlimDX;
 using CSUtility.Support;
-using CCore.Helper;
 
 namespace PhysX.Joint
 {

@@ -5,7 +5,6 @@ using SlimDX;
 using CSUtility.Support;
 using CSUtility.Component;
 using CCore.Component;
-using CCore.Helper;
 
 namespace PhysX.Joint
 {

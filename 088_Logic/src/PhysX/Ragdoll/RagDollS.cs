@@ -4,11 +4,8 @@ using System.Linq;
 using CSUtility;
 using CSUtility.Component;
 using CSUtility.Support;
-using CSUtility.Tools;
 using CCore;
-using CCore.Skeleton;
 using CCore.Mesh;
-using CCore.Animation;
 
 using SlimDX;
 

@@ -7,7 +7,6 @@ using CSUtility.Editor;
 using CSUtility.Support;
 using PhysX.Collider;
 using PhysX.Rigid;
-using PhysX.Json;
 using System.Xml.Serialization;
 
 namespace PhysX.Rigid

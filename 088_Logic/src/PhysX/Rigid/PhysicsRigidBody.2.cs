@@ -4,19 +4,12 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using SlimDX;
 using PhysX;
-using PhysX.Appearance;
 using PhysX.Collider;
 using CSUtility.Support;
-using CSUtility.DataLayer;
 using CSUtility.Component;
-using PhysX.Physics;
-using PhysX.CCD;
 using System.Xml.Serialization;
 using System.Runtime;
-using CSUtility.Animation.FSM;
-using CSUtility.Program;
 using CSUtility;
-using CSUtility.Animation.Physic;
 using CCore.Component;
 
 namespace PhysX.Rigid

@@ -3,8 +3,6 @@ using SlimDX;
 using CSUtility;
 using CSUtility.Component;
 using CSUtility.Support;
-using CSUtility.Tools;
-using CSUtility.DataTypeExtension;
 using CSUtility.Helper;
 
 namespace PhysX.Rigid

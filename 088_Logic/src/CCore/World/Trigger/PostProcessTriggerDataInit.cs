@@ -8,7 +8,6 @@ using CSUtility.Map;
 using CSUtility;
 using CSUtility.Support;
 using CSUtility.Data;
-using CCore.Component.RecastNav;
 using CCore.Component;
 
 namespace CCore.World.Trigger

@@ -11,7 +11,6 @@ using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using RPC;
-using CSUtility.Tools;
 using CSUtility.Support;
 
 namespace CSUtility.Map.DynamicBlock

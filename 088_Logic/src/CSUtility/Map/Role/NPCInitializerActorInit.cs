@@ -7,7 +7,6 @@ using System.ComponentModel;
 using CSUtility.Data;
 using CSUtility.Support;
 using CSUtility.Component;
-using CSUtility.Service;
 
 namespace CSUtility.Map.Role
 {

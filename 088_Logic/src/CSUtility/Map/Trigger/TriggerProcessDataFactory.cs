@@ -3,7 +3,6 @@
  * object; the host assigns the static Instance, and the enum supplies the byte codes.
  */
 using CSUtility.Support;
-using EngineNS;
 
 namespace CSUtility.Map.Trigger
 {

@@ -3,7 +3,6 @@
  * a new random Guid as its Id when built.
  */
 using System;
-using EngineNS;
 using CSUtility.Support;
 using CSUtility.Map.Role;
 

@@ -10,7 +10,6 @@
  */
 using System;
 using System.Collections.Generic;
-using CSUtility.Tools;
 using System.Threading;
 using System.Reflection;
 using CSUtility;
