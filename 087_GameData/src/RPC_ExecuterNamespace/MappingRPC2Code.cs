@@ -339,8 +339,7 @@ namespace RPC_ExecuterNamespace
             pkg.Read(out _State);
             System.String _Msg;
             pkg.Read(out _Msg);
-            // CurPtr is cast to uint before it is added, unlike most executers in this file.
-            TotalReadSize += (uint)pkg.CurPtr();
+            TotalReadSize += pkg.CurPtr();
             ++TotalCallCount;
             if (RPCMethodAttr == null)
             {
@@ -399,7 +398,7 @@ namespace RPC_ExecuterNamespace
             pkg.Read(out _port);
             System.Int32 _index;
             pkg.Read(out _index);
-            TotalReadSize += (uint)pkg.CurPtr();
+            TotalReadSize += pkg.CurPtr();
             ++TotalCallCount;
             if (RPCMethodAttr == null)
             {

@@ -6,7 +6,7 @@ using System;
 using System.Xml.Serialization;
 using CSUtility.Helper;
 
-namespace CSUtility
+namespace CSUtility.Support
 {
     #region Size
     public struct Size

@@ -2,7 +2,7 @@
  * Converts Stopwatch ticks to microseconds for HighPrecision_GetTickCount, and GetTickCount
  * divides that result into milliseconds.
  */
-namespace CSUtility
+namespace CSUtility.Support
 {
     public class Time
     {

@@ -13,7 +13,7 @@ using System;
 
 namespace CSUtility.Data
 {
-    [DBBindTable("GMAccount", CSUtility.Data.EDBType.DBData)]
+    [DBBindTable("GMAccount", CSUtility.EDBType.DBData)]
     public class GMAccountInfo : IAutoSaveAndLoad
     {
         /// <summary>
@@ -27,7 +27,7 @@ namespace CSUtility.Data
         /// </summary>
         [DBBindField("CreateTime", false, 50)]
         [CSUtility.GMAccountInfo.SqlBindCreateTime]
-        [EditorBindNameAttribute("创建时间")]
+        [EditorBindName("创建时间")]
         [FieldDontAutoSingleSaveLoad()]
         public System.DateTime CreateTime
         {
@@ -47,7 +47,7 @@ namespace CSUtility.Data
         private string mGMName;
         [CSUtility.GMAccountInfo.SqlBindGMName]
         [DBBindField("GMName", true, 50)]
-        [EditorBindNameAttribute("名称")]
+        [EditorBindName("名称")]
         public string GMName
         {
             get
@@ -64,7 +64,7 @@ namespace CSUtility.Data
         /// </summary>
         private ushort mLimitLevel;
         [DBBindField("LimitLevel", false, 50)]
-        [EditorBindNameAttribute("权限")]
+        [EditorBindName("权限")]
         public ushort LimitLevel
         {
             get
@@ -82,7 +82,7 @@ namespace CSUtility.Data
         /// </summary>
         private string mOwner;
         [DBBindField("Owner", false, 50)]
-        [EditorBindNameAttribute("拥有者")]
+        [EditorBindName("拥有者")]
         public string Owner
         {
             get
@@ -96,7 +96,7 @@ namespace CSUtility.Data
         }
         private string mPassword;
         [DBBindField("Password", false, 50)]
-        [EditorBindNameAttribute("密码")]
+        [EditorBindName("密码")]
         public string Password
         {
             get
@@ -110,7 +110,7 @@ namespace CSUtility.Data
         }
         private string mRemark;
         [DBBindField("Remark", false, 50)]
-        [EditorBindNameAttribute("备注")]
+        [EditorBindName("备注")]
         public string Remark
         {
             get
@@ -124,7 +124,7 @@ namespace CSUtility.Data
         }
         private string mUserName;
         [DBBindField("UserName", false, 50)]
-        [EditorBindNameAttribute("用户名")]
+        [EditorBindName("用户名")]
         public string UserName
         {
             get

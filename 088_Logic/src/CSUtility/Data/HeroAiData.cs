@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using CSUtility;
 using CSUtility.AISystem.Attribute;
+using DisplayNameAttribute = System.ComponentModel.DisplayNameAttribute;
 using CSUtility.Data;
 using CSUtility.Support;
 using CSUtility.Editor;

@@ -13,7 +13,7 @@ using System;
 
 namespace CSUtility.Data
 {
-    [DBBindTable("KeyData", CSUtility.Data.EDBType.DBData)]
+    [DBBindTable("KeyData", CSUtility.EDBType.DBData)]
     public class KeyData : IAutoSaveAndLoad
     {
         /// <summary>

@@ -13,7 +13,7 @@ using System;
 
 namespace CSUtility.Data
 {
-    [DBBindTable("Mail", CSUtility.Data.EDBType.DBData)]
+    [DBBindTable("Mail", CSUtility.EDBType.DBData)]
     public class Mail : IAutoSaveAndLoad
     {
         /// <summary>

@@ -12,7 +12,7 @@ using System;
 
 namespace CSUtility.Data
 {
-    [DBBindTable("MapInstanceData", CSUtility.Data.EDBType.DBData)]
+    [DBBindTable("MapInstanceData", CSUtility.EDBType.DBData)]
     public class MapInstanceData : IAutoSaveAndLoad
     {
         /// <summary>

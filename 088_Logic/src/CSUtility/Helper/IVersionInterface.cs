@@ -17,5 +17,6 @@ namespace CSUtility.Helper
         Server,
         Client,
         All,
+        None,
     }
 }

@@ -16,17 +16,6 @@ using CSUtility.Support;
 
 namespace CSUtility.Support
 {
-	/// <summary>
-	/// Returned by a For_Each visitor to stop the walk, go on to the next item, or drop the current
-	/// item.
-	/// </summary>
-	public enum EForEachResult : int
-	{
-		FER_Stop,
-        FER_Continue,
-		FER_Erase,
-	};
-	
 	[TypeConverter("System.ComponentModel.ExpandableObjectConverter")]
     public class AsyncObjectList<T> : IXmlSaveLoadProxy , IXndSaveLoadProxy, ICopyable
 	{
@@ -329,7 +318,7 @@ namespace CSUtility.Support
                     // Entries whose Value node has no Type attribute are skipped.
                     if (typeAtt != null)
                     {
-                        Type type = CSUtility.Program.GetTypeFromSaveString(typeAtt.Value, CSUtility.ClassInfoManager.CSType);
+                        Type type = CSUtility.Program.GetTypeFromSaveString(typeAtt.Value, CSUtility.Support.ClassInfoManager.CSType);
                         object obj = IConfigurator.ReadValue(valNode, type);
                         mObjects.Add((T)obj);
                     }
@@ -352,7 +341,7 @@ namespace CSUtility.Support
                 {
                     string typeStr = "";
                     xndAtt.Read(out typeStr);
-                    Type type = CSUtility.Program.GetTypeFromSaveString(typeStr, CSUtility.ClassInfoManager.CSType);
+                    Type type = CSUtility.Program.GetTypeFromSaveString(typeStr, CSUtility.Support.ClassInfoManager.CSType);
                     object readObject;
                     if (XndSaveLoadProxy.ReadValue(xndAtt, type, out readObject) == false)
                         return false;
@@ -374,7 +363,7 @@ namespace CSUtility.Support
                     // The item's runtime type is written, so derived types of T come back as
                     // themselves.
                     var type = item.GetType();
-                    var typeStr = CSUtility.Program.GetTypeSaveString(type, CSUtility.ClassInfoManager.CSType);
+                    var typeStr = CSUtility.Program.GetTypeSaveString(type, CSUtility.Support.ClassInfoManager.CSType);
                     xndAtt.Write(typeStr);
                     XndSaveLoadProxy.WriteValue(xndAtt, type, item);
                 }

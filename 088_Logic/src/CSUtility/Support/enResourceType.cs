@@ -35,6 +35,8 @@ namespace CSUtility.Support
 		Sound,
 		RoleTemplate,
 		Dic,
-		Languages
+		Languages,
+		DecalMesh,
+		File,
 	}
 }

@@ -1,0 +1,87 @@
+/*
+ * An actor drawn with a mesh: material float values set per part and material slot are kept and
+ * read back, sockets give world positions through the placement, and the linear velocity goes to
+ * the PhysX body when it has one.
+ */
+using System;
+using System.Collections.Generic;
+
+namespace CCore.World
+{
+    public class MeshActor : Actor
+    {
+        Dictionary<string, float> mMaterialValues = new Dictionary<string, float>();
+        Dictionary<string, SlimDX.Vector3> mSockets = new Dictionary<string, SlimDX.Vector3>();
+
+        public string CurrentAnimation { get; private set; } = "";
+        public SlimDX.Vector3 LinearVelocity { get; private set; }
+
+        public Mesh.Mesh Mesh
+        {
+            get { return Visual as Mesh.Mesh; }
+        }
+
+        static string MaterialKey(int part, int material, string name)
+        {
+            return part + "/" + material + "/" + name;
+        }
+
+        public void SetMaterialFloatValue(int part, int material, string name, float value)
+        {
+            mMaterialValues[MaterialKey(part, material, name)] = value;
+            Mesh?.SetMaterialFloatValue(part, material, name, value);
+        }
+
+        /// <summary>
+        /// The value last set for that part, slot and name; 0 if none was set.
+        /// </summary>
+        public float GetMaterialFloatValue(int part, int material, string name)
+        {
+            float value;
+            mMaterialValues.TryGetValue(MaterialKey(part, material, name), out value);
+            return value;
+        }
+
+        /// <summary>
+        /// A socket's offset in the actor's own space.
+        /// </summary>
+        public void SetSocket(string name, SlimDX.Vector3 localPos)
+        {
+            mSockets[name] = localPos;
+        }
+
+        /// <summary>
+        /// The socket's position in world space: its local offset through the actor's placement
+        /// (the actor's location if the socket is unknown).
+        /// </summary>
+        public SlimDX.Vector3 GetSocketPosInWorld(string socketName)
+        {
+            var loc = mPlacement != null ? mPlacement.GetLocation() : SlimDX.Vector3.Zero;
+            SlimDX.Vector3 local;
+            if (socketName == null || !mSockets.TryGetValue(socketName, out local))
+                return loc;
+            if (mPlacement == null)
+                return local;
+            return SlimDX.Vector3.TransformCoordinate(local, mPlacement.mMatrix);
+        }
+
+        public void PlayAnimation(string name)
+        {
+            CurrentAnimation = name ?? "";
+        }
+
+        public PhysX.PhysicsRigidBody RigidBody { get; set; }
+
+        public void SetLinearVelocity(SlimDX.Vector3 velocity)
+        {
+            LinearVelocity = velocity;
+            if (RigidBody != null && RigidBody.PhysicsBodyInner != IntPtr.Zero)
+            {
+                unsafe
+                {
+                    PhysX.DllImportAPI.vPhysXActor_SetLinearVelocity(RigidBody.PhysicsBodyInner, &velocity, true);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using CSUtility.Helper;
+
+namespace CSUtility.Event.Attribute
+{
+    /// <summary>
+    /// Offers a class to the event editor under a path; ClassType says how it is reached.
+    /// </summary>
+    [System.AttributeUsage(System.AttributeTargets.Class, AllowMultiple = true)]
+    public class AllowClassAttribute : System.Attribute
+    {
+        public enum enClassType
+        {
+            Auto,
+            All,
+            Singleton,
+            Instance,
+            UIClass,
+        }
+
+        public string Path { get; private set; }
+        public enCSType CSType { get; private set; }
+        public string Description { get; private set; }
+        public enClassType ClassType { get; private set; }
+
+        public AllowClassAttribute(string path, enCSType csType, string description, enClassType classType = enClassType.Auto, byte flag = 0)
+        {
+            Path = path;
+            CSType = csType;
+            Description = description;
+            ClassType = classType;
+        }
+    }
+}

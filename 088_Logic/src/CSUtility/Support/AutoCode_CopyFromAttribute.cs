@@ -1,0 +1,9 @@
+namespace CSUtility.Support
+{
+    /// <summary>
+    /// Marks a class or property that CopyFrom copies.
+    /// </summary>
+    public class AutoCode_CopyFromAttribute : System.Attribute
+    {
+    }
+}

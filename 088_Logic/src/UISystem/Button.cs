@@ -1,0 +1,107 @@
+using System;
+using CSUtility.Support.Fiber;
+using UISystem.Message;
+
+namespace UISystem
+{
+    /// <summary>
+    /// Raises WinButtonUp on every up over it and WinButtonClick on an up over it after a down
+    /// of the same finger on it.
+    /// </summary>
+    public class Button : WinBase
+    {
+        public delegate void FWinButtonClick(WinBase sender, CCore.MsgProc.BehaviorParameter beh, EventContext context);
+
+        public string Text { get; set; } = "";
+        public WinState NormalState { get; } = new WinState();
+        public WinState PressState { get; } = new WinState();
+        public WinState DisableState { get; } = new WinState();
+        public WinState LightState { get; } = new WinState();
+
+        /// <summary>
+        /// The UV animation (art) ids of the states.
+        /// </summary>
+        public Guid NormalStateUVAnimId
+        {
+            get { return NormalState.UVAnimId; }
+            set { NormalState.UVAnimId = value; }
+        }
+        public Guid PressStateUVAnimId
+        {
+            get { return PressState.UVAnimId; }
+            set { PressState.UVAnimId = value; }
+        }
+        public Guid DisableStateUVAnimId
+        {
+            get { return DisableState.UVAnimId; }
+            set { DisableState.UVAnimId = value; }
+        }
+        public Guid LightStateUVAnimId
+        {
+            get { return LightState.UVAnimId; }
+            set { LightState.UVAnimId = value; }
+        }
+
+        public event FWinButtonClick WinButtonClick
+        {
+            add { AddHandler(nameof(WinButtonClick), value); }
+            remove { RemoveHandler(nameof(WinButtonClick), value); }
+        }
+        public event FWinButtonClick WinButtonUp
+        {
+            add { AddHandler(nameof(WinButtonUp), value); }
+            remove { RemoveHandler(nameof(WinButtonUp), value); }
+        }
+
+        /// <summary>
+        /// The GUID of the EventCallBack bound to the click.
+        /// </summary>
+        public Guid OnButtonClick
+        {
+            get { return GetBoundId(nameof(WinButtonClick)); }
+            set { BindEvent(nameof(WinButtonClick), value); }
+        }
+
+        public override bool HandlesInput
+        {
+            get { return true; }
+        }
+
+        public override void OnMouseUp(MouseEventArgs e, bool pressed)
+        {
+            base.OnMouseUp(e, pressed);
+            if (!Contains(e.Location))
+                return;
+            RaiseEvent(nameof(WinButtonUp), this, e.Behavior, null);
+            if (pressed)
+                OnClick(e.Behavior);
+        }
+
+        public virtual void OnClick(CCore.MsgProc.BehaviorParameter beh)
+        {
+            RaiseEvent(nameof(WinButtonClick), this, beh, null);
+        }
+    }
+
+    public class ToggleButton : Button
+    {
+        public delegate void FWinToggleButtonClick(WinBase sender, CCore.MsgProc.BehaviorParameter beh, EventContext context);
+
+        public bool Checked { get; set; }
+
+        public event FWinToggleButtonClick WinToggleButtonClick
+        {
+            add { AddHandler(nameof(WinToggleButtonClick), value); }
+            remove { RemoveHandler(nameof(WinToggleButtonClick), value); }
+        }
+
+        /// <summary>
+        /// A click flips the check, then raises the toggle click.
+        /// </summary>
+        public override void OnClick(CCore.MsgProc.BehaviorParameter beh)
+        {
+            Checked = !Checked;
+            RaiseEvent(nameof(WinToggleButtonClick), this, beh, null);
+        }
+    }
+}

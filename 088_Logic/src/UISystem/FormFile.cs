@@ -1,0 +1,83 @@
+/*
+ * Reads a form file: plain XML, one element per control. The element name is the control's type
+ * under UISystem (WinForm, Button, TextBlock, Image, StackPanel, Joysticks.Joysticks,
+ * Container.Grid.Grid, Progress.ProgressBar ...); its attributes set the control's properties of
+ * those names (Name, Left, Top, Width, Height, Text, Visibility, Disable, Margin="l,t,r,b" ...);
+ * child control elements become its children in order. An <Event Name="WinButtonClick" Id="guid"/>
+ * child binds the control's event of that name to the EventCallBack class of that GUID. An
+ * <Animation Name= Control= Duration= FromWidth= ToWidth=/> child declares a UI animation.
+ *
+ * <WinForm Name="UI_LoadingRoot" Width="1280" Height="720" Visibility="Hidden">
+ *   <Button Name="BtnStart" Left="540" Top="600" Width="200" Height="60" Text="Start">
+ *     <Event Name="WinButtonClick" Id="8b60ebf3-64be-4ed6-acf2-9c69cc09378c"/>
+ *   </Button>
+ * </WinForm>
+ */
+using System;
+using System.Globalization;
+using System.IO;
+using System.Xml.Linq;
+
+namespace UISystem
+{
+    public static class FormFile
+    {
+        public static WinBase Load(string fileName)
+        {
+            return LoadControl(XDocument.Load(fileName).Root);
+        }
+
+        static WinBase LoadControl(XElement elem)
+        {
+            var type = typeof(WinBase).Assembly.GetType("UISystem." + elem.Name.LocalName);
+            if (type == null || !typeof(WinBase).IsAssignableFrom(type))
+                throw new InvalidDataException("Unknown control type " + elem.Name.LocalName);
+            var win = (WinBase)Activator.CreateInstance(type);
+            foreach (var attr in elem.Attributes())
+                SetProperty(win, attr.Name.LocalName, attr.Value);
+            foreach (var child in elem.Elements())
+            {
+                if (child.Name.LocalName == "Event")
+                {
+                    win.BindEvent((string)child.Attribute("Name"), Guid.Parse((string)child.Attribute("Id")));
+                }
+                else if (child.Name.LocalName == "Animation")
+                {
+                    CCore.Game.GameUIRoot.Animations[(string)child.Attribute("Name")] = new CCore.Game.GameUIRoot.UIAnimationInfo()
+                    {
+                        ControlName = (string)child.Attribute("Control"),
+                        Duration = (long)child.Attribute("Duration"),
+                        FromWidth = (int)child.Attribute("FromWidth"),
+                        ToWidth = (int)child.Attribute("ToWidth"),
+                    };
+                }
+                else
+                {
+                    LoadControl(child).Parent = win;
+                }
+            }
+            return win;
+        }
+
+        static void SetProperty(WinBase win, string name, string text)
+        {
+            var prop = win.GetType().GetProperty(name);
+            if (prop == null || !prop.CanWrite)
+                throw new InvalidDataException(win.GetType().Name + " has no property " + name);
+            var type = prop.PropertyType;
+            object value;
+            if (type.IsEnum)
+                value = Enum.Parse(type, text);
+            else if (type == typeof(Guid))
+                value = Guid.Parse(text);
+            else if (type == typeof(Thickness))
+            {
+                var v = Array.ConvertAll(text.Split(','), s => float.Parse(s, CultureInfo.InvariantCulture));
+                value = new Thickness(v[0], v[1], v[2], v[3]);
+            }
+            else
+                value = Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+            prop.SetValue(win, value);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace UISystem.Message
+{
+    public class RoutedEventArgs
+    {
+        /// <summary>
+        /// The control the event is raised on.
+        /// </summary>
+        public object Source { get; set; }
+        public bool Handled { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace UISystem
+{
+    public class TextBlock : WinBase
+    {
+        public string Text { get; set; } = "";
+        public int FontSize { get; set; }
+    }
+}
