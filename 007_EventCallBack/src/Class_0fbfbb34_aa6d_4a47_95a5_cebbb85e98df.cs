@@ -954,7 +954,7 @@ namespace EventCallBack
             }
             catch (System.Exception ex)
             {
-                Log.FileLog.WriteLine("Class_0fbfbb34_aa6d_4a47_95a5_cebbb85e98df.Method_cbd71b1873_f0b1_40d2_9226_e268da9808bd调用出错! " + ex.ToString(), true);
+                CCore.Log.FileLog.WriteLine("Class_0fbfbb34_aa6d_4a47_95a5_cebbb85e98df.Method_cbd71b1873_f0b1_40d2_9226_e268da9808bd调用出错! " + ex.ToString(), true);
             }
             return false;
         }

@@ -10,7 +10,6 @@
 using System;
 using System.Runtime;
 using System.ComponentModel.Design;
-using System.Windows.Forms;
 
 using CSUtility;
 using CSUtility.Helper;

@@ -1,7 +1,7 @@
 /*
  * Hides the SkillCancelButton on the sender's form when a mouse button is released over the
  * sender. The null root type resolves the sender's root, the button is looked up by name through
- * that root, and Invisible is written to its Visibility. Each step sits behind the same debug
+ * that root, and Hidden is written to its Visibility. Each step sits behind the same debug
  * check, and a step's value is read back after Break only when its static BreakEnable flag is set.
  * Each BreakEnable field carries the GUID that one step passes to GuidTryParse, so each flag
  * belongs to exactly one step.
@@ -38,7 +38,7 @@ namespace EventCallBack
 			UISystem.Visibility visibility = UISystem.Visibility.Visible;
 			try
 			{
-				visibility = UISystem.Visibility.Invisible ;
+				visibility = UISystem.Visibility.Hidden ;
 				// The check short-circuits, so context is never read when fiber debugging is off.
 				if (CSUtility.Program.EnableFiberDebug && context != null && context.CanBreak)
 				{

@@ -178,7 +178,7 @@ public static void Invoke(UISystem.WinBase sender, CCore.MsgProc.BehaviorParamet
 			}
 			// Nothing returned by the call is read. Unless the call throws, the steps below close
 			// the form whatever the registration outcome.
-			Client.GameRPC.RegAccount(username,pwd,verificationcode,phonenum,email);
+			Client.GameRPC.Instance.RegAccount(username,pwd,verificationcode,phonenum,email);
 			if((UISystem.WinForm)parentFormName==null){
 				return;
 			}

@@ -696,7 +696,7 @@ namespace EventCallBack
             }
             catch (System.Exception ex)
             {
-                Log.FileLog.WriteLine("Class_85dc54c1_15a3_4102_8200_5df25ab32887.Method_cb6c7b5220_652d_46a4_9a47_15cfdc02653f调用出错! " + ex.ToString(), true);
+                CCore.Log.FileLog.WriteLine("Class_85dc54c1_15a3_4102_8200_5df25ab32887.Method_cb6c7b5220_652d_46a4_9a47_15cfdc02653f调用出错! " + ex.ToString(), true);
             }
             return false;
         }

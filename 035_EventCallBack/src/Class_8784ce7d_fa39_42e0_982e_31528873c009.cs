@@ -4,7 +4,6 @@
  * debugging pauses before the assignment.
  */
 using System;
-using SystemHelper;
 namespace EventCallBack
 {
     public class Class_8784ce7d_fa39_42e0_982e_31528873c009 

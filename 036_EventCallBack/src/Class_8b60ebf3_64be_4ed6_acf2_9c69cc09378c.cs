@@ -31,7 +31,7 @@ namespace EventCallBack
 			string instanceName_9378beee_477f_4825_a331_1c3fac27fddd = "";
 			string formName_9378beee_477f_4825_a331_1c3fac27fddd = "";
 			UISystem.UIInterface form_9378beee_477f_4825_a331_1c3fac27fddd = null;
-			UISystem.Visibility curtainVisibility_3422a12e_f173_4bd2_9970_cb63f84b77e3 = UISystem.Visibility.Hide;
+			UISystem.Visibility curtainVisibility_3422a12e_f173_4bd2_9970_cb63f84b77e3 = UISystem.Visibility.Hidden;
 
 			try
 			{

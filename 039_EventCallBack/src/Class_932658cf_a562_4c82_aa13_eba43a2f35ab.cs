@@ -147,7 +147,7 @@ namespace EventCallBack
 			{
 				// Failures are logged with the full exception text and not rethrown, so one failed
 				// index does not stop the loop from calling the next.
-				Log.FileLog.WriteLine("Class_932658cf_a562_4c82_aa13_eba43a2f35ab.Method_invoke5d62ff49_3c70_42ba_96f0_339672e170ed调用出错! " + exc.ToString(), true);
+				CCore.Log.FileLog.WriteLine("Class_932658cf_a562_4c82_aa13_eba43a2f35ab.Method_invoke5d62ff49_3c70_42ba_96f0_339672e170ed调用出错! " + exc.ToString(), true);
 			}
 		}
 
@@ -400,7 +400,7 @@ namespace EventCallBack
             catch (System.Exception exc)
 			{
 				// Logged and swallowed, so one bad message does not stop the remaining indices.
-				Log.FileLog.WriteLine("Class_932658cf_a562_4c82_aa13_eba43a2f35ab.Method_invoke5d9d7839_6eaf_4a1c_be45_404de29eaf4d调用出错! " + exc.ToString(), true);
+				CCore.Log.FileLog.WriteLine("Class_932658cf_a562_4c82_aa13_eba43a2f35ab.Method_invoke5d9d7839_6eaf_4a1c_be45_404de29eaf4d调用出错! " + exc.ToString(), true);
 			}
 		}
 

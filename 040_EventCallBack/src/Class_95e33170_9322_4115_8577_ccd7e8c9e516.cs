@@ -62,7 +62,7 @@ namespace EventCallBack
 					}
 				}
 				// The raw tick count goes to the curve as its input with no offset or scaling.
-				tickCount = CSUtility.Helper.LogicTimer.GetTickCount();
+				tickCount = CSUtility.Support.Time.GetTickCount();
 				if (CSUtility.Program.EnableFiberDebug && context != null && context.CanBreak)
 				{
 					CSUtility.Support.Runner.RunnerManager.Instance.GatherDataValue(context, CSUtility.Support.IHelper.GuidTryParse("8a06e821-30f2-44d6-a941-9c87379de453"), "返回值", tickCount, typeof(System.Int64), false);

@@ -2,9 +2,10 @@ using System.Collections.Generic;
 using CSUtility;
 using CSUtility.AISystem;
 using CSUtility.AISystem.Attribute;
+using CSUtility.Helper;
 namespace FSM_b0fab31b_6b52_4848_a2cc_585da5c1adda_Client
 {
-    [StatementClass("Walk", Helper.enCSType.Client)]
+    [StatementClass("Walk", enCSType.Client)]
     public class Walk
 	{
 		public Client.GameState.Walk BaseState;
@@ -22,7 +23,7 @@ namespace FSM_b0fab31b_6b52_4848_a2cc_585da5c1adda_Client
 			
 		}
 	}
-	[StatementClass("Death", Helper.enCSType.Client)]
+	[StatementClass("Death", enCSType.Client)]
     public class Death
 	{
 		public Client.GameState.Death BaseState;

@@ -425,7 +425,7 @@ namespace EventCallBack
 			catch (Exception exp)
 			{
 				// Errors are logged with the method name and then reported as false to the timer.
-				Log.FileLog.WriteLine("Class_bfcdd4c9_56b4_4259_9945_b378dc4e2edb.Method_cb582eb4bb_e65b_402b_a6a5_186beecf0b30调用出错! " + exp.ToString(), true);
+				CCore.Log.FileLog.WriteLine("Class_bfcdd4c9_56b4_4259_9945_b378dc4e2edb.Method_cb582eb4bb_e65b_402b_a6a5_186beecf0b30调用出错! " + exp.ToString(), true);
 			}
 			return false;
 		}
@@ -1015,7 +1015,7 @@ namespace EventCallBack
 			catch (Exception exp)
 			{
 				// Errors are logged with the method name and then reported as false to the timer.
-				Log.FileLog.WriteLine("Class_bfcdd4c9_56b4_4259_9945_b378dc4e2edb.Method_cbd7e21511_1a6a_4140_abcb_95be2d74e9e8调用出错! " + exp.ToString(), true);
+				CCore.Log.FileLog.WriteLine("Class_bfcdd4c9_56b4_4259_9945_b378dc4e2edb.Method_cbd7e21511_1a6a_4140_abcb_95be2d74e9e8调用出错! " + exp.ToString(), true);
 			}
 			return false;
 		}

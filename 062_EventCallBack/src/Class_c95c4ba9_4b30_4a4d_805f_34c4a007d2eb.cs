@@ -405,7 +405,7 @@ namespace EventCallBack
                 // Any failure, including a null or non-MeshActor result from FindActor, is logged
                 // with the method name and reported as false instead of propagating into the timer
                 // manager.
-                Log.FileLog.WriteLine("Class_c95c4ba9_4b30_4a4d_805f_34c4a007d2eb.Method_cb13fa3261_8988_4e7a_9fc8_c809add3bf87调用出错! " + exception.ToString(), true);
+                CCore.Log.FileLog.WriteLine("Class_c95c4ba9_4b30_4a4d_805f_34c4a007d2eb.Method_cb13fa3261_8988_4e7a_9fc8_c809add3bf87调用出错! " + exception.ToString(), true);
             }
             return false;
         }
@@ -934,7 +934,7 @@ namespace EventCallBack
             {
                 // Failures are logged with the method name and reported as false. State written
                 // before the failure, such as an added ball, is left in place.
-                Log.FileLog.WriteLine("Class_c95c4ba9_4b30_4a4d_805f_34c4a007d2eb.Method_cbe7b2e237_bd45_435a_bd9e_414f93c7eb66调用出错! " + exception.ToString(), true);
+                CCore.Log.FileLog.WriteLine("Class_c95c4ba9_4b30_4a4d_805f_34c4a007d2eb.Method_cbe7b2e237_bd45_435a_bd9e_414f93c7eb66调用出错! " + exception.ToString(), true);
             }
             return false;
         }

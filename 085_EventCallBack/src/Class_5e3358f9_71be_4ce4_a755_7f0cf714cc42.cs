@@ -64,7 +64,7 @@ CSUtility.Support.Runner.RunnerManager.Instance.GatherDataValue(context, CSUtili
 }
 }catch(Exception ex)
 {
-Log.FileLog.WriteLine("Class_5e3358f9_71be_4ce4_a755_7f0cf714cc42.Method_ok1b18b0af_7871_41bd_9e29_d452a196e5c7调用出错! " + ex.ToString(), true);
+CCore.Log.FileLog.WriteLine("Class_5e3358f9_71be_4ce4_a755_7f0cf714cc42.Method_ok1b18b0af_7871_41bd_9e29_d452a196e5c7调用出错! " + ex.ToString(), true);
 }
 }
         /// <summary>
@@ -105,7 +105,7 @@ CSUtility.Support.Runner.RunnerManager.Instance.GatherDataValue(context, CSUtili
 }
 }catch(Exception ex)
 {
-Log.FileLog.WriteLine("Class_5e3358f9_71be_4ce4_a755_7f0cf714cc42.Method_canclebe0b834e_0a48_4d66_b89a_4c0c644e2008调用出错! " + ex.ToString(), true);
+CCore.Log.FileLog.WriteLine("Class_5e3358f9_71be_4ce4_a755_7f0cf714cc42.Method_canclebe0b834e_0a48_4d66_b89a_4c0c644e2008调用出错! " + ex.ToString(), true);
 }
 }
         /// <summary>
@@ -118,7 +118,7 @@ Log.FileLog.WriteLine("Class_5e3358f9_71be_4ce4_a755_7f0cf714cc42.Method_cancleb
 try {
 // These locals keep their defaults unless the else branch runs. Only that branch fills them before
 // the message box is shown.
-VMessageBox.VMessageBoxType ExprParam_893d1c8c_f90e_4984_9ea2_943057326402_type = VMessageBox.VMessageBoxType.OKCancle;
+VMessageBox.VMessageBoxType ExprParam_893d1c8c_f90e_4984_9ea2_943057326402_type = VMessageBox.VMessageBoxType.OkCancel;
 string ExprParam_893d1c8c_f90e_4984_9ea2_943057326402_info = "";
 string ExprParam_893d1c8c_f90e_4984_9ea2_943057326402_title = "";
 UISystem.UIInterface ExprParam_893d1c8c_f90e_4984_9ea2_943057326402_parent = null;
@@ -219,7 +219,7 @@ ExprParam_893d1c8c_f90e_4984_9ea2_943057326402_parent = ExprParam_id17_Output;
 // them before Show.
 ExprParam_893d1c8c_f90e_4984_9ea2_943057326402_title = "Buy equipment.";
 ExprParam_893d1c8c_f90e_4984_9ea2_943057326402_info = "Whether to determine this equipment?";
-ExprParam_893d1c8c_f90e_4984_9ea2_943057326402_type = VMessageBox.VMessageBoxType.OKCancle;
+ExprParam_893d1c8c_f90e_4984_9ea2_943057326402_type = VMessageBox.VMessageBoxType.OkCancel;
 if (CSUtility.Program.EnableFiberDebug && context != null && context.CanBreak) {
 CSUtility.Support.Runner.RunnerManager.Instance.GatherDataValue(context, CSUtility.Support.IHelper.GuidTryParse("893d1c8c-f90e-4984-9ea2-943057326402"), "parent", ExprParam_893d1c8c_f90e_4984_9ea2_943057326402_parent, typeof(UISystem.UIInterface) , true);
 CSUtility.Support.Runner.RunnerManager.Instance.GatherDataValue(context, CSUtility.Support.IHelper.GuidTryParse("893d1c8c-f90e-4984-9ea2-943057326402"), "title", ExprParam_893d1c8c_f90e_4984_9ea2_943057326402_title, typeof(string) , true);

@@ -80,7 +80,7 @@ namespace EventCallBack
             {
                 // true is passed straight to FileLog.WriteLine together with the full exception
                 // text.
-                Log.FileLog.WriteLine("Class_ac13d35e_d6d3_4a82_bcbb_9a772e45b784.Method_okae7d7d68_f804_4a87_b9ec_497ce1961149调用出错! " + ex.ToString(), true);
+                CCore.Log.FileLog.WriteLine("Class_ac13d35e_d6d3_4a82_bcbb_9a772e45b784.Method_okae7d7d68_f804_4a87_b9ec_497ce1961149调用出错! " + ex.ToString(), true);
             }
         }
 
@@ -135,7 +135,7 @@ namespace EventCallBack
             }
             catch (System.Exception ex)
             {
-                Log.FileLog.WriteLine("Class_ac13d35e_d6d3_4a82_bcbb_9a772e45b784.Method_cancle9210999c_5112_4208_a085_24797dd65af2调用出错! " + ex.ToString(), true);
+                CCore.Log.FileLog.WriteLine("Class_ac13d35e_d6d3_4a82_bcbb_9a772e45b784.Method_cancle9210999c_5112_4208_a085_24797dd65af2调用出错! " + ex.ToString(), true);
             }
         }
 
@@ -271,8 +271,8 @@ namespace EventCallBack
                     rootS = root;
                     title = "Buy equipment.";
                     info = "Whether to determine this equipment?";
-                    // VMessageBox2 is the type used with the two result callbacks passed below.
-                    type = VMessageBox.VMessageBoxType.VMessageBox2;
+                    // OkCancel is the type used with the two result callbacks passed below.
+                    type = VMessageBox.VMessageBoxType.OkCancel;
                     if (CSUtility.Program.EnableFiberDebug && context != null && context.CanBreak)
                     {
                         CSUtility.Support.Runner.RunnerManager.Instance.GatherDataValue(context, CSUtility.Support.IHelper.GuidTryParse("3979cfd5-6dfb-4335-b384-4259c7045e28"), "parent", rootS, typeof(UISystem.UIInterface), true);

@@ -122,7 +122,7 @@ if (CSUtility.Program.EnableFiberDebug && context!=null && context.CanBreak && B
             }
 // The current tick count is the only time input, so the curve position depends on the logic timer
 // and not on when the light was created.
-_local_ee4867af_27bb_41a5_8eb8_68c013d9d62abgkixup6yscurkndyg70 = CSUtility.Helper.LogicTimer.GetTickCount();
+_local_ee4867af_27bb_41a5_8eb8_68c013d9d62abgkixup6yscurkndyg70 = CSUtility.Support.Time.GetTickCount();
 
 if (CSUtility.Program.EnableFiberDebug && context!=null && context.CanBreak)
             {

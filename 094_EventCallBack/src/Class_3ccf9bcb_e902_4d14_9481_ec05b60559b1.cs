@@ -104,7 +104,7 @@ using CCore.World;
                     effectId = IHelper.GuidTryParse("53f34965-308c-4c17-adf0-6368603793c7");
                     // Location is read before the target is removed, so the effect plays where the
                     // ball was.
-                    position = target.Placement.Location;
+                    position = target.Placement.GetLocation();
                     if(CSUtility.Program.EnableFiberDebug && context != null && context.CanBreak)
                     {
                         RunnerManager.Instance.GatherDataValue(context, IHelper.GuidTryParse("52057b73-0791-460a-9fa6-b83b01124e5c"),

@@ -31,6 +31,17 @@ def param(p):
     if out and not c.endswith('*'):
         c += '*'
     return c, n
+# Hand-written bodies: a scene object remembers the managed actor (its GCHandle), the scene graph
+# type it was made for and the scene it was put in; a physics body its managed component.
+CUSTOM = {
+    'vSceneObjectBase_New': 'LcObj* o = lc_new(); o->type = sceneGraphType; o->cs = csActor; return o;',
+    'vSceneObjectBase_GetCSActor': 'return sceneObj ? ((LcObj*)sceneObj)->cs : (void*)0;',
+    'vQTreeSceneObject_GetSceneGraphType': 'return actorPtr ? (unsigned char)((LcObj*)actorPtr)->type : 0;',
+    'vSceneObjectBase_SetScene': 'if (actorPtr) ((LcObj*)actorPtr)->scene = scene;',
+    'vSceneObjectBase_GetScene': 'return actorPtr ? ((LcObj*)actorPtr)->scene : (void*)0;',
+    'vPhysXActor_BindCSActor': 'if (body) ((LcObj*)body)->cs = csComponent;',
+    'vQTreeSceneObject_GetRefCount': 'return scenePointer ? ((LcObj*)scenePointer)->refs : 0;',
+}
 lines = [l.strip() for l in sys.stdin if l.strip()]
 body = []
 for l in lines:
@@ -43,7 +54,9 @@ for l in lines:
     vecs = [(c, n) for c, n in params[1:] if c in ('V3*', 'V4*')]
     lname = name.lower()
     code = []
-    if re.search(r'_(AddRef)$', name) and h:
+    if name in CUSTOM:
+        code.append(CUSTOM[name])
+    elif re.search(r'_(AddRef)$', name) and h:
         code.append('return lc_addref(%s);' % h if r != 'void' else 'lc_addref(%s);' % h)
     elif re.search(r'_(Release|Delete|Destroy)$', name) and h:
         code.append(('return (void*)(long)lc_release(%s);' if r == 'void*' else 'return lc_release(%s);' if r != 'void' else 'lc_release(%s);') % h)
@@ -114,6 +127,9 @@ typedef struct
     V3 pos;
     V4 rot;
     V3 vel;
+    int type;
+    void* cs;
+    void* scene;
 } LcObj;
 
 static LcObj* lc_new(void)

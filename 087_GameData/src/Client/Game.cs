@@ -12,8 +12,8 @@ namespace Client
 
         #region 实例
 
-        [AISystem.Attribute.AllowMember(@"Client.实例", Helper.enCSType.All, @"实例")]
-        [Event.Attribute.AllowMember(@"Client.实例", Helper.enCSType.All, @"实例")]
+        [CSUtility.AISystem.Attribute.AllowMember(@"Client.实例", CSUtility.Helper.enCSType.All, @"实例")]
+        [CSUtility.Event.Attribute.AllowMember(@"Client.实例", CSUtility.Helper.enCSType.All, @"实例")]
         public static new Game Instance
         {
             // Lazily creates the client Game in the shared base slot, so the cast below holds only
@@ -60,7 +60,7 @@ namespace Client
                 {
                     if (RoleComTemplate != null)
                     {
-                        mLanguageOK = Support.Language.LanguageManager.Instance.Translate(RoleComTemplate.OKCharId, "");
+                        mLanguageOK = CSUtility.Support.Language.LanguageManager.Instance.Translate(RoleComTemplate.OKCharId, "");
                     }
                 }
                 return mLanguageOK;
@@ -75,7 +75,7 @@ namespace Client
                 {
                     if (RoleComTemplate != null)
                     {
-                        mLanguageCancel = Support.Language.LanguageManager.Instance.Translate(RoleComTemplate.CancelCharId, "");
+                        mLanguageCancel = CSUtility.Support.Language.LanguageManager.Instance.Translate(RoleComTemplate.CancelCharId, "");
                     }
                 }
                 return mLanguageCancel;
@@ -90,7 +90,7 @@ namespace Client
                 {
                     if (RoleComTemplate != null)
                     {
-                        mLanguageWraning = Support.Language.LanguageManager.Instance.Translate(RoleComTemplate.WraningCharId, "");
+                        mLanguageWraning = CSUtility.Support.Language.LanguageManager.Instance.Translate(RoleComTemplate.WraningCharId, "");
                     }
                 }
                 return mLanguageWraning;
@@ -99,9 +99,9 @@ namespace Client
 
         #endregion
 
-        public static void OnWriteCoreInfo(Log.FileLog.ELevelTraceType level, string info, string file, int line)
+        public static void OnWriteCoreInfo(CCore.Log.FileLog.ELevelTraceType level, string info, string file, int line)
         {
-            Log.FileLog.WriteLine(info, true);
+            CCore.Log.FileLog.WriteLine(info, true);
         }
 
         /// <summary>
@@ -114,14 +114,14 @@ namespace Client
             this.AppConfigInstance = AppConfig.Instance;
             CSUtility.Support.Language.LanguageManager.Instance.CurrentLanguage = CCore.Phone.pridarelPhone.Instance.TruePhonelanguage;
             CCore.World.Role.RoleManager.Instance.InitRoleActionNames();
-            Log.FileLog.OnWriteCoreInfo = OnWriteCoreInfo;
+            CCore.Log.FileLog.OnWriteCoreInfo = OnWriteCoreInfo;
 
             CCore.World.WorldInitFactory.Instance = new Client.World.WorldInitFactory();
             CSUtility.Data.RoleTemplateInitFactory.Instance = new GameData.InitFactory.RoleTemplateInitFactory();
             CSUtility.Map.Role.NPCDataInitFactory.Instance = new GameData.InitFactory.NPCDataInitFactory();
             CSUtility.Map.Trigger.TriggerProcessDataFactory.Instance = new Trigger.TriggerProcessDataFactory();
 
-            UInt64 fake = CCore.Mesh.MeshSourceManager.Instance.LoadResourceXML("");
+            CCore.Mesh.MeshSourceManager.Instance.LoadResourceXML("");
 
             // Graphics GL error checking is turned on only after base.Start.
             base.Start(appCfg, init);
@@ -172,7 +172,7 @@ namespace Client
             GameRPC.Instance.StopNetWork();
 
             base.Stop();
-            Log.FileLog.WriteLineTraceWin("Game.Stop");
+            CCore.Log.FileLog.WriteLineTraceWin("Game.Stop");
         }
         long mPrevGCTime = CCore.Engine.Instance._GetTickCount();
         public override void Tick()
@@ -216,7 +216,7 @@ namespace Client
         {
         }
 
-        [Event.Attribute.AllowMember(@"Game.WriteLine", Helper.enCSType.Server, @"WriteLine")]
+        [CSUtility.Event.Attribute.AllowMember(@"Game.WriteLine", CSUtility.Helper.enCSType.Server, @"WriteLine")]
         public void WriteLine(string str)
         {
             Console.WriteLine(str);
@@ -287,7 +287,7 @@ namespace Client
             }
         }
 
-        [Event.Attribute.AllowMember(@"Game.SetButtonDisable", Helper.enCSType.All, @"SetButtonDisable")]
+        [CSUtility.Event.Attribute.AllowMember(@"Game.SetButtonDisable", CSUtility.Helper.enCSType.All, @"SetButtonDisable")]
         public void SetButtonDisable(UISystem.Button sender)
         {
             if (sender == null)
@@ -302,8 +302,8 @@ namespace Client
         /// <summary>
         /// Debug switch: true shows the root UI, false collapses it so it takes no layout space.
         /// </summary>
-        [Editor.Editor_AssistWindow_DebugOptions("是否显示界面")]
-        [Editor.Editor_MenuItem("调试(_D)/是否显示界面")]
+        [CSUtility.Editor.Editor_AssistWindow_DebugOptions("是否显示界面")]
+        [CSUtility.Editor.Editor_MenuItem("调试(_D)/是否显示界面")]
         public static bool ShowUI
         {
             get

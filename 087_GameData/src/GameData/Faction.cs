@@ -27,8 +27,8 @@ namespace GameData
         [Browsable(false)]
         public bool IsDirty { get; set; } = false;
         
-        [CSUtility.Event.Attribute.AllowMember("阵营.目标点位置", Helper.enCSType.Client, "阵营.目标点位置")]
-        [CSUtility.AISystem.Attribute.AllowMember("阵营.目标点位置", Helper.enCSType.Client, "阵营.目标点位置")]
+        [CSUtility.Event.Attribute.AllowMember("阵营.目标点位置", CSUtility.Helper.enCSType.Client, "阵营.目标点位置")]
+        [CSUtility.AISystem.Attribute.AllowMember("阵营.目标点位置", CSUtility.Helper.enCSType.Client, "阵营.目标点位置")]
         [DataValue("TargetPos", true)]
         public Vector3 TargetPos
         {

@@ -122,7 +122,7 @@ namespace VellaDex
             // Both singletons need the context before anything reads the device ID or language.
             Client_A.KeyBoard.Input.Instance.Create(pContext);
             Client_A.Phone.PhoneInfo.Instance.Create(pContext);
-            CSUtility.Platform.CurrentPlatform = CSUtility.Platform.enPlatform.EPlatform_Android;
+            CSUtility.Platform.CurrentPlatform = CSUtility.Platform.enPlatform.Android;
             
 
             AppConfig.Instance.LoadAppConfig(pContext.Assets, pContext.Handle, "velladex.moba");
@@ -131,15 +131,15 @@ namespace VellaDex
             AppConfig.Instance.MTRendering = true;
 
             CCore.Engine.Instance.InitEngine((CCore.Platform.enPlatform)CSUtility.Platform.CurrentPlatform, false, false, AppConfig.Instance.OpenEngineLog);
-            Log.FileLog.Instance.Begin("vfx.log", false);
-            Log.FileLog.WriteLine("Android MainActivity OnCreate", true);
+            CCore.Log.FileLog.Instance.Begin("vfx.log", false);
+            CCore.Log.FileLog.WriteLine("Android MainActivity OnCreate", true);
 
             // Common assembly is registered before Client.dll, matching the dependency order.
             var dll_common = Program.GetAssemblyFromDllFileName(CSUtility.Helper.enCSType.Client,"ClientCommon.dll","");
-            Program.RegisterAnalyseAssembly(CSUtility.Helper.enCSType.Client, CSUtility.Platform.enPlatform.EPlatform_Android, "cscommon", dll_common);
+            Program.RegisterAnalyseAssembly(CSUtility.Helper.enCSType.Client, CSUtility.Platform.enPlatform.Android, "cscommon", dll_common);
 
             var dll_client = Program.GetAssemblyFromDllFileName(CSUtility.Helper.enCSType.Client, "Client.dll", "");
-            Program.RegisterAnalyseAssembly(CSUtility.Helper.enCSType.Client, CSUtility.Platform.enPlatform.EPlatform_Android, "game", dll_client);
+            Program.RegisterAnalyseAssembly(CSUtility.Helper.enCSType.Client, CSUtility.Platform.enPlatform.Android, "game", dll_client);
 
             // 对于登录登出消息，在这里监听
             Client.Game.Instance.GoogleLogin = GoogleLogin;
@@ -234,8 +234,8 @@ namespace VellaDex
             }
             catch (System.Exception exc)
             {
-                Log.FileLog.WriteLine(exc.ToString(), true);
-                Log.FileLog.WriteLine(exc.StackTrace.ToString(), true);
+                CCore.Log.FileLog.WriteLine(exc.ToString(), true);
+                CCore.Log.FileLog.WriteLine(exc.StackTrace.ToString(), true);
             }
         }
         #region 鼠标事件队列

@@ -58,11 +58,17 @@ namespace UISystem
                 if (p == this)
                     throw new InvalidOperationException("A control can't be parented under itself");
             }
-            if (mParent != null)
-                mParent.mChildWindows.Remove(this);
+            var old = mParent;
+            if (old != null)
+                old.mChildWindows.Remove(this);
             mParent = parent;
             if (parent != null)
                 parent.mChildWindows.Add(this);
+            // Panels place their children again.
+            if (old != null)
+                old.UpdateLayout();
+            if (parent != null)
+                parent.UpdateLayout();
         }
 
         public List<WinBase> GetAllChildControls(bool recursive)
@@ -172,6 +178,7 @@ namespace UISystem
 
         public virtual void UpdateUI()
         {
+            UpdateLayout();
             foreach (var child in mChildWindows)
                 child.UpdateUI();
         }
@@ -259,7 +266,7 @@ namespace UISystem
             var info = GetType().GetEvent(eventName);
             if (info == null)
                 throw new ArgumentException(GetType().Name + " has no event " + eventName);
-            var callee = CSUtility.Helper.EventCallBackManager.Instance.GetCallee(info.EventHandlerType, id);
+            var callee = CSUtility.Helper.EventCallBackManager.Instance.GetCallee(info.EventHandlerType, id, true);
             mBinds[eventName] = new KeyValuePair<Guid, CSUtility.Helper.EventCallBack>(id, callee);
         }
 

@@ -13,6 +13,7 @@ using UISystem.Container.Grid;
 using CSUtility.Support;
 using CSUtility.Event.Attribute;
 using Logic.Item;
+using Visibility = UISystem.Visibility;
 using CSUtility.Support.Fiber;
 using CSUtility.Component;
 using CSUtility.Data;
@@ -109,7 +110,7 @@ namespace Client.Bag
             ToggleButton attackTypeBtn = mWinForm.FindControl("attack") as ToggleButton;
             if (attackTypeBtn != null)
             {
-                EMobaItemType type = EMobaItemType.Attack;
+                EMobaItemType type = EMobaItemType.attack;
                 attackTypeBtn.WinToggleButtonClick -= ClickSelectItemTypeBtn;
                 attackTypeBtn.WinToggleButtonClick += ClickSelectItemTypeBtn;
                 attackTypeBtn.Tag = type;
@@ -118,7 +119,7 @@ namespace Client.Bag
             ToggleButton defenseTypeBtn = mWinForm.FindControl("defense") as ToggleButton;
             if (defenseTypeBtn != null)
             {
-                EMobaItemType type = EMobaItemType.Defense;
+                EMobaItemType type = EMobaItemType.defense;
                 defenseTypeBtn.WinToggleButtonClick -= ClickSelectItemTypeBtn;
                 defenseTypeBtn.WinToggleButtonClick += ClickSelectItemTypeBtn;
                 defenseTypeBtn.Tag = type;
@@ -127,7 +128,7 @@ namespace Client.Bag
             ToggleButton spellTypeBtn = mWinForm.FindControl("spell") as ToggleButton;
             if (spellTypeBtn != null)
             {
-                EMobaItemType type = EMobaItemType.Spell;
+                EMobaItemType type = EMobaItemType.magic;
                 spellTypeBtn.WinToggleButtonClick -= ClickSelectItemTypeBtn;
                 spellTypeBtn.WinToggleButtonClick += ClickSelectItemTypeBtn;
                 spellTypeBtn.Tag = type;
@@ -136,7 +137,7 @@ namespace Client.Bag
             ToggleButton moveTypeBtn = mWinForm.FindControl("move") as ToggleButton;
             if (moveTypeBtn != null)
             {
-                EMobaItemType type = EMobaItemType.Movement;
+                EMobaItemType type = EMobaItemType.move;
                 moveTypeBtn.WinToggleButtonClick -= ClickSelectItemTypeBtn;
                 moveTypeBtn.WinToggleButtonClick += ClickSelectItemTypeBtn;
                 moveTypeBtn.Tag = type;
@@ -145,7 +146,7 @@ namespace Client.Bag
             ToggleButton jungleTypeBtn = mWinForm.FindControl("jungle") as ToggleButton;
             if (jungleTypeBtn != null)
             {
-                EMobaItemType type = EMobaItemType.Jungle;
+                EMobaItemType type = EMobaItemType.jungle;
                 jungleTypeBtn.WinToggleButtonClick -= ClickSelectItemTypeBtn;
                 jungleTypeBtn.WinToggleButtonClick += ClickSelectItemTypeBtn;
                 jungleTypeBtn.Tag = type;
@@ -343,7 +344,7 @@ namespace Client.Bag
             else
             {
                 (mWinForm.FindControl("txtOnButton") as TextBlock).Text = "Sale";
-                Logic.Item.Item baseTemp = mBag.FindItemById((Guid)mSelectedItem.Tag);
+                Item baseTemp = mBag.FindItemById((Guid)mSelectedItem.Tag);
                 if (baseTemp == null) { return; }
                 temp = ItemTemplate.GetItemTemp(baseTemp.ItemData.ItemTemlateId);
                 if (temp == null) { return; }
@@ -679,10 +680,10 @@ namespace Client.Bag
                 if (i < nameLine.Count)
                 {
                     ((TextBlock)mItemDescWin[i]).Text = nameLine[i];
-                    double lineX = 20;
-                    double nextLineTop = 200 + 60 * i;
-                    double right = 0;
-                    double bottom = 0;
+                    float lineX = 20;
+                    float nextLineTop = 200 + 60 * i;
+                    float right = 0;
+                    float bottom = 0;
                     mItemDescWin[i].Margin = new Thickness(lineX, nextLineTop, right, bottom);
                     mItemDescWin[i].Parent = ItemInfoUI;
                 }

@@ -23,7 +23,7 @@ using CSUtility.AISystem;
 namespace Client.GameState
 {
     #region 玩家AI状态
-    [StatementClass("待机状态", enCSType.AllSupport)]
+    [StatementClass("待机状态", enCSType.All)]
     public class Idle : GameData.AI.States.Idle
     {
         /// <summary>
@@ -36,7 +36,7 @@ namespace Client.GameState
         //角色点击的时候
         public delegate void Delegate_OnLBDown(RoleActor role, Vector2 pos, EventContext context);
         [ToolTip("当角色被点击")]
-        [OverrideInterface(enCSType.AllSupport, "6F7853BC-1F5A-498D-B58C-6365EB260492")]
+        [OverrideInterface(enCSType.All, "6F7853BC-1F5A-498D-B58C-6365EB260492")]
         public Delegate_OnLBDown _OnLBDown;
         /// <summary>
         /// Must stay equal to the GUID string in the OverrideInterface attribute on _OnLBDown,
@@ -115,7 +115,7 @@ namespace Client.GameState
         }
     }
 
-    [StatementClass("特殊状态", enCSType.AllSupport)]
+    [StatementClass("特殊状态", enCSType.All)]
     public class SpecialAction : GameData.AI.States.SpecialAction
     {
         protected override bool OnActionFinished_Default(bool finished, EventContext context)
@@ -133,7 +133,7 @@ namespace Client.GameState
         }
     }
 
-    [StatementClass("吟唱状态", enCSType.AllSupport)]
+    [StatementClass("吟唱状态", enCSType.All)]
     public class StayChannel : GameData.AI.States.StayChannel
     {
         protected override void OnEnterState_Default(EventContext context)
@@ -155,7 +155,7 @@ namespace Client.GameState
         }
     }
 
-    [StatementClass("死亡状态", enCSType.AllSupport)]
+    [StatementClass("死亡状态", enCSType.All)]
     public class Death : GameData.AI.States.Death
     {
         static PerfCounter mStateDeathTimer = PerfCounter.GetPerfCounter("RoleActor.State.Death.Tick");
@@ -211,7 +211,7 @@ namespace Client.GameState
     }
     #endregion
 
-    [StatementClass("移动攻击状态", enCSType.AllSupport)]
+    [StatementClass("移动攻击状态", enCSType.All)]
     public class MoveAttack : GameData.AI.States.MoveAttack
     {
         public MoveAttack()
@@ -219,7 +219,7 @@ namespace Client.GameState
             
         }
     }
-    [StatementClass("失控状态", enCSType.AllSupport)]
+    [StatementClass("失控状态", enCSType.All)]
     public class LostControl : GameData.AI.States.LostControl
     {
         protected override void OnEnterState_Default(EventContext context)

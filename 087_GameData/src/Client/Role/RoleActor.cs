@@ -355,7 +355,7 @@ namespace Client.Role
         /// <param name="target"></param>
         public void _DoFireSkill(SkillData skill, RoleActor target, Vector3 fireDir)
         {
-            if (skill.Template.SkillOperation != ESkillOperationType.EST_LOCKON)
+            if (skill.Template.SkillOperation != ESkillOperationType.NonSkillshot)
             {
                 Client.Skill.SkillController.Instance.mLockOnRole = null;
             }
@@ -390,7 +390,7 @@ namespace Client.Role
             // uint.MaxValue stands for "no locked target". Only lock-on skills send a real
             // SingleId.
             uint lockid = uint.MaxValue;
-            if (target != null && skill.Template.SkillOperation == ESkillOperationType.EST_LOCKON)
+            if (target != null && skill.Template.SkillOperation == ESkillOperationType.NonSkillshot)
             {
                 lockid = target.SingleId;
             }
@@ -558,7 +558,7 @@ namespace Client.Role
                 if (textTickTime <= 0)
                 {
                     textTickTime = 10000;
-                    Log.FileLog.WriteLineTraceWin(Placement.GetLocation().ToString());
+                    CCore.Log.FileLog.WriteLineTraceWin(Placement.GetLocation().ToString());
                 }
             }
 
@@ -1056,7 +1056,7 @@ namespace Client.Role
                 return;
             if (CurrentState.Host != this)
             {
-                Log.FileLog.WriteLineTraceWin("自己的状态机不是自己啦，出问题啦--- " + SingleId.ToString());
+                CCore.Log.FileLog.WriteLineTraceWin("自己的状态机不是自己啦，出问题啦--- " + SingleId.ToString());
             }
 
             mTimeFSMChangeState.Begin();
@@ -1075,7 +1075,7 @@ namespace Client.Role
             // is removed from the map.
             if (newstate == null)
             {
-                Log.FileLog.WriteLineTraceWin("客户端服务器角色数据不对应---考虑删除");
+                CCore.Log.FileLog.WriteLineTraceWin("客户端服务器角色数据不对应---考虑删除");
                 this.DoLeaveMap(true);
                 mTimeFSMChangeState.End();
                 return;
@@ -1088,7 +1088,7 @@ namespace Client.Role
             {
                 if (newCurState != "Idle")
                 {
-                    Log.FileLog.WriteLineTraceWin("客户端服务器角色数据不对应---考虑删除");
+                    CCore.Log.FileLog.WriteLineTraceWin("客户端服务器角色数据不对应---考虑删除");
                     this.DoLeaveMap(true);
                     mTimeFSMChangeState.End();
                     return;
@@ -1107,7 +1107,7 @@ namespace Client.Role
             float dis = pos_diff.Length();
             if (dis > 1.5f)
             {
-                Log.FileLog.WriteLineTraceWin("客户端服务器角色 位置不对  设置位置--- " + dis.ToString()+ "curstate : " + CurrentState.StateName + "tarState  :  "+ newCurState);
+                CCore.Log.FileLog.WriteLineTraceWin("客户端服务器角色 位置不对  设置位置--- " + dis.ToString()+ "curstate : " + CurrentState.StateName + "tarState  :  "+ newCurState);
                 Placement.SetLocation(readpos);
             }
 
@@ -1143,7 +1143,7 @@ namespace Client.Role
             if (World == null)
             {
                 Engine.Instance.Client.MainWorld.AddActor(this);
-                Log.FileLog.WriteLine("RPC_UpdatePosition的时候真的发生了这个对象没有进入World的情况", true);
+                CCore.Log.FileLog.WriteLine("RPC_UpdatePosition的时候真的发生了这个对象没有进入World的情况", true);
             }
 
             // Summons are not repositioned from this RPC. Only World registration and the early
@@ -1901,7 +1901,7 @@ namespace Client.Role
         public override void OnRoleLeaveTrigger(CCore.World.TriggerActor trigger)
         {
             base.OnRoleLeaveTrigger(trigger);
-            Log.FileLog.WriteLineTraceWin(string.Format("OnRoleLeaveTrigger  singid --{0}  ,count :  {1}  ", SingleId, count));
+            CCore.Log.FileLog.WriteLineTraceWin(string.Format("OnRoleLeaveTrigger  singid --{0}  ,count :  {1}  ", SingleId, count));
         }
 
         public override void OnRoleEnterTrigger(CCore.World.TriggerActor trigger)
@@ -1912,7 +1912,7 @@ namespace Client.Role
             RPC.PackageWriter pkg = new RPC.PackageWriter();
             Server.Hall.Role.Player.H_PlayerInstance.smInstance.RPC_ProcessTrigger(pkg, SingleId, trigger.Id, true);
             pkg.DoClient2PlanesPlayer(Engine.Instance.Client.GateSvrConnect);
-            Log.FileLog.WriteLineTraceWin(string.Format("OnRoleEnterTrigger  singid --{0}  ,count :  {1}  ", SingleId, count));
+            CCore.Log.FileLog.WriteLineTraceWin(string.Format("OnRoleEnterTrigger  singid --{0}  ,count :  {1}  ", SingleId, count));
             // The server is told first, then base processing runs.
             base.OnRoleEnterTrigger(trigger);
         }
@@ -1943,7 +1943,7 @@ namespace Client.Role
             if (chiefRole == null)
                 return;
 
-            SpecialState |= ActorSpecialState.Stealth;
+            SpecialState |= ActorSpecialState.Stealing;
             // The flag is mirrored into PlayerData.SpecialState, which CreateOtherPlayer reads to
             // restore stealth.
             RoleData.PlayerData.SpecialState = (int)SpecialState;
@@ -1976,7 +1976,7 @@ namespace Client.Role
 
         public void LeaveStealthMode()
         {
-            SpecialState &= ~ActorSpecialState.Stealth;
+            SpecialState &= ~ActorSpecialState.Stealing;
             RoleData.PlayerData.SpecialState = (int)SpecialState;
             Visible = true;
 
@@ -2156,7 +2156,7 @@ namespace Client.Role
             role.RoleData.LiveTime = float.MaxValue;
             role.InitRelationship();
             // Players that join while stealthed get their stealth visuals applied at once.
-            if ((role.RoleData.PlayerData.SpecialState & (int)ActorSpecialState.Stealth) != 0)
+            if ((role.RoleData.PlayerData.SpecialState & (int)ActorSpecialState.Stealing) != 0)
             {
                 role.EnterStealthMode();
             }

@@ -32,7 +32,7 @@ namespace Client.Skill
         public void Init(RoleActor host, Vector3 tarpos, long duration)
         {
             HostRole = host;
-            StartTime = Support.Time.HighPrecision_GetTickCount();
+            StartTime = CSUtility.Support.Time.HighPrecision_GetTickCount();
             Duration = duration;
             
             if(HostRole != null)
@@ -63,7 +63,7 @@ namespace Client.Skill
             if (HostRole == null)
                 return true;
 
-            var curTime = Support.Time.HighPrecision_GetTickCount();
+            var curTime = CSUtility.Support.Time.HighPrecision_GetTickCount();
 
             if (MoveDir != Vector3.Zero)
             {

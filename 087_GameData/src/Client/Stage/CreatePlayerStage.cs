@@ -22,7 +22,7 @@ namespace Client.Stage
             get { return true; }
         }
 
-        public void Enter(Game game)
+        public void Enter(CCore.Game.Game game)
         {
             WinForm formCreate = ReflectionManager.Instance.GetUIForm("CreatePlayer", "") as WinForm;
             // A missing form, or one that is not a WinForm, makes entering a no-op.
@@ -32,7 +32,7 @@ namespace Client.Stage
             formCreate.Parent = Game.Instance.RootUIMsg.Root;
         }
 
-        public void Leave(Game game)
+        public void Leave(CCore.Game.Game game)
         {
             WinForm formCreate = ReflectionManager.Instance.GetUIForm("CreatePlayer", "") as WinForm;
             if (formCreate == null)
@@ -42,7 +42,7 @@ namespace Client.Stage
             formCreate.Parent = null;
         }
 
-        public void Tick(Game game)
+        public void Tick(CCore.Game.Game game)
         {
         }
 

@@ -479,12 +479,12 @@ namespace Client.Stage
 
             switch (hallstafte)
             {
-                case CSUtility.Data.EHallState.BattleGround:
+                case CSUtility.Data.EHallState.EnterMaped:
                     MainStage.Instance.IsLoading=false;
                     GameRPC.Instance.GameBegin();
                     break;
-                case CSUtility.Data.EHallState.Fencing:
-                case CSUtility.Data.EHallState.OnStage:
+                case CSUtility.Data.EHallState.FullStrength:
+                case CSUtility.Data.EHallState.MatchSuc:
                     UpdateMatchingMsg();
                     // These labels exist only after EnterMatchingSucc has looked them up, and
                     // UpdateMatchingMsg calls it first.
@@ -498,7 +498,7 @@ namespace Client.Stage
                         TotalSuccNum.Text = ((int)HallType).ToString();
                     }
                     break;
-                case CSUtility.Data.EHallState.RoleSelect://选英雄阶段
+                case CSUtility.Data.EHallState.SelectHero://选英雄阶段
                     {
                         // LeaveHall is set once the success screen has been left. A repeated
                         // RoleSelect state then only refreshes hero selection instead of switching
@@ -518,20 +518,20 @@ namespace Client.Stage
                         UpdateMatchingMsg();
                         // 65535 is passed as the hero id in every call to ChangeMatchingHallState
                         // in this class.
-                        ChangeMatchingHallState(CSUtility.Data.MatchingType.CancelMatching, 65535);
+                        ChangeMatchingHallState(CSUtility.Data.MatchingType.PreSelect, 65535);
                         LeaveMatchingSucc();
                         // The success screen is closed before the switch, and this also sets
                         // LeaveHall so the branch above handles later updates.
                         Game.Instance.SetCurrentStage(RoleSelect.Instance);
                         break;
                     }
-                case CSUtility.Data.EHallState.WatingOtherPlayerReady:
+                case CSUtility.Data.EHallState.AllSelected:
                     if (RoleSelect.Instance != null)
                     {
                         RoleSelect.Instance.UpdateRoleSelect();//开始选择
                     }
                     break;
-                case CSUtility.Data.EHallState.HallReady:
+                case CSUtility.Data.EHallState.OnLoading:
                     {
                         // For each player in the loading list, the matching slot is found by
                         // account id. The ready state 5 is copied over only when the slot already
@@ -562,10 +562,10 @@ namespace Client.Stage
                 case CSUtility.Data.EHallState.RoleSelectFailed:
                 case CSUtility.Data.EHallState.RoleSelectTimeOut:
                 case CSUtility.Data.EHallState.BattleEnd:
-                case CSUtility.Data.EHallState.HallEnd:
+                case CSUtility.Data.EHallState.ReadyRelease:
                     break;
                 // When the hall's battle ends, the player is returned to mode selection.
-                case CSUtility.Data.EHallState.HallBattleEnd:
+                case CSUtility.Data.EHallState.GameOver:
                     LeaveMatchEnterHallSelect();
                     break;
             }
@@ -695,9 +695,9 @@ namespace Client.Stage
 
         public void ReadyMatch(UISystem.WinBase sender, CCore.MsgProc.BehaviorParameter beh, CSUtility.Support.Fiber.EventContext context)
         {
-            // Certain is the confirm action sent to the server from the success screen's enter
+            // ReadyToSelectRole is the confirm action sent to the server from the success screen's enter
             // button.
-            ChangeMatchingHallState(CSUtility.Data.MatchingType.Certain, 65535);
+            ChangeMatchingHallState(CSUtility.Data.MatchingType.ReadyToSelectRole, 65535);
         }
         public void LeaveMatchEnterHallSelect(UISystem.WinBase sender, CCore.MsgProc.BehaviorParameter beh, CSUtility.Support.Fiber.EventContext context)
         {
@@ -730,8 +730,8 @@ namespace Client.Stage
             // empty slots.
             BeginMatchingSucTime = CSUtility.Support.Time.HighPrecision_GetTickCount();
             mMatchInfo = new MatchingRoleInfo[TotalNum];
-            // MatchingType.Count is the value sent here when leaving a match.
-            ChangeMatchingHallState(CSUtility.Data.MatchingType.Count, 65535);
+            // MatchingType.ExitHall is the value sent here when leaving a match.
+            ChangeMatchingHallState(CSUtility.Data.MatchingType.ExitHall, 65535);
             IsInMatching = false;
         }
 
@@ -920,7 +920,7 @@ namespace Client.Stage
                 {
                     // A timeout shows the localized hall-create timeout message in an OK box.
                     string msg = CSUtility.Support.Language.LanguageManager.Instance.Translate(RoleComTemp.HallCreateTimeOutCharId);
-                    VMessageBox.VMessageBox.Instance.Show(Game.Instance.RootUIMsg.Root, Game.Instance.LanguageWraning, msg, Game.Instance.LanguageOK, Game.Instance.LanguageCancel, VMessageBox.VMessageBoxType.OK);
+                    VMessageBox.VMessageBox.Instance.Show(Game.Instance.RootUIMsg.Root, Game.Instance.LanguageWraning, msg, Game.Instance.LanguageOK, Game.Instance.LanguageCancel, VMessageBox.VMessageBoxType.Ok);
                     return;
                 }
                 sbyte succeed = -1;
@@ -955,7 +955,7 @@ namespace Client.Stage
                     // A timeout shows the localized hall-remove timeout message.
                     string str = CSUtility.Support.Language.LanguageManager.Instance.Translate(RoleComTemp.HallRemoveTimeOutCharId);
 
-                    VMessageBox.VMessageBox.Instance.Show(Game.Instance.RootUIMsg.Root, Game.Instance.LanguageWraning, str, Game.Instance.LanguageOK, Game.Instance.LanguageCancel, VMessageBox.VMessageBoxType.OK);
+                    VMessageBox.VMessageBox.Instance.Show(Game.Instance.RootUIMsg.Root, Game.Instance.LanguageWraning, str, Game.Instance.LanguageOK, Game.Instance.LanguageCancel, VMessageBox.VMessageBoxType.Ok);
                     return;
                 }
                 else

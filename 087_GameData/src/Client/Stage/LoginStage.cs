@@ -245,7 +245,7 @@ namespace Client.Stage
             deviceID = CCore.Phone.pridarelPhone.Instance.PhoneDeviceID;
             if (string.IsNullOrEmpty(deviceID))
             {
-                VMessageBox.VMessageBox.Instance.Show(Game.Instance.RootUIMsg.Root, "Warning", "Can't read your phone DeviceID!", VMessageBox.VMessageBoxType.OK);
+                VMessageBox.VMessageBox.Instance.Show(Game.Instance.RootUIMsg.Root, "Warning", "Can't read your phone DeviceID!", VMessageBox.VMessageBoxType.Ok);
                 deviceID = random.Next(1000000000, int.MaxValue).ToString();
             }
             deviceID = deviceID.Replace("-", "");//防止苹果手机携带非数字型字符

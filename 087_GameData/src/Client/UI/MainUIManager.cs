@@ -284,8 +284,8 @@ namespace Client.UI
             UpdateRoleSkill();
             
             // HP and MP are shown as fractions from 0 to 1. A max of zero gives infinity or NaN.
-            Instance.HpPercent = (double)stage.ClientChiefRole.RoleData.PlayerData.RoleHP / (double)stage.ClientChiefRole.RoleData.PlayerData.RoleMaxHp;
-            Instance.MpPercent = (double)stage.ClientChiefRole.RoleData.PlayerData.RoleMP / (double)stage.ClientChiefRole.RoleData.PlayerData.MaxRoleMp;
+            Instance.HpPercent = (double)stage.ClientChiefRole.RoleData.RoleHP / (double)stage.ClientChiefRole.RoleData.RoleMaxHP;
+            Instance.MpPercent = (double)stage.ClientChiefRole.RoleData.RoleMP / (double)stage.ClientChiefRole.RoleData.RoleMaxMP;
 
             stage = MainStage.Instance;
 
@@ -1405,7 +1405,7 @@ namespace Client.UI
                 #endregion
             }
 
-            if (skill.Template.BoolCommonAttack || skill.Template.SkillOperation == ESkillOperationType.Lock)
+            if (skill.Template.BoolCommonAttack || skill.Template.SkillOperation == ESkillOperationType.NonSkillshot)
             {
                 SkillController.Instance.GetLockRole(skill);
             }

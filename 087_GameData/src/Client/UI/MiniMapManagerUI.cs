@@ -140,8 +140,8 @@ namespace Client.UI
                         break;
                     case CCore.World.Role.EClientRoleType.Monster:
                         {
-                            if (role != null && role.MonsterType >= CSUtility.Data.MonsterType.BarrackNormal_0 &&
-                                role.MonsterType <= CSUtility.Data.MonsterType.BarrackBad_3)
+                            if (role != null && role.MonsterType >= CSUtility.Data.MonsterType.NearSoldier &&
+                                role.MonsterType <= CSUtility.Data.MonsterType.SuperSoldier)
                             {
                                 if (mRole.RoleData.FactionId == chief.RoleData.FactionId)
                                 {
@@ -158,7 +158,7 @@ namespace Client.UI
                                         EnemyBoxImage.Visibility = Visibility.Visible;
                                 }
                             }
-                            else if (role != null && role.MonsterType >= CSUtility.Data.MonsterType.HeroTower &&
+                            else if (role != null && role.MonsterType >= CSUtility.Data.MonsterType.Building &&
                                 role.MonsterType < CSUtility.Data.MonsterType.Crystal)
                             {
                                 // 建筑
@@ -243,8 +243,8 @@ namespace Client.UI
 
             // There is one pool and one name counter per EMiniMapType, indexed by the enum value.
             // Types not listed in the switch keep the previous iCount.
-            mCurrentShowIndexs = new int[(int)EMiniMapType.Max];
-            for (int i = 0; i < (int)EMiniMapType.Max; i++)
+            mCurrentShowIndexs = new int[(int)EMiniMapType.Count];
+            for (int i = 0; i < (int)EMiniMapType.Count; i++)
             {
                 LinkedList<MiniMapUnit> pond = new LinkedList<MiniMapUnit>();
                 mMiniMapPondUI.Add(pond);
@@ -398,11 +398,11 @@ namespace Client.UI
             }
             else if (role.RoleData.RoleType == CCore.World.Role.EClientRoleType.Monster)
             {
-                if (roleComTemp != null && roleComTemp.MonsterType >= CSUtility.Data.MonsterType.BarrackNormal_0 && roleComTemp.MonsterType <= CSUtility.Data.MonsterType.BarrackBad_3)
+                if (roleComTemp != null && roleComTemp.MonsterType >= CSUtility.Data.MonsterType.NearSoldier && roleComTemp.MonsterType <= CSUtility.Data.MonsterType.SuperSoldier)
                 {
                     form = GetWinPondUnit((int)EMiniMapType.E_Monster);
                 }
-                else if (roleComTemp != null && roleComTemp.MonsterType >= CSUtility.Data.MonsterType.HeroTower && roleComTemp.MonsterType < CSUtility.Data.MonsterType.Crystal - 1)
+                else if (roleComTemp != null && roleComTemp.MonsterType >= CSUtility.Data.MonsterType.Building && roleComTemp.MonsterType < CSUtility.Data.MonsterType.Crystal - 1)
                 {
                     form = GetWinPondUnit((int)EMiniMapType.E_Building);
                 }
@@ -476,7 +476,7 @@ namespace Client.UI
 
             if (role.RoleData.RoleType == CCore.World.Role.EClientRoleType.Monster)
             {
-                if (role.RoleTemplate.MonsterType >= CSUtility.Data.MonsterType.HeroTower &&
+                if (role.RoleTemplate.MonsterType >= CSUtility.Data.MonsterType.Building &&
                     role.RoleTemplate.MonsterType <= CSUtility.Data.MonsterType.Crystal)
                 {
                     form.UpdateBuildingHp();
@@ -511,11 +511,11 @@ namespace Client.UI
                 }
                 else if (role.RoleData.RoleType == CCore.World.Role.EClientRoleType.Monster)
                 {
-                    if (role.RoleTemplate.MonsterType >= CSUtility.Data.MonsterType.BarrackNormal_0 && role.RoleTemplate.MonsterType <= CSUtility.Data.MonsterType.BarrackBad_3)
+                    if (role.RoleTemplate.MonsterType >= CSUtility.Data.MonsterType.NearSoldier && role.RoleTemplate.MonsterType <= CSUtility.Data.MonsterType.SuperSoldier)
                     {
                         mMiniMapPondUI[(int)EMiniMapType.E_Monster].AddLast(form);
                     }
-                    else if (role.RoleTemplate.MonsterType >= CSUtility.Data.MonsterType.HeroTower && role.RoleTemplate.MonsterType < CSUtility.Data.MonsterType.Crystal)
+                    else if (role.RoleTemplate.MonsterType >= CSUtility.Data.MonsterType.Building && role.RoleTemplate.MonsterType < CSUtility.Data.MonsterType.Crystal)
                     {
                         mMiniMapPondUI[(int)EMiniMapType.E_Building].AddLast(form);
                     }

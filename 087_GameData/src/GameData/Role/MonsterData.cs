@@ -27,7 +27,7 @@ namespace GameData.Role
         }
 
         [AutoSaveLoad]
-        [CSUtility.Event.Attribute.AllowMember("MonsterData.关联RoleID", Helper.enCSType.Client, "关联roleId")]
+        [CSUtility.Event.Attribute.AllowMember("MonsterData.关联RoleID", CSUtility.Helper.enCSType.Client, "关联roleId")]
         public Guid NextLinkedRoleId { get; set; } = Guid.Empty;
 
         public MonsterData()
@@ -54,8 +54,8 @@ namespace GameData.Role
         /// </summary>
         private float mCriticalStrike = 2.0f;
 
-        [CSUtility.Event.Attribute.AllowMember("MonsterData.暴击效果", Helper.enCSType.Client, "暴击效果")]
-        [CSUtility.AISystem.Attribute.AllowMember("MonsterData.暴击效果", Helper.enCSType.Client, "暴击效果")]
+        [CSUtility.Event.Attribute.AllowMember("MonsterData.暴击效果", CSUtility.Helper.enCSType.Client, "暴击效果")]
+        [CSUtility.AISystem.Attribute.AllowMember("MonsterData.暴击效果", CSUtility.Helper.enCSType.Client, "暴击效果")]
         public float CriticalStrike
         {
             get { return mCriticalStrike; }

@@ -11,7 +11,7 @@ using CSUtility.Support;
 namespace GameData.Role
 {
     //继承playData的基类：PlayerDataBase
-    [DBBindTable("PlayerData", CSUtility.EDBType.Read)]
+    [DBBindTable("PlayerData", CSUtility.EDBType.DBData)]
     public class PlayerData : PlayerDataBase
     {
         public override string GetRoleInstanceTypeName()

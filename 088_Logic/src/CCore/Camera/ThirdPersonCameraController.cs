@@ -113,7 +113,8 @@ namespace CCore.Camera
             var camPos = mTargetPos + mOffset;
             var customPos = camPos - mDirection * Distance;
             var dstPos = customPos;
-            this.SetPosLookAtUp(ref dstPos, ref camPos, ref SlimDX.Vector3.UnitY);
+            var up = SlimDX.Vector3.UnitY;
+            this.SetPosLookAtUp(ref dstPos, ref camPos, ref up);
 
             // set matrix
             mCamera.MakePerspective(mFov, mCamera.Width, mCamera.Height, mZNear, mZFar);

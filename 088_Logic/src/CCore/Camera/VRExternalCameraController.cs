@@ -15,6 +15,7 @@ using System.ComponentModel;
 using CSUtility.Support;
 using Valve.VR;
 using CSUtility.Editor;
+using Math = System.Math;
 
 namespace CCore.Camera
 {

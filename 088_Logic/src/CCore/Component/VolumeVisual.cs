@@ -5,6 +5,7 @@
  * the finalizer.
  */
 using System;
+using CSUtility;
 
 namespace CCore.Component
 {

@@ -84,6 +84,8 @@ namespace CCore.Game
         public bool ThreadHealthCheck { get; set; }
         [DataValue("OpenGLErrorCheck", false)]
         public bool OpenGLErrorCheck { get; set; }
+        [DataValue("OpenEngineLog", false)]
+        public bool OpenEngineLog { get; set; }
         [DataValue("EnableLogicGraphDebug", false)]
         public bool EnableLogicGraphDebug
         {

@@ -39,7 +39,7 @@ namespace CCore.Game
         }
 
         public Graphics.REnviroment REnviroment { get; protected set; }
-        public GameUIRoot RootUIMsg { get; protected set; }
+        public MsgProc.UIMsgReceiver RootUIMsg { get; protected set; }
         public bool IsPaused { get; private set; }
 
         IStage mCurrentStage;
@@ -137,7 +137,8 @@ namespace CCore.Game
             if (appCfg != null)
                 renv.bUseIntZ = appCfg.UseIntZ;
             REnviroment = new Graphics.REnviroment(renv, init != null ? init.ViewTarget : null);
-            RootUIMsg = new GameUIRoot();
+            RootUIMsg = new MsgProc.UIMsgReceiver();
+            RootUIMsg.Root.SetViewSize(renv.Width, renv.Height);
             Engine.Instance.Client.MsgRecieverMgr.AddReceiver(RootUIMsg);
             mFpsStart = Engine.Instance._GetTickCount();
 
@@ -174,6 +175,7 @@ namespace CCore.Game
             if (mCurrentStage != null)
                 mCurrentStage.Tick(this);
             LogicTimerManager.Instance.Tick(elapsed);
+            RootUIMsg?.Tick(elapsed);
             Engine.Instance.Client.MainWorld.Tick(elapsed);
             CSUtility.Support.Runner.RunnerManager.Instance.Tick();
         }

@@ -23,5 +23,6 @@ namespace CCore.Game
         }
         public CCore.Graphics.ViewTarget ViewTarget;
         public CCore.Graphics.EDeviceType DeviceType;
+        public ClientGate CGate;
     }
 }

@@ -21,7 +21,7 @@ namespace CCore.Game
 
         #region UI animations
         /// <summary>
-        /// A named animation: which control it moves and the keys it passes through.
+        /// A named animation: the control whose width it moves and between which widths.
         /// </summary>
         public class UIAnimationInfo
         {
@@ -38,14 +38,6 @@ namespace CCore.Game
         public static Dictionary<string, UIAnimationInfo> Animations
         {
             get { return mAnimations; }
-        }
-
-        /// <summary>
-        /// Once a frame: moves the playing UI animation on.
-        /// </summary>
-        public void Tick(long elapsedMillisecond)
-        {
-            UISystem.UIAnimation.UIAnimationManager.Instance.Tick(this, elapsedMillisecond);
         }
 
         /// <summary>

@@ -64,7 +64,8 @@ namespace CCore.Graphics
             var la = new Vector3(0, 1.32f, 1.0f);
             // Position and look-at point share the height 1.32, so the view is level and looks
             // along +Z, with a small -0.6 offset in X.
-            mEquipUICameraController.SetPosLookAtUp(ref pos, ref la, ref Vector3.UnitY);
+            var up = Vector3.UnitY;
+            mEquipUICameraController.SetPosLookAtUp(ref pos, ref la, ref up);
         }
 
         void CleanupEnviroment()

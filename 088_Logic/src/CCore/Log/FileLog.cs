@@ -73,6 +73,11 @@ namespace CCore.Log
             smInstance.Write(info, toConsole);
         }
 
+        public static void WriteLine(string format, params object[] args)
+        {
+            smInstance.Write(string.Format(format, args), true);
+        }
+
         public static void WriteLineTraceWin(string info)
         {
             smInstance.Write(info, true);

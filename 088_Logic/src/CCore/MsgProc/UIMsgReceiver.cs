@@ -79,12 +79,12 @@ namespace CCore.MsgProc
                 return (beh) =>
                 {
                     mDownControls[finger] = null;
-                    Touch.Instance.UnFocusFinger(finger);
                     if (target != null)
                         target.OnMouseUp(NewArgs(target, touch), target == down);
                     // The finger's down control was left: it still hears its finger go up.
                     if (down != null && down != target)
                         down.OnMouseUp(NewArgs(down, touch), false);
+                    Touch.Instance.UnFocusFinger(finger);
                 };
             }
             var key = init as Behavior.KeyDown;
@@ -106,6 +106,5 @@ namespace CCore.MsgProc
                 Behavior = touch,
             };
         }
-
     }
 }

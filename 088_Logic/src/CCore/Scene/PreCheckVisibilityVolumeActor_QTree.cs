@@ -14,6 +14,7 @@ using CCore.EditorAssist;
 using CCore.World;
 using CCore.Component;
 using CCore.Graphics;
+using CSUtility;
 namespace CCore.Scene
 {
     [PlantAble("场景.场景可见对象裁剪预处理体(QT)", "", "用于预处理场景可见对象，处理后内部对象管理使用四叉树")]

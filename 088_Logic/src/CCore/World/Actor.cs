@@ -1,10 +1,12 @@
 /*
- * An object in the world: its id and name, its placement (CSUtility.Component.StandardPlacement),
- * its visual, the init it was built from, and the effects attached to it. Subclasses override
- * Initialize, Tick and Cleanup.
+ * An object in the world: its placement (CSUtility.Component.StandardPlacement), its visual, the
+ * init it was built from (game type, scene flag, actor flags), its native scene object and the
+ * effects attached to it. Its id and name come from CSUtility.Component.ActorBase. Subclasses
+ * override Initialize, Tick and Cleanup.
  */
 using System;
 using System.Collections.Generic;
+using System.Runtime.InteropServices;
 using CSUtility.Component;
 
 namespace CCore.World
@@ -23,24 +25,28 @@ namespace CCore.World
             Add2SceneGraph,
         }
 
-        protected Guid mId;
-        public Guid Id
-        {
-            get { return mId; }
-        }
         public void _SetId(Guid id)
         {
             mId = id;
         }
-        protected static Guid GenId()
+
+        public EActorIOState ActorIOState { get; set; } = EActorIOState.Loaded;
+        public World World { get; protected set; }
+        public void SetWorld(World world)
         {
-            return Guid.NewGuid();
+            World = world;
         }
 
-        public string ActorName { get; set; } = "";
-        public EActorIOState IOState { get; set; } = EActorIOState.Begin;
-        public World World { get; set; }
-        public IntPtr ActorPtr { get; protected set; }
+        public long LastRenderFrame { get; set; }
+        /// <summary>
+        /// Whether the actor is out of the picture (nothing of it is shown).
+        /// </summary>
+        public bool VisibleCulled
+        {
+            get { return Visual == null || !Visual.Visible; }
+        }
+        public long LastRenderShadowFrame { get; set; }
+        public bool ParticipationLineCheck { get; set; } = true;
 
         public StandardPlacement mPlacement;
         public IPlacement Placement
@@ -53,6 +59,15 @@ namespace CCore.World
         }
 
         public Component.Visual Visual { get; set; }
+        public bool Visible
+        {
+            get { return Visual != null && Visual.Visible; }
+            set
+            {
+                if (Visual != null)
+                    Visual.Visible = value;
+            }
+        }
 
         protected ActorInitBase mActorInit;
         public ActorInitBase ActorInit
@@ -60,22 +75,102 @@ namespace CCore.World
             get { return mActorInit; }
         }
 
+        public UInt16 GameType
+        {
+            get { return mActorInit != null ? (UInt16)mActorInit.GameType : (UInt16)0; }
+        }
+        public enActorSceneFlag SceneFlag
+        {
+            get { return mActorInit != null ? mActorInit.SceneFlag : enActorSceneFlag.Static; }
+        }
+        public bool ProcessTriggerEnable
+        {
+            get { return mActorInit != null && mActorInit.ProcessTriggerEnable; }
+            set
+            {
+                if (mActorInit != null)
+                    mActorInit.ProcessTriggerEnable = value;
+            }
+        }
+
+        public bool HasFlag(ActorInitBase.EActorFlag flag)
+        {
+            return mActorInit != null && ((UInt64)mActorInit.ActorFlag & (UInt64)flag) != 0;
+        }
+        public void AddFlag(ActorInitBase.EActorFlag flag)
+        {
+            if (mActorInit != null)
+                mActorInit.ActorFlag = (ActorInitBase.EActorFlag)((UInt64)mActorInit.ActorFlag | (UInt64)flag);
+        }
+        public void RemoveFlag(ActorInitBase.EActorFlag flag)
+        {
+            if (mActorInit != null)
+                mActorInit.ActorFlag = (ActorInitBase.EActorFlag)((UInt64)mActorInit.ActorFlag & ~(UInt64)flag);
+        }
+
+        protected static Guid GenId()
+        {
+            return Guid.NewGuid();
+        }
+
         public Actor()
         {
             mId = GenId();
         }
 
+        public Actor(Guid id)
+        {
+            mId = id;
+        }
+
         public virtual bool Initialize(ActorInitBase init)
         {
             mActorInit = init;
+            if (init != null && !string.IsNullOrEmpty(init.ActorName))
+                ActorName = init.ActorName;
             var ai = init as ActorInit;
             if (ai != null)
-            {
-                ActorName = ai.ActorName;
                 FireInitialize(ai.OnInitialize);
-            }
             return true;
         }
+
+        #region Native scene object
+        public IntPtr ActorPtr { get; protected set; }
+        GCHandle mSelfHandle;
+
+        /// <summary>
+        /// Makes the actor's native scene object for a scene graph of that type; the native
+        /// object hands the actor back through vSceneObjectBase_GetCSActor.
+        /// </summary>
+        public void InitializeActorPtr(byte sceneGraphType)
+        {
+            ReleaseActorPtr();
+            if (!mSelfHandle.IsAllocated)
+                mSelfHandle = GCHandle.Alloc(this, GCHandleType.Weak);
+            ActorPtr = DllImportAPI.vSceneObjectBase_New(sceneGraphType, GCHandle.ToIntPtr(mSelfHandle));
+        }
+
+        void ReleaseActorPtr()
+        {
+            if (ActorPtr != IntPtr.Zero)
+            {
+                CSUtility.DllImportAPI.VIUnknown_Release(ActorPtr);
+                ActorPtr = IntPtr.Zero;
+            }
+        }
+
+        public virtual void OnEnterScene(World world)
+        {
+        }
+
+        public virtual void OnRemoveFromScene(World world)
+        {
+        }
+
+        public virtual void OnCommitVisual(Graphics.REnviroment env, ref SlimDX.Matrix matrix, Camera.CameraObject eye)
+        {
+        }
+        #endregion
 
         void FireInitialize(Guid id)
         {
@@ -102,7 +197,7 @@ namespace CCore.World
         /// <summary>
         /// Runs the actor's contact callback (its init's OnContact) with the actor it touched.
         /// </summary>
-        public void DoContact(Actor target)
+        public void ContactWith(Actor target)
         {
             var ai = mActorInit as ActorInit;
             if (ai == null || ai.OnContact == Guid.Empty)
@@ -112,8 +207,34 @@ namespace CCore.World
                 cb.TryInvokeDelegate((cal, context) => (cal as FOnContact)?.Invoke(this, target, context), true, false);
         }
 
+        /// <summary>
+        /// Checks the line start..end against its world's scene; false when it hits nothing.
+        /// </summary>
+        public bool WorldLineCheck(ref SlimDX.Vector3 start, ref SlimDX.Vector3 end, ref CSUtility.Support.stHitResult result)
+        {
+            var scene = World != null ? World.SceneGraph : null;
+            return scene != null && scene.LineCheck(ref start, ref end, ref result);
+        }
+
+        /// <summary>
+        /// Brings the actor into the triggers of its world that hold pos, and out of those it
+        /// left.
+        /// </summary>
+        public void ProcessEnterTrigger(ref SlimDX.Vector3 pos)
+        {
+            if (World == null || !ProcessTriggerEnable)
+                return;
+            foreach (var actor in World.GetActors())
+            {
+                var trigger = actor as TriggerActor;
+                if (trigger != null && trigger != this)
+                    trigger.ProcessActor(this, ref pos);
+            }
+        }
+
         public virtual void Tick(long elapsedMillisecond)
         {
+            Visual?.Tick(this, elapsedMillisecond);
             for (int i = mEffects.Count - 1; i >= 0; i--)
             {
                 var e = mEffects[i];
@@ -127,6 +248,9 @@ namespace CCore.World
         {
             mEffects.Clear();
             Visual?.Cleanup();
+            ReleaseActorPtr();
+            if (mSelfHandle.IsAllocated)
+                mSelfHandle.Free();
         }
 
         public virtual string GetLayerName()
@@ -153,6 +277,9 @@ namespace CCore.World
         {
         }
 
+        /// <summary>
+        /// A new actor of the same type built from the same init.
+        /// </summary>
         public virtual Actor Duplicate()
         {
             var actor = (Actor)Activator.CreateInstance(GetType());
@@ -162,12 +289,15 @@ namespace CCore.World
 
         public virtual void GetAABB(ref SlimDX.Vector3 vMin, ref SlimDX.Vector3 vMax)
         {
+            var loc = mPlacement != null ? mPlacement.GetLocation() : SlimDX.Vector3.Zero;
             if (Visual != null)
             {
                 Visual.GetAABB(ref vMin, ref vMax);
+                vMin += loc;
+                vMax += loc;
                 return;
             }
-            vMin = vMax = mPlacement != null ? mPlacement.GetLocation() : SlimDX.Vector3.Zero;
+            vMin = vMax = loc;
         }
 
         #region Effects
@@ -191,7 +321,7 @@ namespace CCore.World
         {
             if (!addSame)
             {
-                var old = mEffects.Find(e => e.TemplateId == id);
+                var old = mEffects.Find(e => e.TemplateId == id && e.NotifyName == notifyName);
                 if (old != null)
                     return old;
             }
@@ -200,9 +330,30 @@ namespace CCore.World
             return effect;
         }
 
+        /// <summary>
+        /// Attaches each effect of the list: template ids or skill notify effects.
+        /// </summary>
+        public void AddEffect(System.Collections.IEnumerable effects, string notifyName, bool addSame)
+        {
+            if (effects == null)
+                return;
+            foreach (var e in effects)
+            {
+                if (e is ushort)
+                    AddEffectById((ushort)e, notifyName, addSame);
+                else if (e is Logic.Skill.NotifyEffect)
+                    AddEffectById(((Logic.Skill.NotifyEffect)e).Id, notifyName ?? ((Logic.Skill.NotifyEffect)e).NotifyName, addSame);
+            }
+        }
+
         public int RemoveEffectsByTempId(ushort id)
         {
             return mEffects.RemoveAll(e => e.TemplateId == id);
+        }
+
+        public int RemoveEffectsByTempId(ushort id, string notifyName)
+        {
+            return mEffects.RemoveAll(e => e.TemplateId == id && (notifyName == null || e.NotifyName == notifyName));
         }
         #endregion
     }

@@ -21,6 +21,7 @@ using CSUtility.Map;
 using System.ComponentModel;
 using CSUtility.Editor;
 using SlimDX;
+using CSUtility;
 
 namespace CCore.World
 {

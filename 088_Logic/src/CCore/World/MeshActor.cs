@@ -62,7 +62,46 @@ namespace CCore.World
                 return loc;
             if (mPlacement == null)
                 return local;
-            return SlimDX.Vector3.TransformCoordinate(local, mPlacement.mMatrix);
+            var world = SlimDX.Vector3.Transform(local, mPlacement.mMatrix);
+            return new SlimDX.Vector3(world.X, world.Y, world.Z);
+        }
+
+        /// <summary>
+        /// Sets a material value on the mesh of the item hung on that socket (kept per socket,
+        /// part, slot and name).
+        /// </summary>
+        public void SetSocketItemMaterialFloatValue(string socketName, int part, int material, string name, float value)
+        {
+            mMaterialValues[socketName + ":" + MaterialKey(part, material, name)] = value;
+        }
+
+        public float GetSocketItemMaterialFloatValue(string socketName, int part, int material, string name)
+        {
+            float value;
+            mMaterialValues.TryGetValue(socketName + ":" + MaterialKey(part, material, name), out value);
+            return value;
+        }
+
+        public bool CastShadow
+        {
+            get { return (mActorInit as ActorInit)?.CastShadow ?? false; }
+            set
+            {
+                var init = mActorInit as ActorInit;
+                if (init != null)
+                    init.CastShadow = value;
+            }
+        }
+
+        public bool AcceptShadow
+        {
+            get { return (mActorInit as ActorInit)?.AcceptShadow ?? false; }
+            set
+            {
+                var init = mActorInit as ActorInit;
+                if (init != null)
+                    init.AcceptShadow = value;
+            }
         }
 
         public void PlayAnimation(string name)
@@ -70,7 +109,7 @@ namespace CCore.World
             CurrentAnimation = name ?? "";
         }
 
-        public PhysX.PhysicsRigidBody RigidBody { get; set; }
+        public PhysX.Rigid.PhysicsRigidBody RigidBody { get; set; }
 
         public void SetLinearVelocity(SlimDX.Vector3 velocity)
         {

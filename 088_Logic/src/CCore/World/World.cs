@@ -1,5 +1,6 @@
 /*
- * The world in play: its actors by id, ticked each frame, with the terrain and the scene graph.
+ * The world in play: its actors by id, ticked each frame, with the terrain, the scene graph its
+ * WorldInit names and the map folder it was loaded from.
  */
 using System;
 using System.Collections.Generic;
@@ -11,15 +12,64 @@ namespace CCore.World
         Dictionary<Guid, Actor> mActors = new Dictionary<Guid, Actor>();
         List<Actor> mTickList = new List<Actor>();
 
+        public static bool ShowSceneInheritBoundingBox = false;
+        public static bool OnlyShowLeafInTreeSceneGraph = false;
+
+        public Guid WorldId { get; private set; }
         public bool IsNullWorld { get; set; } = true;
+        public bool ActorOneFrameOneRender { get; set; } = true;
         public Terrain.Terrain Terrain { get; } = new Terrain.Terrain();
         public Scene.SceneGraph SceneGraph { get; set; }
         public Camera.CameraObject Camera { get; set; }
+        public WorldInit WorldInit { get; private set; }
+        public List<object> PostProceses { get; } = new List<object>();
         public string WorldLastLoadedAbsFolder { get; set; } = "";
+
+        public World()
+        {
+        }
+
+        public World(Guid id)
+        {
+            WorldId = id;
+        }
 
         public string GetWorldLastLoadedAbsFolder()
         {
             return WorldLastLoadedAbsFolder;
+        }
+
+        public bool Initialize(WorldInit init)
+        {
+            WorldInit = init;
+            return true;
+        }
+
+        /// <summary>
+        /// Makes the scene graph the WorldInit names for the map folder.
+        /// </summary>
+        public bool Initialize(string absFolder, string name)
+        {
+            var info = WorldInit != null ? WorldInit.SceneGraphInfo : null;
+            if (info != null)
+            {
+                SceneGraph = Activator.CreateInstance(info.GetSceneGraphType()) as Scene.SceneGraph;
+                SceneGraph?.Initialize(absFolder, info, this);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Loads the map of that folder: clears the actors and remembers the folder.
+        /// </summary>
+        public bool LoadWorld(string absFolder, string name)
+        {
+            Clear();
+            WorldLastLoadedAbsFolder = absFolder ?? "";
+            if (SceneGraph != null)
+                SceneGraph.LoadScene_ClientScene(absFolder, name);
+            IsNullWorld = false;
+            return true;
         }
 
         public bool AddActor(Actor actor)
@@ -33,7 +83,8 @@ namespace CCore.World
                 mActors[actor.Id] = actor;
                 mTickList.Add(actor);
             }
-            actor.World = this;
+            actor.SetWorld(this);
+            actor.OnEnterScene(this);
             IsNullWorld = false;
             return true;
         }
@@ -43,35 +94,45 @@ namespace CCore.World
             return AddActor(actor);
         }
 
-        public void RemoveActor(Actor actor)
+        public bool RemoveActor(Actor actor, bool cleanup = false)
         {
             if (actor == null)
-                return;
-            RemoveActor(actor.Id);
+                return false;
+            if (!RemoveActor(actor.Id))
+                return false;
+            if (cleanup)
+                actor.Cleanup();
+            return true;
         }
 
-        public void RemoveActor(Guid id)
+        public bool RemoveActor(Guid id)
         {
             Actor actor;
             lock (mActors)
             {
                 if (!mActors.TryGetValue(id, out actor))
-                    return;
+                    return false;
                 mActors.Remove(id);
                 mTickList.Remove(actor);
             }
+            actor.OnRemoveFromScene(this);
             if (actor.World == this)
-                actor.World = null;
+                actor.SetWorld(null);
+            return true;
         }
 
+        /// <summary>
+        /// The actor of that id, among those added and those the scene graph loaded.
+        /// </summary>
         public Actor FindActor(Guid id)
         {
+            Actor actor;
             lock (mActors)
             {
-                Actor actor;
-                mActors.TryGetValue(id, out actor);
-                return actor;
+                if (mActors.TryGetValue(id, out actor))
+                    return actor;
             }
+            return SceneGraph != null ? SceneGraph.FindActor(ref id) : null;
         }
 
         public List<Actor> GetActors()
@@ -91,7 +152,7 @@ namespace CCore.World
             var result = new List<Actor>();
             foreach (var actor in GetActors())
             {
-                if (gameType != 0 && actor.ActorInit != null && (UInt16)actor.ActorInit.GameType != gameType)
+                if (gameType != 0 && actor.GameType != gameType)
                     continue;
                 if (actor.Placement == null)
                     continue;
@@ -102,12 +163,37 @@ namespace CCore.World
             return result;
         }
 
+        public void Tick()
+        {
+            Tick(Engine.Instance.GetElapsedMillisecond());
+        }
+
         public void Tick(long elapsedMillisecond)
         {
+            SceneGraph?.Tick();
             foreach (var actor in GetActors())
             {
                 actor.Tick(elapsedMillisecond);
                 Engine.Instance.TickActorNumber++;
+            }
+        }
+
+        /// <summary>
+        /// Hands each shown actor's visual to the environment of the render parameters.
+        /// </summary>
+        public void Render2Enviroment(WorldRenderParam param)
+        {
+            if (param == null || param.Enviroment == null)
+                return;
+            var eye = param.Enviroment.Camera;
+            foreach (var actor in GetActors())
+            {
+                if (actor.Visual == null || !actor.Visual.Visible)
+                    continue;
+                var m = actor.mPlacement != null ? actor.mPlacement.mMatrix : SlimDX.Matrix.Identity;
+                actor.Visual.Commit(param.Enviroment, ref m, eye, IntPtr.Zero, true);
+                actor.OnCommitVisual(param.Enviroment, ref m, eye);
+                Engine.Instance.RenderActorNumber++;
             }
         }
 
@@ -121,6 +207,14 @@ namespace CCore.World
                 mTickList.Clear();
             }
             IsNullWorld = true;
+        }
+
+        public void Cleanup()
+        {
+            Clear();
+            SceneGraph?.Cleanup();
+            SceneGraph = null;
+            Terrain.Cleanup();
         }
     }
 }

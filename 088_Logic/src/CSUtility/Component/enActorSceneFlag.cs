@@ -15,5 +15,6 @@ namespace CSUtility.Component
         Dynamic_BoundBox,
         Dynamic_Origion,
         PreCheckVisibility,
+        Dynamic,
     }
 }

@@ -63,7 +63,7 @@ namespace CSUtility.NavigationMesh
         public RECAST_STATUS FindPath(float start_x, float start_y, float start_z, float end_x, float end_y, float end_z, ref System.Collections.Generic.List<Vector3> result)
         {
             result.Clear();
-            var nextNode = Support.DllImportAPI.NavMeshFindPath(mRecastObject, start_x, start_y, start_z, end_x, end_y, end_z);
+            var nextNode = DllImportAPI.NavMeshFindPath(mRecastObject, start_x, start_y, start_z, end_x, end_y, end_z);
             while (nextNode != IntPtr.Zero)
             {
                 Vector3 curVec3 = new Vector3();
@@ -122,7 +122,7 @@ namespace CSUtility.NavigationMesh
                 return;
             }
             RECAST_CALLBACK_TYPE type = (RECAST_CALLBACK_TYPE)callbackType;
-            if(type == RECAST_CALLBACK_TYPE.NAVMESH_UPDATE)
+            if(type == RECAST_CALLBACK_TYPE.NAV_RENDER_MESH_READY)
             {
                 mInstance.mNavigationRenderMesh = DllImportAPI.GetNavigationRenderMesh(mInstance.mRecastObject);
 
@@ -219,7 +219,7 @@ namespace CSUtility.NavigationMesh
                         terrain.TravelTo(startX + x * xPerLevel, startY + y * yPerLevel);
                     }
                 }
-                Support.DllImportAPI.NavMeshTerrainModelSourceCollect(mRecastObject, CCore.Engine.Instance.Client.MainWorld.Terrain.Inner);
+                DllImportAPI.NavMeshTerrainModelSourceCollect(mRecastObject, CCore.Engine.Instance.Client.MainWorld.Terrain.Inner);
             }
         }
 
@@ -234,7 +234,7 @@ namespace CSUtility.NavigationMesh
                 {
                     if (meshPart.SimplifyMesh != IntPtr.Zero)
                     {
-                        Support.DllImportAPI.NavMeshModelSourceCollect(mRecastObject, meshPart.SimplifyMesh, matPtr);
+                        DllImportAPI.NavMeshModelSourceCollect(mRecastObject, meshPart.SimplifyMesh, matPtr);
                     }
                 }
             }

@@ -7,7 +7,6 @@ using System.ComponentModel;
 using CSUtility.Helper;
 using CSUtility.Editor;
 using Logic.Player;
-using Audio;
 
 namespace Logic.Item
 {

@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Logic.Player;
-using CSUtility.AISystem.Attribute;
 using CSUtility.Event.Attribute;
 
 namespace Logic.Item

@@ -1,6 +1,5 @@
 using System;
 using RPC;
-using Network;
 
 namespace Logic.Manager
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using Client;
 using CSUtility.Support;
 using CSUtility.Data;
 using SlimDX;

@@ -4,7 +4,6 @@
  * DataValue key.
  */
 using CSUtility.Event.Attribute;
-using CSUtility.AISystem.Attribute;
 using System.ComponentModel;
 using CSUtility.Support;
 

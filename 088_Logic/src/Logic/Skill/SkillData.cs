@@ -13,7 +13,6 @@ using CSUtility;
 using CSUtility.Support;
 using CSUtility.Data;
 using CSUtility.Event.Attribute;
-using CSUtility.AISystem.Attribute;
 
 namespace Logic.Skill
 {

@@ -13,5 +13,6 @@ namespace CSUtility.AISystem.States
         Dizzy,
         Move,
         Airborne,
+        FlyHitToBack,
     }
 }

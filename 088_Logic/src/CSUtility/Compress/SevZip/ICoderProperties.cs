@@ -1,4 +1,5 @@
 using System.IO;
+using SevenZip;
 
 namespace CSUtility.Compress.SevZip
 {

@@ -1,0 +1,77 @@
+/*
+ * A material instance: the native technique handle plus the float values and textures set on
+ * it by name, which read back. MaterialMgr loads techniques by id.
+ */
+using System;
+using System.Collections.Generic;
+
+namespace CCore.Material
+{
+    public class Material
+    {
+        public Guid TechniqueId { get; private set; }
+        public IntPtr MaterialPtr { get; private set; }
+
+        Dictionary<string, float> mFloats = new Dictionary<string, float>();
+        Dictionary<string, Graphics.Texture> mTextures = new Dictionary<string, Graphics.Texture>();
+
+        public Material()
+        {
+        }
+
+        public Material(Guid techniqueId, IntPtr ptr)
+        {
+            TechniqueId = techniqueId;
+            MaterialPtr = ptr;
+        }
+
+        public void SetFloat(string name, float value)
+        {
+            mFloats[name] = value;
+        }
+
+        /// <summary>
+        /// The value last set under that name; 0 if none was set.
+        /// </summary>
+        public float GetFloat(string name)
+        {
+            float value;
+            mFloats.TryGetValue(name, out value);
+            return value;
+        }
+
+        public void SetTexture(string name, Graphics.Texture texture)
+        {
+            mTextures[name] = texture;
+        }
+
+        public Graphics.Texture GetTexture(string name)
+        {
+            Graphics.Texture texture;
+            mTextures.TryGetValue(name, out texture);
+            return texture;
+        }
+    }
+
+    public class MaterialMgr
+    {
+        /// <summary>
+        /// A new material instance of the technique (the native technique is shared per id).
+        /// </summary>
+        public Material LoadTechnique(Guid techniqueId, bool bAsync = true)
+        {
+            IntPtr ptr;
+            lock (mTechniques)
+            {
+                if (!mTechniques.TryGetValue(techniqueId, out ptr))
+                {
+                    ptr = DllImportAPI.pridarelTechnique_New();
+                    mTechniques[techniqueId] = ptr;
+                }
+            }
+            return new Material(techniqueId, ptr);
+        }
+
+        Dictionary<Guid, IntPtr> mTechniques = new Dictionary<Guid, IntPtr>();
+    }
+}

@@ -1,0 +1,6 @@
+namespace CSUtility.AISystem.States
+{
+    public class Idle : State
+    {
+    }
+}

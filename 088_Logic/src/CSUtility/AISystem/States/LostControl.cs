@@ -1,0 +1,6 @@
+namespace CSUtility.AISystem.States
+{
+    public class LostControl : State
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace Logic.Skill
+{
+	public enum TempSoundType
+	{
+		Sound2D,
+		Sound3D,
+	}
+}

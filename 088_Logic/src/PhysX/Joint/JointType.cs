@@ -1,0 +1,13 @@
+namespace PhysX.Joint
+{
+    public enum JointType
+    {
+        INVALID,
+        FixedJoint,
+        DistanceJoint,
+        PrismaticJoint,
+        RevoluteJoint,
+        SphericalJoint,
+        SphericalJointINFO,
+    }
+}
