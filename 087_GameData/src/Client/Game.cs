@@ -189,7 +189,7 @@ namespace Client
 
             CCore.Game.Game.mRenderTickTimer.End();
         }
-        static DllImportAPI.Delegate_FiberProc dbgTarget = TestFiber;
+        static CSUtility.DllImportAPI.Delegate_FiberProc dbgTarget = TestFiber;
         public static bool onOff = false;
         static int TestFiber(IntPtr pFiber)
         {            

@@ -178,9 +178,9 @@ namespace Client
         /// <summary>
         /// The Register form's call.
         /// </summary>
-        public static void RegAccount(string usr, string psw, string verification, string phonenum, string email)
+        public void RegAccount(string usr, string psw, string verification, string phonenum, string email)
         {
-            Instance.CreateAccount(usr, psw, verification, phonenum, email);
+            CreateAccount(usr, psw, verification, phonenum, email);
         }
 
         /// <summary>

@@ -61,6 +61,20 @@ namespace RPC
         }
 
         /// <summary>
+        /// An array: its length (-1 for null), then its bytes.
+        /// </summary>
+        public void Write(byte[] data)
+        {
+            if (data == null)
+            {
+                Write(-1);
+                return;
+            }
+            Write(data.Length);
+            Write(data, data.Length);
+        }
+
+        /// <summary>
         /// The first len bytes of data, without a length.
         /// </summary>
         public void Write(byte[] data, int len)
@@ -163,6 +177,15 @@ namespace RPC
             int len;
             Read(out len);
             v = len < 0 ? null : Encoding.UTF8.GetString(mBuffer, Take(len), len);
+        }
+
+        public void Read(out byte[] v)
+        {
+            int len;
+            Read(out len);
+            v = len < 0 ? null : new byte[len];
+            if (v != null)
+                Read(v, len);
         }
 
         public void Read(byte[] data, int len)

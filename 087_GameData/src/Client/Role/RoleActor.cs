@@ -6,6 +6,7 @@ using Client.UI;
 using CSUtility;
 using CSUtility.Data;
 using CSUtility.Support;
+using Math = System.Math;
 using CSUtility.Helper;
 using CSUtility.Event;
 using CSUtility.AISystem;
@@ -600,7 +601,7 @@ namespace Client.Role
             // MonsterType 1 to 5 is the building range used throughout this class for tower HP,
             // range decals and removal.
             if (RoleData.RoleType == EClientRoleType.MonsterActor 
-                && RoleTemplate.MonsterType >= 1 && RoleTemplate.MonsterType <= 5)
+                && (int)RoleTemplate.MonsterType >= 1 && (int)RoleTemplate.MonsterType <= 5)
                 MiniMapManagerUI.Instance.UpdateBuildingHp(this);
 
             if (RoleData.RoleType == EClientRoleType.Player || RoleData.RoleType == EClientRoleType.ChiefPlayer)
@@ -717,7 +718,7 @@ namespace Client.Role
             // Range decals are only for buildings (MonsterType 1 to 5) of another faction,
             // measured on the XZ plane to the chief player.
             if (RoleData.RoleType == CCore.World.Role.EClientRoleType.MonsterActor 
-                && (RoleTemplate.MonsterType >= 1 && RoleTemplate.MonsterType <= 5)) 
+                && ((int)RoleTemplate.MonsterType >= 1 && (int)RoleTemplate.MonsterType <= 5)) 
             {
                 var chiefPlayer = Stage.MainStage.Instance.ClientChiefRole;
                 if (chiefPlayer == null)
@@ -842,7 +843,7 @@ namespace Client.Role
 
             //塔的攻击范围显示
             if (RoleData.RoleType == EClientRoleType.MonsterActor 
-                && (RoleData.MonsterData.Template.MonsterType>=1 && RoleData.MonsterData.Template.MonsterType<=5))
+                && ((int)RoleData.MonsterData.Template.MonsterType>=1 && (int)RoleData.MonsterData.Template.MonsterType<=5))
             {
                 var roleCommontemplate = Client.Stage.MainStage.Instance.RoleComTemplate;
                 Guid mesh = Guid.Empty;
@@ -900,7 +901,7 @@ namespace Client.Role
                 return;
 
             var decaltemplate = CSUtility.Data.DataTemplateManager<ushort, DecalTemplate>.Instance.GetDataTemplate(skill.DecalTemplateId, false);
-            if (decaltemplate != null && decaltemplate.SkillDecal != ESkillDecalType.None)
+            if (decaltemplate != null && decaltemplate.SkillDecal != ESkillDecalType.ENullDecal)
             {
                 MeshInit attackinit = mAttackDecal.VisualInit as MeshInit;
                 if (attackinit == null)
@@ -918,8 +919,8 @@ namespace Client.Role
 
                 switch (decaltemplate.SkillDecal)
                 {
-                    case ESkillDecalType.CircleBullte:
-                    case ESkillDecalType.Groups:
+                    case ESkillDecalType.ESummonFanDecal:
+                    case ESkillDecalType.ENotifyFanDecal:
                         {
                             // Example: EmissionAngle 90 gives pi/2. With dir along +X, atan2 is 0,
                             // so the rotation is 0 - pi/2 + pi/4 = -pi/4.
@@ -932,8 +933,8 @@ namespace Client.Role
                             mAttackDecalQuaternion = Quaternion.RotationAxis(Vector3.UnitY, (float)radians);
                         }
                         break;
-                    case ESkillDecalType.SingleTarget:
-                    case ESkillDecalType.SingleProjectile:
+                    case ESkillDecalType.ESummonRoundDecal:
+                    case ESkillDecalType.ENotifyRoundDecal:
                         {
                             mAttackDecalScale.X = mAttackDecalScale.Z = decaltemplate.AttackDecalLength * 2;
                             mAttackDecalQuaternion = Quaternion.Identity;
@@ -948,8 +949,8 @@ namespace Client.Role
                             mAttackDecalPosition = decalpos;
                         }
                         break;
-                    case ESkillDecalType.Spear:
-                    case ESkillDecalType.CapsuleFire:
+                    case ESkillDecalType.ESummonArrowsDecal:
+                    case ESkillDecalType.ENotifyArrowsDecal:
                         {
                             mAttackDecalScale.Z = decaltemplate.AttackDecalLength;
                             mAttackDecalScale.X = decaltemplate.AttackDecalWidth;
@@ -1540,7 +1541,7 @@ namespace Client.Role
             Matrix matrix = Matrix.Identity;
             // The effect copies the role's full world matrix, then adds the offset and its own
             // scale.
-            Placement.GetAbsMatrix(ref matrix);
+            Placement.GetAbsMatrix(out matrix);
             effectActor.Placement.SetMatrix(ref matrix);
             Vector3 pos = effectActor.Placement.GetLocation();
             Vector3 offsetpos = new Vector3(offsetX, offsetY, offsetZ);
@@ -1627,7 +1628,7 @@ namespace Client.Role
         {
             mTimeRemoveRole.Begin();
             // Buildings are kept when this is called, and the counter is left running for them.
-            if (RoleData.RoleType == EClientRoleType.MonsterActor && (RoleTemplate.MonsterType>=1 && RoleTemplate.MonsterType<=5))
+            if (RoleData.RoleType == EClientRoleType.MonsterActor && ((int)RoleTemplate.MonsterType>=1 && (int)RoleTemplate.MonsterType<=5))
             {
                 return;
             }
@@ -2235,7 +2236,7 @@ namespace Client.Role
             role.InitRelationship();
 
             // Only buildings get the range ring that DecalTick and ShowSkillRange use.
-            if (role.RoleTemplate.MonsterType >= 1 && role.RoleTemplate.MonsterType <= 5)
+            if ((int)role.RoleTemplate.MonsterType >= 1 && (int)role.RoleTemplate.MonsterType <= 5)
             {
                 role.InitAttackRadiusDecal();
             }

@@ -10,6 +10,8 @@ using CCore.Support;
 using CCore.MsgProc;
 using CSUtility.Event.Attribute;
 using UISystem;
+using RichText = UISystem.RichText;
+using CSUtility.Editor;
 using UISystem.Message;
 using CSUtility.FileDownload;
 

@@ -6,6 +6,7 @@ using CSUtility.Helper;
 using CSUtility.Editor;
 using CSUtility.Event.Attribute;
 using CSUtility.Support;
+using Math = System.Math;
 using CSUtility.Support.Fiber;
 using CSUtility.Support.Language;
 using CSUtility.Component;

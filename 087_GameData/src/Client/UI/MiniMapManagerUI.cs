@@ -5,6 +5,7 @@ using SlimDX;
 
 using System.ComponentModel;
 using CSUtility.Support;
+using Math = System.Math;
 using CSUtility.Data;
 using CSUtility.Event.Attribute;
 

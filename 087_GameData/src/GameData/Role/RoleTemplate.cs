@@ -1,6 +1,7 @@
 /*
- * The game's role template: RoleTemplateBase plus the portraits the battle UI shows and the
- * decal of a locked-on role. RoleTemplateInitFactory makes the shared loader build this type.
+ * The game's role template: RoleTemplateBase plus the portraits the battle UI and the mini map
+ * show, the decal of a locked-on role and a building's lock-on and alert radii.
+ * RoleTemplateInitFactory makes the shared loader build this type.
  */
 using System;
 using CSUtility.Data;
@@ -20,5 +21,15 @@ namespace GameData.Role
         public Guid BeLockDecalTechId { get; set; }
         [DataValue("LockOnRadius", false)]
         public float LockOnRadius { get; set; } = 10.0f;
+        /// <summary>
+        /// A building's alert ring: inside it the chief sees the alert decal (RoleActor).
+        /// </summary>
+        [DataValue("AlertRadius", false)]
+        public float AlertRadius { get; set; } = 15.0f;
+        /// <summary>
+        /// The texture file of the round portrait the mini map shows; empty for none.
+        /// </summary>
+        [DataValue("HeaderImageRoundTexture", false)]
+        public string HeaderImageRoundTexture { get; set; } = string.Empty;
     }
 }

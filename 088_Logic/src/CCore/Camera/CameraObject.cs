@@ -131,17 +131,13 @@ namespace CCore.Camera
             return 0;
         }
 
-        public virtual void Move(CoordAxis ax, float step)
-        {
-        }
-
         public virtual void Tick()
         {
         }
     }
 
     /// <summary>
-    /// The free camera: turns around its own position and moves along its axes.
+    /// The free camera: turns around its own position.
     /// </summary>
     public class MayaPosCameraController : CameraController
     {
@@ -154,15 +150,6 @@ namespace CCore.Camera
             dir = Vector3.TransformNormal(dir, m);
             mCamera.SetPosDirUp(mCamera.Position, dir, mCamera.Up);
             return step;
-        }
-
-        public override void Move(CoordAxis ax, float step)
-        {
-            if (mCamera == null)
-                return;
-            var dir = mCamera.Direction;
-            Vector3 axis = ax == CoordAxis.Z ? dir : ax == CoordAxis.Y ? mCamera.Up : Vector3.Normalize(Vector3.Cross(mCamera.Up, dir));
-            mCamera.SetPosDirUp(mCamera.Position + axis * step, dir, mCamera.Up);
         }
     }
 }

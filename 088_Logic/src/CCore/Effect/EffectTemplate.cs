@@ -1,5 +1,5 @@
 /*
- * Effect templates: an effect's id, version, native effect and how long one play lasts. Pooled
+ * Effect templates: an effect's id, version and how long one play lasts. Pooled
  * copies point back at their source (ParentEffect). EffectTemplateManager keeps templates by id
  * and the pools the copies come from.
  */
@@ -15,7 +15,6 @@ namespace CCore.Effect
         public EffectTemplate ParentEffect { get; set; }
         public bool IsPoolAlloc { get; set; }
         public long LifeTime { get; set; } = 1000;
-        public IntPtr Inner { get; private set; }
         public long PlayTime { get; private set; }
 
         public override bool CopyFrom(CSUtility.Support.ICopyable srcData)
@@ -35,13 +34,12 @@ namespace CCore.Effect
             PlayTime = 0;
         }
 
+        /// <summary>
+        /// Lets go of the template this copy came from.
+        /// </summary>
         public void Cleanup()
         {
-            if (Inner != IntPtr.Zero)
-            {
-                CSUtility.DllImportAPI.VIUnknown_Release(Inner);
-                Inner = IntPtr.Zero;
-            }
+            ParentEffect = null;
         }
     }
 

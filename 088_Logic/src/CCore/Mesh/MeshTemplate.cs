@@ -19,6 +19,10 @@ namespace CCore.Mesh
         public UInt32 FadeOutTime { get; set; } = 500;
         public MeshFadeType MeshFadeType { get; set; } = MeshFadeType.FadeInOut;
         public bool TickAllTime { get; set; }
+        /// <summary>
+        /// The physics material of a body of the template's physics data, by body id.
+        /// </summary>
+        public Dictionary<Guid, Guid> PhyMaterialDic { get; set; } = new Dictionary<Guid, Guid>();
 
         Mesh mTemplateMesh;
         /// <summary>

@@ -10,6 +10,10 @@ namespace CCore.Mesh
     public class Bone
     {
         public string Name = "";
+        /// <summary>
+        /// The bone's transform in the skeleton's bind pose.
+        /// </summary>
+        public SlimDX.Matrix InitMatrix = SlimDX.Matrix.Identity;
         public List<Bone> Children = new List<Bone>();
     }
 

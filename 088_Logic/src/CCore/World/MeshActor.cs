@@ -13,6 +13,15 @@ namespace CCore.World
         Dictionary<string, float> mMaterialValues = new Dictionary<string, float>();
         Dictionary<string, SlimDX.Vector3> mSockets = new Dictionary<string, SlimDX.Vector3>();
 
+        public MeshActor()
+        {
+        }
+
+        public MeshActor(Guid id)
+            : base(id)
+        {
+        }
+
         public string CurrentAnimation { get; private set; } = "";
         public SlimDX.Vector3 LinearVelocity { get; private set; }
 
@@ -104,9 +113,12 @@ namespace CCore.World
             }
         }
 
-        public void PlayAnimation(string name)
+        public bool CurrentAnimationLoop { get; private set; }
+
+        public void PlayAnimation(string name, bool loop = true)
         {
             CurrentAnimation = name ?? "";
+            CurrentAnimationLoop = loop;
         }
 
         public PhysX.Rigid.PhysicsRigidBody RigidBody { get; set; }

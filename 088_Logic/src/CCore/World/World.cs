@@ -34,9 +34,12 @@ namespace CCore.World
             WorldId = id;
         }
 
-        public string GetWorldLastLoadedAbsFolder()
+        /// <summary>
+        /// The folder the world was last loaded from, followed by subFolder.
+        /// </summary>
+        public string GetWorldLastLoadedAbsFolder(string subFolder = "")
         {
-            return WorldLastLoadedAbsFolder;
+            return WorldLastLoadedAbsFolder + subFolder;
         }
 
         public bool Initialize(WorldInit init)
@@ -141,6 +144,17 @@ namespace CCore.World
             {
                 return new List<Actor>(mTickList);
             }
+        }
+
+        /// <summary>
+        /// The actors of that game type (0: every type).
+        /// </summary>
+        public List<Actor> GetActors(UInt16 gameType)
+        {
+            var result = GetActors();
+            if (gameType != 0)
+                result.RemoveAll(a => a.GameType != gameType);
+            return result;
         }
 
         /// <summary>

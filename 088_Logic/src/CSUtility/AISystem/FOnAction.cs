@@ -4,6 +4,7 @@ namespace CSUtility.AISystem
 {
     using CSUtility.Editor;
     using CSUtility.Support;
+    using CSUtility.Support.Fiber;
 
     /// <summary>
     /// Marks this signature as selectable in the editor under the Action category.

@@ -43,10 +43,12 @@ namespace CSUtility.AISystem
 
         /// <summary>
         /// Asks to go to the state named name: the machine's table gives the state entered; false
-        /// when the table refuses, the state is missing or CanConvertState says no.
+        /// when the table refuses, the state is missing or CanConvertState says no. parameter (a
+        /// StateParameter, also when passed as IWalkParameter) becomes the new state's.
         /// </summary>
-        public bool ToState(string name, StateParameter param = null)
+        public bool ToState(string name, object parameter = null)
         {
+            var param = parameter as StateParameter;
             if (StateMachine == null)
                 return false;
             var newState = StateMachine.GetState(StateMachine.Template.GetSwitchTarget(StateName, name));

@@ -23,6 +23,9 @@ namespace CSUtility.Component
             ActorFlag_Effect = 1 << 7,
         }
 
+        public const UInt16 THE_TYPE_Player = (UInt16)EActorGameType.Player;
+        public const UInt16 THE_TYPE_Npc = (UInt16)EActorGameType.Npc;
+
         [AutoSaveLoad]
         public string ActorName { get; set; } = "";
         [AutoSaveLoad]

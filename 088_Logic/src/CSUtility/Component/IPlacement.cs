@@ -15,7 +15,9 @@ namespace CSUtility.Component
         event FOnPlacementRotationChanged OnRotationChanged;
         event FOnPlacementScaleChanged OnScaleChanged;
 
+        ActorBase GetActor();
         Vector3 GetLocation();
+        void GetLocation(out Vector3 loc);
         void SetLocation(Vector3 loc);
         void SetLocation(ref Vector3 loc);
         Quaternion GetRotation();

@@ -28,6 +28,11 @@ namespace CSUtility.Component
             Host = host;
         }
 
+        public ActorBase GetActor()
+        {
+            return Host;
+        }
+
         public Vector3 Location
         {
             get { return mLocation; }
@@ -46,6 +51,11 @@ namespace CSUtility.Component
         public Vector3 GetLocation()
         {
             return mLocation;
+        }
+
+        public void GetLocation(out Vector3 loc)
+        {
+            loc = mLocation;
         }
 
         public void SetLocation(Vector3 loc)

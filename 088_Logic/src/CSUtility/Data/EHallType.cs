@@ -16,8 +16,7 @@ namespace CSUtility.Data
     }
 
     /// <summary>
-    /// States run in rising order; 5 and 14 to 17 are unused, so compare by name rather than by
-    /// arithmetic on values.
+    /// States run in rising order; compare by name rather than by arithmetic on values.
     /// </summary>
     public enum EHallState
     {
@@ -26,6 +25,7 @@ namespace CSUtility.Data
         FullStrength = 2,      //满员开始选择
         MatchSuc = 3,          //匹配成功
         AllReadyed = 4,        //全部准备
+        RoleSelectSuccess = 5,
         SelectHero = 6,       //开始选择
         AllSelected = 7,       //全部选择
         EnterMaped = 8,        //全部进入地表
@@ -34,6 +34,10 @@ namespace CSUtility.Data
         GameBegining = 11,     //游戏开始
         GamePause = 12,    //游戏暂停
         GameOver = 13,     //游戏结束
+        NextBattleGround = 14,
+        RoleSelectFailed = 15,
+        RoleSelectTimeOut = 16,
+        BattleEnd = 17,
         ReadyRelease = 18, //准备释放，即将释放
     }
 }

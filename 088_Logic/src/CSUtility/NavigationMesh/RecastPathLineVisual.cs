@@ -63,7 +63,7 @@ namespace CSUtility.NavigationMesh
                 mQuickMoveChainMesh.mSegmentMinDistance = 20f;
                 mQuickMoveChainMesh.mTrailWidth = 1f;
                 mQuickMoveChainMesh.mSegmentDuration = 10000f;
-                mQuickMoveChainMesh.mChainType = EEffectChainType.Line;
+                mQuickMoveChainMesh.mChainType = Logic.Skill.EEffectChainType.Line;
                 mQuickMoveChainMesh.Initialize(CSUtility.Support.IFileConfig.DefaultNavMeshPathLineTechniqueId);
             }
 

@@ -1,8 +1,9 @@
 /*
  * Reads and writes an object's [DataValue] properties as XML: one child node per property, named
  * by the attribute (or the property). Plain values are the node's text; lists hold one "Item" node
- * per element; other objects nest their own [DataValue] properties. A node whose runtime type
- * differs from the declared one carries a Type attribute.
+ * per element, dictionaries one "Item" node with a "Key" and a "Value" node per entry; other
+ * objects nest their own [DataValue] properties. A node whose runtime type differs from the
+ * declared one carries a Type attribute.
  */
 using System;
 using System.Collections;
@@ -52,6 +53,18 @@ namespace CSUtility.Support
                 node.SetValue(text);
                 return;
             }
+            var dict = value as IDictionary;
+            if (dict != null)
+            {
+                var args = valueType.GetGenericArguments();
+                foreach (DictionaryEntry entry in dict)
+                {
+                    var item = node.AddNode("Item", "", holder);
+                    SaveValue(item.AddNode("Key", "", holder), args[0], entry.Key, holder);
+                    SaveValue(item.AddNode("Value", "", holder), args[1], entry.Value, holder);
+                }
+                return;
+            }
             var list = value as IList;
             if (list != null)
             {
@@ -84,6 +97,19 @@ namespace CSUtility.Support
             if (type.IsAbstract || type.IsInterface || (!type.IsValueType && type.GetConstructor(Type.EmptyTypes) == null))
                 return null;
             value = Activator.CreateInstance(type);
+            var dict = value as IDictionary;
+            if (dict != null)
+            {
+                var args = type.GetGenericArguments();
+                foreach (var item in node.GetNodes())
+                {
+                    var keyNode = item.FindNode("Key");
+                    var valueNode = item.FindNode("Value");
+                    if (keyNode != null && valueNode != null)
+                        dict[ReadValue(keyNode, args[0])] = ReadValue(valueNode, args[1]);
+                }
+                return dict;
+            }
             var list = value as IList;
             if (list != null)
             {

@@ -9,7 +9,7 @@ namespace Logic.Item
     // 守护增加经验的模板
     public class GuardAddExpTemp
     {
-        private Item.ItemQuality mEquipQuality = ItemQuality.IQ_Common;
+        private Item.ItemQuality mEquipQuality = ItemQuality.Common;
         [CategoryAttribute("品质"), DisplayName("装备品质")]
         [DataValue("EquipQuality", true)]
         public Item.ItemQuality EquipQuality
@@ -31,7 +31,7 @@ namespace Logic.Item
     // 修炼金币模板数据
     public class GuardReformGold
     {
-        private Item.ItemQuality mEquipQuality = ItemQuality.IQ_Common;
+        private Item.ItemQuality mEquipQuality = ItemQuality.Common;
         [CategoryAttribute("品质"), DisplayName("装备品质")]
         [DataValue("EquipQuality", true)]
         public Item.ItemQuality EquipQuality

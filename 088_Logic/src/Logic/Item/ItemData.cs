@@ -169,7 +169,7 @@ namespace Logic.Item
             }
         }
 
-        static Random mRand = new Random((int)(Support.Time.HighPrecision_GetTickCount() / 1000L));
+        static Random mRand = new Random((int)(CSUtility.Support.Time.HighPrecision_GetTickCount() / 1000L));
         [FieldDontAutoSaveLoad]
         public static Random Rand  {
             get { return mRand; } 

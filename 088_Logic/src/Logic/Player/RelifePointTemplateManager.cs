@@ -25,7 +25,7 @@ namespace Logic.Player
                 }
                 else
                 {
-                    Log.FileLog.WriteLine("LoadRelifePointTemplate Failed:" + Id, true);
+                    CCore.Log.FileLog.WriteLine("LoadRelifePointTemplate Failed:" + Id, true);
                 }
             }
         }
@@ -60,7 +60,7 @@ namespace Logic.Player
                     string idStr = fullName.Substring(start + 1, last - start - 1);
                     if (idStr != t.PointId.ToString())
                     {
-                        Log.FileLog.WriteLine("RelifePoint模板数据错误 id出错:" + idStr, true);
+                        CCore.Log.FileLog.WriteLine("RelifePoint模板数据错误 id出错:" + idStr, true);
                     }
                     mPoints[(int)t.PointId] = t;
                 }

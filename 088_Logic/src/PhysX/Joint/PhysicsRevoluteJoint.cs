@@ -4,6 +4,7 @@ using PhysX.Rigid;
 using CCore.Component;
 using SlimDX;
 using CSUtility.Support;
+using Math = System.Math;
 
 namespace PhysX.Joint
 {

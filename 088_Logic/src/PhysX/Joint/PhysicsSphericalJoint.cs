@@ -3,6 +3,7 @@ using PhysX.Collider;
 using PhysX.Rigid;
 using SlimDX;
 using CSUtility.Support;
+using Math = System.Math;
 using CSUtility.Component;
 using CCore.Component;
 

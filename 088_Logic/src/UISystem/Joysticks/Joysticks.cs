@@ -2,6 +2,7 @@ using System;
 using CSUtility.Support;
 using CSUtility.Support.Fiber;
 using UISystem.Message;
+using Math = System.Math;
 
 namespace UISystem.Joysticks
 {

@@ -12,8 +12,8 @@ using SlimDX;
 namespace CCore.World.Role
 {
     /// <summary>
-    /// Keeps a role on the ground: a role higher than CheckHeight above the ground falls, one
-    /// nearer is put on it.
+    /// Keeps a role on the ground where the world knows the ground: a role higher than
+    /// CheckHeight above it falls, one nearer is put on it.
     /// </summary>
     public class IGravityComp
     {
@@ -31,7 +31,9 @@ namespace CCore.World.Role
             if (role.Placement == null)
                 return;
             var loc = role.Placement.GetLocation();
-            var ground = role.GetAltitude(loc.X, loc.Z);
+            float ground;
+            if (!role.TryGetGround(loc.X, loc.Z, out ground))
+                return;
             if (loc.Y - ground > CheckHeight)
             {
                 FallSpeed += Gravity * elapsedMillisecond * 0.001f;
@@ -94,8 +96,8 @@ namespace CCore.World.Role
         }
 
         public RoleActor(Guid id)
+            : base(id)
         {
-            mId = id;
         }
 
         RoleData mRoleData = new RoleData();
@@ -207,12 +209,23 @@ namespace CCore.World.Role
         }
 
         /// <summary>
-        /// The ground's height under (x, z): the terrain's.
+        /// The ground's height under (x, z): the terrain's (0 without a terrain).
         /// </summary>
         public float GetAltitude(float x, float z)
         {
-            var world = World ?? Client.MainWorldInstance;
-            return world.Terrain.GetAltitude(x, z);
+            float ground;
+            TryGetGround(x, z, out ground);
+            return ground;
+        }
+
+        /// <summary>
+        /// The ground's height under (x, z); false where the world has no terrain there.
+        /// </summary>
+        public bool TryGetGround(float x, float z, out float ground)
+        {
+            var terrain = (World ?? Client.MainWorldInstance).Terrain;
+            ground = terrain.GetAltitude(x, z);
+            return terrain.Inner != IntPtr.Zero;
         }
 
         /// <summary>

@@ -11,6 +11,10 @@ namespace CSUtility.AISystem.States
         sbyte Run { get; set; }
         float MoveSpeed { get; set; }
         float ActionPlayRate { get; set; }
+        /// <summary>
+        /// How far the walk still goes when the server corrected the target (0 for all the way).
+        /// </summary>
+        float mFixedDistance { get; set; }
     }
 
     public class WalkParameter : StateParameter, IWalkParameter
@@ -20,6 +24,8 @@ namespace CSUtility.AISystem.States
         public SlimDX.Vector3 FinalPosition { get; set; }
         public sbyte Run { get; set; }
         public float MoveSpeed { get; set; }
+        [RPC.FieldDontAutoSaveLoad]
+        public float mFixedDistance { get; set; }
     }
 
     /// <summary>

@@ -1,12 +1,12 @@
 using CSUtility.Helper;
 
-namespace CSUtility.Event.Attribute
+namespace CSUtility.AISystem.Attribute
 {
     /// <summary>
-    /// Offers a class to the event editor under a path; ClassType says how it is reached.
+    /// Offers a class to the AI editor under a path; ClassType says how it is reached.
     /// </summary>
     [System.AttributeUsage(System.AttributeTargets.Class, AllowMultiple = true)]
-    public class AllowClassAttribute : System.Attribute
+    public class AllowClass : System.Attribute
     {
         public enum enClassType
         {
@@ -22,7 +22,7 @@ namespace CSUtility.Event.Attribute
         public string Description { get; private set; }
         public enClassType ClassType { get; private set; }
 
-        public AllowClassAttribute(string path, enCSType csType, string description, enClassType classType = enClassType.Auto, byte flag = 0)
+        public AllowClass(string path, enCSType csType, string description, enClassType classType = enClassType.Auto, byte flag = 0)
         {
             Path = path;
             CSType = csType;

@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using CCore.Game;
+using Xunit;
+
+namespace Game.Tests
+{
+    public class CoreTests
+    {
+        class TestStage : IStage
+        {
+            public string Name;
+            public bool CanLeaveNow = true;
+            public StageCallBack CallBack { get; } = new StageCallBack();
+            public bool CanLeave
+            {
+                get { return CanLeaveNow; }
+            }
+            public void Enter(CCore.Game.Game game)
+            {
+                CallBack.Enter(game, this);
+            }
+            public void Leave(CCore.Game.Game game)
+            {
+                CallBack.Leave(game, this);
+            }
+            public void Tick(CCore.Game.Game game)
+            {
+            }
+        }
+
+        static TestStage Stage(string name, List<string> log)
+        {
+            var stage = new TestStage { Name = name };
+            stage.CallBack.StageEnterCB = new CSUtility.Helper.EventCallBack(Guid.NewGuid(), typeof(StageCallBack.FStageEnterCB),
+                new StageCallBack.FStageEnterCB((g, s, c) => log.Add(((TestStage)s).Name + " enter")), null);
+            stage.CallBack.StageLeaveCB = new CSUtility.Helper.EventCallBack(Guid.NewGuid(), typeof(StageCallBack.FStageLeaveCB),
+                new StageCallBack.FStageLeaveCB((g, s, c) => log.Add(((TestStage)s).Name + " leave")), null);
+            return stage;
+        }
+
+        [Fact]
+        public void StagesSwitchWithLeaveThenEnterCallbacks()
+        {
+            var log = new List<string>();
+            var game = new CCore.Game.Game();
+            var login = Stage("login", log);
+            var hall = Stage("hall", log);
+            Assert.True(game.SetCurrentStage(login, true));
+            Assert.True(game.SetCurrentStage(hall, true));
+            Assert.Equal(new[] { "login enter", "login leave", "hall enter" }, log);
+            Assert.Same(hall, game.CurrentStage);
+        }
+
+        [Fact]
+        public void StageThatCannotLeaveKeepsTheGameUnlessForced()
+        {
+            var log = new List<string>();
+            var game = new CCore.Game.Game();
+            var busy = Stage("busy", log);
+            busy.CanLeaveNow = false;
+            game.SetCurrentStage(busy, true);
+            Assert.False(game.SetCurrentStage(Stage("next", log), false));
+            Assert.Same(busy, game.CurrentStage);
+            Assert.True(game.SetCurrentStage(Stage("forced", log), true));
+            Assert.Equal(new[] { "busy enter", "busy leave", "forced enter" }, log);
+        }
+
+        [Fact]
+        public void StartFiresTheGameStartCallbackTheConfigNames()
+        {
+            EventCallBack.Class_7c0f3a4e_2b1d_4c55_9a7e_1f0e2d3c4b5a.Fired = 0;
+            var config = new AppConfig { StartGameGuild = Guid.Parse("7c0f3a4e-2b1d-4c55-9a7e-1f0e2d3c4b5a") };
+            Assert.True(new CCore.Game.Game().Start(config, null));
+            Assert.Equal(1, EventCallBack.Class_7c0f3a4e_2b1d_4c55_9a7e_1f0e2d3c4b5a.Fired);
+        }
+
+        [Fact]
+        public void MaterialValueSetByInitializeCallbackReadsBack()
+        {
+            var init = new CCore.World.MeshActorInit { OnInitialize = Guid.Parse("5d9e8c7b-6a5f-4e3d-8c2b-1a0f9e8d7c6b") };
+            var actor = new CCore.World.MeshActor();
+            actor.Initialize(init);
+            Assert.Equal(0.75f, actor.GetMaterialFloatValue(0, 1, "time"));
+            Assert.Equal(0f, actor.GetMaterialFloatValue(1, 1, "time"));
+        }
+
+        class RoleTemplateFactory : CSUtility.Data.RoleTemplateInitFactory
+        {
+            public override CSUtility.Data.RoleTemplateBase CreateRoleTemplate()
+            {
+                return new CSUtility.Data.RoleTemplateBase();
+            }
+        }
+
+        [Fact]
+        public void RoleStartsInTheDefaultStateAndKeepsTheSwitchTableRules()
+        {
+            // Role template 60049 names the state machine below: default Walk, Death to Walk
+            // refused.
+            if (CSUtility.Data.RoleTemplateInitFactory.Instance == null)
+                CSUtility.Data.RoleTemplateInitFactory.Instance = new RoleTemplateFactory();
+            var template = new CSUtility.Data.RoleTemplateBase { AIGuid = Guid.Parse("11111111-2222-3333-4444-555555555555") };
+            CSUtility.Support.IConfigurator.SaveProperty(template, "RoleTemplate", "Template/Role/60049.rt");
+            var role = new CCore.World.Role.RoleActor();
+            role.InitRoleActor(new CSUtility.Data.MonsterDataBase { TemplateId = 60049 });
+
+            Assert.Equal("Walk", role.CurrentState.StateName);
+            Assert.True(role.CurrentState.ToState("Death"));
+            Assert.Equal("Death", role.CurrentState.StateName);
+            Assert.False(role.CurrentState.ToState("Walk"));
+            Assert.Equal("Death", role.CurrentState.StateName);
+        }
+    }
+}
+
+namespace EventCallBack
+{
+    public class Class_7c0f3a4e_2b1d_4c55_9a7e_1f0e2d3c4b5a
+    {
+        public static int Fired;
+        public static CCore.Game.Game.FGameStart EventCall = context => Fired++;
+    }
+
+    public class Class_5d9e8c7b_6a5f_4e3d_8c2b_1a0f9e8d7c6b
+    {
+        public static CCore.World.FOnInitialize EventCall = (host, context) => ((CCore.World.MeshActor)host).SetMaterialFloatValue(0, 1, "time", 0.75f);
+    }
+}
+
+// A state machine in the shape the FSM_<guid>_Client folders give (as 049's Walk and Death).
+namespace FSM_11111111_2222_3333_4444_555555555555_Client
+{
+    using System.Collections.Generic;
+    using CSUtility.AISystem;
+    using CSUtility.AISystem.Attribute;
+    [StatementClass("Walk", CSUtility.Helper.enCSType.Client)]
+    public class Walk { public State BaseState = new State { StateName = "Walk" }; }
+    [StatementClass("Death", CSUtility.Helper.enCSType.Client)]
+    public class Death { public State BaseState = new State { StateName = "Death" }; }
+    public class StateSwitchDataIns
+    {
+        public FStateMachineTemplate.StateSwitchData BaseStateSwitchData = new FStateMachineTemplate.StateSwitchData();
+        public StateSwitchDataIns()
+        {
+            BaseStateSwitchData.DefaultState = "Walk";
+            BaseStateSwitchData.StateSwitchInfoData.Add(new KeyValuePair<string, string>("Walk", "Death"), new FStateMachineTemplate.StateSwitchData.SwitchInfo("Death"));
+            BaseStateSwitchData.StateSwitchInfoData.Add(new KeyValuePair<string, string>("Death", "Walk"), new FStateMachineTemplate.StateSwitchData.SwitchInfo(""));
+        }
+    }
+}
