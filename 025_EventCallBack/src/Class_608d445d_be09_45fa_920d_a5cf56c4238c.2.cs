@@ -105,6 +105,7 @@ namespace EventCallBack
                     }
                 }
                 ((Client.Stage.LoginStage)stage).InitVersion2Show();
+                ((UISystem.WinForm)var_form).Show();
             }
             catch (Exception)
             {

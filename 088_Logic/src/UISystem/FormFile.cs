@@ -39,7 +39,11 @@ namespace UISystem
             {
                 if (child.Name.LocalName == "Event")
                 {
-                    win.BindEvent((string)child.Attribute("Name"), Guid.Parse((string)child.Attribute("Id")));
+                    var method = (string)child.Attribute("Method");
+                    if (method != null)
+                        BindMethod(win, (string)child.Attribute("Name"), method);
+                    else
+                        win.BindEvent((string)child.Attribute("Name"), Guid.Parse((string)child.Attribute("Id")));
                 }
                 else if (child.Name.LocalName == "Animation")
                 {
@@ -57,6 +61,18 @@ namespace UISystem
                 }
             }
             return win;
+        }
+
+        /// <summary>
+        /// Adds "Namespace.Class.Method" of the class's static Instance as a handler of the event.
+        /// </summary>
+        static void BindMethod(WinBase win, string eventName, string path)
+        {
+            int dot = path.LastIndexOf('.');
+            var type = CSUtility.Program.GetTypeFromTypeFullName(path.Substring(0, dot));
+            var target = type.GetProperty("Instance", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.FlattenHierarchy).GetValue(null);
+            var info = win.GetType().GetEvent(eventName);
+            info.AddEventHandler(win, Delegate.CreateDelegate(info.EventHandlerType, target, path.Substring(dot + 1)));
         }
 
         static void SetProperty(WinBase win, string name, string text)

@@ -8,7 +8,7 @@ namespace UISystem
         string Name { get; set; }
         Visibility Visibility { get; set; }
         UIInterface Parent { get; set; }
-        WinBase FindControl(string name);
+        WinBase FindControl(string name, int depth = int.MaxValue);
         WinBase FindControlInParentForm(string name);
     }
 }

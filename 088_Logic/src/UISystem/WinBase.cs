@@ -90,15 +90,17 @@ namespace UISystem
         }
 
         /// <summary>
-        /// The control of that name at any depth below this one (this one included), or null.
+        /// The control of that name at most depth levels below this one (this one included), or null.
         /// </summary>
-        public WinBase FindControl(string name)
+        public WinBase FindControl(string name, int depth = int.MaxValue)
         {
             if (Name == name)
                 return this;
+            if (depth <= 0)
+                return null;
             foreach (var child in mChildWindows)
             {
-                var found = child.FindControl(name);
+                var found = child.FindControl(name, depth - 1);
                 if (found != null)
                     return found;
             }

@@ -501,7 +501,7 @@ namespace Client.Stage
                 case CSUtility.Data.EHallState.SelectHero://选英雄阶段
                     {
                         // LeaveHall is set once the success screen has been left. A repeated
-                        // RoleSelect state then only refreshes hero selection instead of switching
+                        // SelectHero state then only refreshes hero selection instead of switching
                         // stages again.
                         if (LeaveHall)//玩家还没成功匹配回包
                         {
@@ -615,7 +615,7 @@ namespace Client.Stage
             MatchingSuccess.Parent = null;
             MatchingSuccess.Visibility = UISystem.Visibility.Collapsed;
             Matchingsuc = false;
-            // Leaving the success screen always sets LeaveHall, so the RoleSelect branch only
+            // Leaving the success screen always sets LeaveHall, so the SelectHero branch only
             // refreshes hero selection.
             LeaveHall = true;
         }
@@ -675,7 +675,7 @@ namespace Client.Stage
                         }
                         // Players still waiting are drawn at 0.3 opacity, and everyone else at
                         // full opacity.
-                        if (rolemat.InfoData.StateType == (byte)(CSUtility.Data.MatchState.WaitingMatching))
+                        if (rolemat.InfoData.StateType == (byte)(CSUtility.Data.MatchingType.ReadyMatching))
                         {
                             rolemat.MatchSuccIcon.Opacity = 0.3f;
                         }

@@ -2,14 +2,14 @@ namespace UISystem.Progress
 {
     public class ProgressBar : WinBase
     {
-        float mPercent;
+        double mPercent;
         /// <summary>
         /// Filled part, 0 to 1.
         /// </summary>
-        public float Percent
+        public double Percent
         {
             get { return mPercent; }
-            set { mPercent = System.Math.Clamp(value, 0f, 1f); }
+            set { mPercent = System.Math.Clamp(value, 0.0, 1.0); }
         }
     }
 }
