@@ -13,13 +13,13 @@ namespace Game.Tests
         {
             var dir = Path.Combine(Path.GetTempPath(), "ui_forms_" + Environment.ProcessId);
             Directory.CreateDirectory(dir);
-            File.WriteAllText(Path.Combine(dir, "TestLogin.xml"),
+            System.IO.File.WriteAllText(Path.Combine(dir, "TestLogin.xml"),
                 "<WinForm Name='TestLogin' Width='800' Height='600'>" +
                 "<Button Name='Start' Left='100' Top='100' Width='200' Height='50' Text='Start'>" +
                 "<Event Name='WinButtonClick' Id='8b60ebf3-64be-4ed6-acf2-9c69cc09378c'/></Button>" +
                 "<Joysticks.Joysticks Name='Pad' Left='0' Top='400' Width='200' Height='200'/>" +
                 "</WinForm>");
-            File.WriteAllText(Path.Combine(dir, "UI_LoadingRoot.xml"), "<WinForm Name='UI_LoadingRoot' Visibility='Hidden'/>");
+            System.IO.File.WriteAllText(Path.Combine(dir, "UI_LoadingRoot.xml"), "<WinForm Name='UI_LoadingRoot' Visibility='Hidden'/>");
             ReflectionManager.Instance.UIFormDirectory = dir;
             // The bound callbacks are found among the loaded assemblies.
             typeof(EventCallBack.Class_8b60ebf3_64be_4ed6_acf2_9c69cc09378c).ToString();
