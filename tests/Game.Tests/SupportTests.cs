@@ -20,5 +20,24 @@ namespace Game.Tests
             Assert.Equal(0x80, Color.FromArgb(0x80, c).A);
             Assert.Equal(c.R, Color.FromArgb(0x80, c).R);
         }
+
+        [Fact]
+        public void TimeTicksAdvance()
+        {
+            long ms = Time.GetTickCount(), us = Time.HighPrecision_GetTickCount();
+            System.Threading.Thread.Sleep(30);
+            Assert.InRange(Time.GetTickCount() - ms, 25, 5000);
+            Assert.True(Time.HighPrecision_GetTickCount() - us >= 25000);
+        }
+
+        [Fact]
+        public void RsaDecryptsWhatItEncrypts()
+        {
+            var rsa = new System.Security.Cryptography.RSACryptoServiceProvider(1024);
+            var crypt = new CSUtility.Crypt.Crypt_RSA();
+            var sealedText = crypt.Encrypt_RSA(rsa.ToXmlString(false), "账号 player-1");
+            Assert.Equal("账号 player-1", crypt.Decrypt_RSA(rsa.ToXmlString(true), sealedText));
+            Assert.ThrowsAny<System.Security.Cryptography.CryptographicException>(() => crypt.Decrypt_RSA(new System.Security.Cryptography.RSACryptoServiceProvider(1024).ToXmlString(true), sealedText));
+        }
     }
 }
