@@ -4,8 +4,11 @@
  * Container.Grid.Grid, Progress.ProgressBar ...); its attributes set the control's properties of
  * those names (Name, Left, Top, Width, Height, Text, Visibility, Disable, Margin="l,t,r,b" ...);
  * child control elements become its children in order. An <Event Name="WinButtonClick" Id="guid"/>
- * child binds the control's event of that name to the EventCallBack class of that GUID. An
- * <Animation Name= Control= Duration= FromWidth= ToWidth=/> child declares a UI animation.
+ * child binds the control's event of that name to the EventCallBack class of that GUID;
+ * <Event Name= Method="Namespace.Class.Method"/> adds that method of the class's static Instance (a
+ * [UIEditor_BindingMethod]) as a handler. A <Form Name="X"/> child puts the form of that name
+ * (GetUIForm) under the control. An <Animation Name= Control= Duration= FromWidth= ToWidth=/> child
+ * declares a UI animation.
  *
  * <WinForm Name="UI_LoadingRoot" Width="1280" Height="720" Visibility="Hidden">
  *   <Button Name="BtnStart" Left="540" Top="600" Width="200" Height="60" Text="Start">
@@ -44,6 +47,12 @@ namespace UISystem
                         BindMethod(win, (string)child.Attribute("Name"), method);
                     else
                         win.BindEvent((string)child.Attribute("Name"), Guid.Parse((string)child.Attribute("Id")));
+                }
+                else if (child.Name.LocalName == "Form")
+                {
+                    var form = CCore.Support.ReflectionManager.Instance.GetUIForm((string)child.Attribute("Name"), "") as WinBase;
+                    if (form != null)
+                        form.Parent = win;
                 }
                 else if (child.Name.LocalName == "Animation")
                 {
