@@ -1,0 +1,256 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using Client;
+using Client.Stage;
+using CSUtility.Data;
+using CSUtility.Net;
+using RPC;
+using UISystem;
+using Xunit;
+
+namespace Game.Tests
+{
+    // The gate that the client's Server.H_* packages reach (path step 2): it records each call and
+    // answers. One executer for all three calls; the attribute may stand once on a class.
+    [RPCMethordExecuterType(0x7E57C701, "PeerTryMatchingHall", typeof(ClientPeerExe))]
+    public class ClientPeerRoot : RPCObject
+    {
+        public static RPCClassInfo smRpcClassInfo = new RPCClassInfo();
+        public RPCClassInfo GetRPCClassInfo()
+        {
+            return smRpcClassInfo;
+        }
+        [RPCChildObject(2, 0, false)]
+        public ClientPeerGate GateServer { get; } = new ClientPeerGate();
+    }
+
+    [RPCMethordExecuterType(0x7E57C702, "PeerChangeMatchingHallState", typeof(ClientPeerExe))]
+    public class ClientPeerGate : RPCObject
+    {
+        public static RPCClassInfo smRpcClassInfo = new RPCClassInfo();
+        public RPCClassInfo GetRPCClassInfo()
+        {
+            return smRpcClassInfo;
+        }
+        public string User, Password;
+        public int AddType;
+        public Guid Map, HallId = Guid.NewGuid();
+        public byte State;
+        public ushort Hero;
+        // the names the executers go by; ClientPeerExe does the work
+        [RPCMethod(100, false, false)]
+        public void PeerTryLogin()
+        {
+        }
+        [RPCMethod(100, false, false)]
+        public void PeerTryMatchingHall()
+        {
+        }
+        [RPCMethod(100, false, false)]
+        public void PeerChangeMatchingHallState()
+        {
+        }
+    }
+
+    [RPCMethordExecuterType(0x7E57C700, "PeerTryLogin", typeof(ClientPeerExe))]
+    public class ClientPeerExe : RPCMethodExecuter
+    {
+        public static AccountInfo Account = new AccountInfo { Id = Guid.NewGuid(), NickName = "Hero Nick" };
+
+        public override object Execute(NetConnection connect, RPCObject obj, PackageProxy pkg, RPCForwardInfo fwd)
+        {
+            var gate = (ClientPeerGate)obj;
+            var reply = new PackageWriter();
+            if (mMethodName == "PeerTryLogin")
+            {
+                pkg.Read(out gate.User);
+                pkg.Read(out gate.Password);
+                reply.Write((sbyte)(gate.Password == "secret" ? 1 : 0));
+                reply.Write(Account);
+            }
+            else if (mMethodName == "PeerTryMatchingHall")
+            {
+                int type;
+                pkg.Read(out type);
+                pkg.Read(out gate.AddType);
+                pkg.Read(ref gate.Map);
+                reply.Write((sbyte)1);
+                reply.Write(gate.HallId);
+            }
+            else
+            {
+                pkg.Read(out gate.State);
+                pkg.Read(out gate.Hero);
+                reply.Write((sbyte)0);
+            }
+            return reply;
+        }
+    }
+
+    public class ClientTests : IDisposable
+    {
+        // The game as Start leaves it for the stages: a UI root.
+        class TestGame : Client.Game
+        {
+            public TestGame()
+            {
+                RootUIMsg = new CCore.MsgProc.UIMsgReceiver();
+            }
+        }
+
+        TcpListener mListener = new TcpListener(IPAddress.Loopback, 0);
+        NetConnection mServer;
+        ClientPeerRoot mPeer = new ClientPeerRoot();
+
+        static ClientTests()
+        {
+            if (CCore.Game.Game.smInstance?.RootUIMsg == null)
+                CCore.Game.Game.smInstance = new TestGame();
+            // the method indexes the Server.H_GateServer proxies set
+            RPCNetworkMgr.AddExecuterIndxer(0x7E57C700, 1);
+            RPCNetworkMgr.AddExecuterIndxer(0x7E57C701, 16);
+            RPCNetworkMgr.AddExecuterIndxer(0x7E57C702, 10);
+        }
+
+        public ClientTests()
+        {
+            mListener.Start();
+            var client = new NetConnection();
+            Assert.True(client.Connect("127.0.0.1", ((IPEndPoint)mListener.LocalEndpoint).Port));
+            mServer = new NetConnection(mListener.AcceptTcpClient());
+            mServer.Root = mPeer;
+            CCore.Engine.Instance.Client.GateSvrConnect = client;
+        }
+
+        public void Dispose()
+        {
+            CCore.Engine.Instance.Client.GateSvrConnect.Disconnect();
+            mServer.Disconnect();
+            mListener.Stop();
+        }
+
+        void TickUntil(Func<bool> done)
+        {
+            var end = Environment.TickCount64 + 5000;
+            while (!done() && Environment.TickCount64 < end)
+            {
+                mServer.Tick();
+                GameRPC.Instance.TickNetWork();
+                System.Threading.Thread.Sleep(1);
+            }
+        }
+
+        [Fact]
+        public void LoginSendsNameAndPasswordAndItsReplyOpensTheHall()
+        {
+            var game = Client.Game.Instance;
+            var root = game.RootUIMsg.Root;
+            game.SetCurrentStage(LoginStage.Instance, true);
+
+            GameRPC.Instance.Login("hero", "wrong");
+            TickUntil(() => root.FindControl("VMessageBox") != null);
+            var box = root.FindControl("VMessageBox");
+            Assert.Contains("Login failed", ((TextBlock)box.FindControl("Info")).Text);
+            Assert.Same(LoginStage.Instance, game.CurrentStage);
+            box.Parent = null;
+
+            GameRPC.Instance.Login("hero", "secret");
+            TickUntil(() => game.CurrentStage == HallStage.Instance);
+            Assert.Equal(("hero", "secret"), (mPeer.GateServer.User, mPeer.GateServer.Password));
+            Assert.Same(HallStage.Instance, game.CurrentStage);
+            Assert.Equal(ClientPeerExe.Account.Id, GameRPC.Instance.Account.Id);
+            Assert.Equal("hero", LoginStage.Instance.SerialUser);
+            var saved = new UserInfo();
+            CSUtility.Support.IConfigurator.FillProperty(saved, saved.FullPathName);
+            Assert.Equal(("hero", "secret", "Hero Nick"), (saved.UserDefaultName, saved.UserDefaultPassword, saved.UserNickName));
+            // logging out forgets the account on disk too
+            UserInfo.Instance.Clear();
+            CSUtility.Support.IConfigurator.FillProperty(saved, saved.FullPathName);
+            Assert.Equal(("", ""), (saved.UserDefaultName, saved.UserDefaultPassword));
+        }
+
+        [Fact]
+        public void StartGameOnLoginStageEntersMainStage()
+        {
+            var game = Client.Game.Instance;
+            game.SetCurrentStage(LoginStage.Instance, true);
+            var main = MainStage.Instance;
+            main.IsLoading = true;
+            CCore.Game.IStage entered = null;
+            main.CallBack.StageEnterCB = new CSUtility.Helper.EventCallBack(Guid.NewGuid(), typeof(CCore.Game.StageCallBack.FStageEnterCB),
+                new CCore.Game.StageCallBack.FStageEnterCB((g, s, c) => entered = s), null);
+            try
+            {
+                LoginStage.Instance.OnStartGame(new Button(), null, null);
+                Assert.Same(main, game.CurrentStage);
+                Assert.Same(main, entered);
+                Assert.False(main.IsLoading);
+            }
+            finally
+            {
+                main.CallBack.StageEnterCB = null;
+            }
+        }
+
+        [Fact]
+        public void HallSendsTheMatchRequestForTheMapChosen()
+        {
+            var hall = HallStage.Instance;
+            // the 5v5 button's callback (028)
+            EventCallBack.Class_6cd8549c_b366_48e2_addd_65f3291d8559.EventCall(null, null, null);
+            hall.BeginMatchingHall((ushort)hall.MapInfoId);
+            var gate = mPeer.GateServer;
+            TickUntil(() => hall.MatchedHallId == gate.HallId);
+            Assert.Equal(5, gate.AddType);
+            Assert.Equal(AppConfig.Instance.DefaultMapId, gate.Map);
+            Assert.Equal(gate.HallId, hall.MatchedHallId);
+            Assert.Equal(AppConfig.Instance.DefaultMapId, MainStage.Instance.Mapsourceid);
+        }
+
+        [Fact]
+        public void HeroClickPreSelectsConfirmLocksInAndReadyPlayersShow()
+        {
+            var form = new WinForm();
+            foreach (var name in new[] { "Hero0", "Hero1", "Confirm" })
+                new Button { Name = name, Tag = 1007 }.Parent = form;
+            foreach (var name in new[] { "Name1", "Name2" })
+                new TextBlock { Name = name }.Parent = form;
+            HallStage.Instance.MatchInfo = new MatchingRoleInfo[HallStage.TotalNum];
+            HallStage.Instance.MatchInfo[0] = new MatchingRoleInfo { InfoData = new MacthingInfo { Name = "ann", StateType = (byte)MatchingType.SelectRoleed } };
+            HallStage.Instance.MatchInfo[1] = new MatchingRoleInfo { InfoData = new MacthingInfo { Name = "bob", StateType = (byte)MatchingType.PreSelect } };
+            var select = RoleSelect.Instance;
+            select.InitRoleSelectStage(form, 2);
+            Assert.Equal("ann (ready)", ((TextBlock)form.FindControl("Name1")).Text);
+            Assert.Equal("bob", ((TextBlock)form.FindControl("Name2")).Text);
+
+            var gate = mPeer.GateServer;
+            ((Button)form.FindControl("Hero1")).OnClick(null);
+            TickUntil(() => gate.Hero == 1007);
+            Assert.Equal((byte)MatchingType.PreSelect, gate.State);
+            Assert.Equal(1007, select.SelectedHeroId);
+            ((Button)form.FindControl("Confirm")).OnClick(null);
+            TickUntil(() => gate.State == (byte)MatchingType.SelectRoleed);
+            Assert.Equal((byte)MatchingType.SelectRoleed, gate.State);
+        }
+
+        [Fact]
+        public void SkillFiresOnlyForALivingChiefOffCooldown()
+        {
+            var stage = MainStage.Instance;
+            var chief = new Client.Role.RoleActor();
+            chief.SetCurrentState(new CSUtility.AISystem.State { StateName = "Walk" });
+            var skill = new Logic.Skill.SkillData();
+            stage.ClientChiefRole = null;
+            Assert.False(stage.CanFire(skill));
+            stage.ClientChiefRole = chief;
+            Assert.True(stage.CanFire(skill));
+            skill.RemainCD = 1.5f;
+            Assert.False(stage.CanFire(skill));
+            skill.RemainCD = 0;
+            chief.SetCurrentState(new CSUtility.AISystem.State { StateName = "Death" });
+            Assert.False(stage.CanFire(skill));
+            stage.ClientChiefRole = null;
+        }
+    }
+}
