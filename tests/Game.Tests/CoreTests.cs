@@ -96,11 +96,11 @@ namespace Game.Tests
         [Fact]
         public void RoleStartsInTheDefaultStateAndKeepsTheSwitchTableRules()
         {
-            // Role template 60049 names the state machine below: default Walk, Death to Walk
-            // refused.
+            // Role template 60049 names state machine 049: default Walk, Death to Walk refused.
+            typeof(FSM_b0fab31b_6b52_4848_a2cc_585da5c1adda_Client.Walk).ToString();
             if (CSUtility.Data.RoleTemplateInitFactory.Instance == null)
                 CSUtility.Data.RoleTemplateInitFactory.Instance = new RoleTemplateFactory();
-            var template = new CSUtility.Data.RoleTemplateBase { AIGuid = Guid.Parse("11111111-2222-3333-4444-555555555555") };
+            var template = new CSUtility.Data.RoleTemplateBase { AIGuid = Guid.Parse("b0fab31b-6b52-4848-a2cc-585da5c1adda") };
             CSUtility.Support.IConfigurator.SaveProperty(template, "RoleTemplate", "Template/Role/60049.rt");
             var role = new CCore.World.Role.RoleActor();
             role.InitRoleActor(new CSUtility.Data.MonsterDataBase { TemplateId = 60049 });
@@ -125,27 +125,5 @@ namespace EventCallBack
     public class Class_5d9e8c7b_6a5f_4e3d_8c2b_1a0f9e8d7c6b
     {
         public static CCore.World.FOnInitialize EventCall = (host, context) => ((CCore.World.MeshActor)host).SetMaterialFloatValue(0, 1, "time", 0.75f);
-    }
-}
-
-// A state machine in the shape the FSM_<guid>_Client folders give (as 049's Walk and Death).
-namespace FSM_11111111_2222_3333_4444_555555555555_Client
-{
-    using System.Collections.Generic;
-    using CSUtility.AISystem;
-    using CSUtility.AISystem.Attribute;
-    [StatementClass("Walk", CSUtility.Helper.enCSType.Client)]
-    public class Walk { public State BaseState = new State { StateName = "Walk" }; }
-    [StatementClass("Death", CSUtility.Helper.enCSType.Client)]
-    public class Death { public State BaseState = new State { StateName = "Death" }; }
-    public class StateSwitchDataIns
-    {
-        public FStateMachineTemplate.StateSwitchData BaseStateSwitchData = new FStateMachineTemplate.StateSwitchData();
-        public StateSwitchDataIns()
-        {
-            BaseStateSwitchData.DefaultState = "Walk";
-            BaseStateSwitchData.StateSwitchInfoData.Add(new KeyValuePair<string, string>("Walk", "Death"), new FStateMachineTemplate.StateSwitchData.SwitchInfo("Death"));
-            BaseStateSwitchData.StateSwitchInfoData.Add(new KeyValuePair<string, string>("Death", "Walk"), new FStateMachineTemplate.StateSwitchData.SwitchInfo(""));
-        }
     }
 }
