@@ -5,7 +5,11 @@
  * Server.H_RPCRoot pushes (1 the data server, 2 the gate) to the called object; the method index
  * the Server.H_* proxy set (RPCServerVersion's table) picks the executer, which reads the
  * arguments in the proxy's order and returns the reply. It answers from what it was sent: the
- * accounts it was told to create live as long as the process.
+ * accounts it was told to create live as long as the process. A match request opens a hall of the
+ * map asked for with the one player in it (the stand-in matches no one else); the player's state
+ * changes move the hall on (MatchSuc, SelectHero, AllSelected, EnterMaped), each pushed to the
+ * client as RPC_HallRoleChange; TryEnterGame answers with RPC_EnterMap. Pushes go out after the
+ * reply to the call that caused them.
  */
 using System;
 using System.Collections.Generic;
@@ -30,6 +34,10 @@ namespace GameServer
             RegIndex(GateServer.ClientTryLoginHash, "Server.GateServer", "ClientTryLogin");
             RegIndex(GateServer.VerifyInfoHash, "Server.GateServer", "VerifyInfo");
             RegIndex(DataServer.RegAccountHash, "Server.DataServer", "RegAccount");
+            RegIndex(GateServer.TryMatchingHallHash, "Server.GateServer", "TryMatchingHall");
+            RegIndex(GateServer.ChangeMatchingHallStateHash, "Server.GateServer", "ChangeMatchingHallState");
+            RegIndex(GateServer.TryEnterGameHash, "Server.GateServer", "TryEnterGame");
+            RegIndex(GateServer.PingHash, "Server.GateServer", "RPC_Ping");
 
             var listener = new TcpListener(IPAddress.Parse(cfg.HostIpAddress), cfg.HostPort);
             listener.Start();
@@ -47,8 +55,16 @@ namespace GameServer
                 }
                 foreach (var conn in connections)
                     conn.Tick();
-                if (connections.RemoveAll(c => !c.Connected) > 0)
+                foreach (var push in ServerRoot.Pushes)
+                    push.Value.DoCommand(push.Key, CommandTargetType.DefaultType);
+                ServerRoot.Pushes.Clear();
+                foreach (var conn in connections.FindAll(c => !c.Connected))
+                {
+                    connections.Remove(conn);
+                    ServerRoot.Players.Remove(conn);
+                    ServerRoot.Halls.Remove(conn);
                     Console.WriteLine("client left");
+                }
                 Thread.Sleep(5);
             }
         }
@@ -82,11 +98,31 @@ namespace GameServer
         /// The accounts by user name.
         /// </summary>
         public static Dictionary<string, AccountInfo> Accounts = new Dictionary<string, AccountInfo>();
+        /// <summary>
+        /// The account logged in on each connection, and the hall it is in.
+        /// </summary>
+        public static Dictionary<NetConnection, AccountInfo> Players = new Dictionary<NetConnection, AccountInfo>();
+        public static Dictionary<NetConnection, Hall> Halls = new Dictionary<NetConnection, Hall>();
+        /// <summary>
+        /// The calls to the clients, sent after this tick's replies.
+        /// </summary>
+        public static List<KeyValuePair<NetConnection, PackageWriter>> Pushes = new List<KeyValuePair<NetConnection, PackageWriter>>();
 
         [RPCChildObject(1, 0, false)]
         public DataServer DataServer { get; } = new DataServer();
         [RPCChildObject(2, 0, false)]
         public GateServer GateServer { get; } = new GateServer();
+
+        /// <summary>
+        /// Queues a call of the client's root method of index with one DataReader argument.
+        /// </summary>
+        public static void Push(NetConnection conn, byte index, DataWriter param)
+        {
+            var pkg = new PackageWriter();
+            pkg.Write(param);
+            pkg.SetMethod(index);
+            Pushes.Add(new KeyValuePair<NetConnection, PackageWriter>(conn, pkg));
+        }
 
         public static PackageWriter Result(sbyte result)
         {
@@ -96,11 +132,57 @@ namespace GameServer
         }
     }
 
+    /// <summary>
+    /// A matched hall: its data as the client reads it and its players by slot.
+    /// </summary>
+    public class Hall
+    {
+        public HallsData Data = new HallsData();
+        public Guid MapSourceId;
+        public List<MacthingInfo> Players = new List<MacthingInfo>();
+
+        /// <summary>
+        /// Whether every player has come to the state.
+        /// </summary>
+        public bool All(MatchingType state)
+        {
+            return Players.TrueForAll(p => p.StateType >= (byte)state);
+        }
+
+        /// <summary>
+        /// Pushes RPC_HallRoleChange in the state: HallsData, byte count, count x (MacthingInfo,
+        /// AccountInfo).
+        /// </summary>
+        public void Push(NetConnection conn, EHallState state)
+        {
+            Data.ActiveState = (byte)state;
+            var param = new DataWriter();
+            param.Write(Data, true);
+            param.Write((byte)Players.Count);
+            foreach (var info in Players)
+            {
+                param.Write(info, true);
+                param.Write(info.Accountinfo, true);
+            }
+            Console.WriteLine("RPC_HallRoleChange {0}", state);
+            ServerRoot.Push(conn, GateServer.HallRoleChangeIndex, param);
+        }
+    }
+
     public class GateServer : RPCObject
     {
         public const uint TestRPCVersionHash = 2214271257;
         public const uint ClientTryLoginHash = 4038760494;
         public const uint VerifyInfoHash = 1260880389;
+        public const uint TryMatchingHallHash = 1519708491;
+        public const uint ChangeMatchingHallStateHash = 2253033365;
+        public const uint TryEnterGameHash = 643198649;
+        public const uint PingHash = 366120246;
+        // The client's method indexes (MappingHashCode2Index.BuildMapping) of RPC_HallRoleChange
+        // (hash 3140003548) and RPC_EnterMap (hash 2823450306) on its Client.GameRPC root.
+        public const byte HallRoleChangeIndex = 14;
+        public const byte EnterMapIndex = 7;
+        uint mNextSingleId = 1;
 
         public static RPCClassInfo smRpcClassInfo = new RPCClassInfo();
         public RPCClassInfo GetRPCClassInfo()
@@ -126,7 +208,7 @@ namespace GameServer
         /// 1 and the account when it was created with this password, else 0.
         /// </summary>
         [RPCMethod(0, false, false)]
-        public PackageWriter ClientTryLogin(string usr, string psw)
+        public PackageWriter ClientTryLogin(NetConnection conn, string usr, string psw)
         {
             AccountInfo account;
             bool ok = usr != null && ServerRoot.Accounts.TryGetValue(usr, out account) && account.Password == (psw ?? "");
@@ -135,7 +217,109 @@ namespace GameServer
                 return ServerRoot.Result(0);
             var reply = ServerRoot.Result(1);
             reply.Write(ServerRoot.Accounts[usr]);
+            ServerRoot.Players[conn] = ServerRoot.Accounts[usr];
             return reply;
+        }
+
+        /// <summary>
+        /// Opens a hall of the type and map asked for with the player in slot 0: 1 and the hall's
+        /// id, then the hall (MatchSuc) is pushed. 0 when no account is logged in here.
+        /// </summary>
+        [RPCMethod(0, false, false)]
+        public PackageWriter TryMatchingHall(NetConnection conn, int halltype, int addtype, Guid mapsourceid)
+        {
+            AccountInfo account;
+            Console.WriteLine("TryMatchingHall type {0} map info {1} map {2}", halltype, addtype, mapsourceid);
+            if (!ServerRoot.Players.TryGetValue(conn, out account))
+                return ServerRoot.Result(0);
+            var hall = new Hall();
+            hall.Data.HallId = Guid.NewGuid();
+            hall.Data.HallType = (byte)halltype;
+            hall.MapSourceId = mapsourceid;
+            var info = new MacthingInfo();
+            info.Accounid = account.Id;
+            info.Name = account.NickName;
+            info.Accountinfo = account;
+            hall.Players.Add(info);
+            ServerRoot.Halls[conn] = hall;
+            var reply = ServerRoot.Result(1);
+            reply.Write(hall.Data.HallId);
+            hall.Push(conn, EHallState.MatchSuc);
+            return reply;
+        }
+
+        /// <summary>
+        /// The player's state in its hall (MatchingType) and hero (65535 keeps it): 1, the state and
+        /// the hero; 2 and an error byte without a hall. The hall moves on when everyone is ready
+        /// (SelectHero), has picked (SelectHero again) or has locked in (AllSelected, EnterMaped);
+        /// ExitHall leaves it.
+        /// </summary>
+        [RPCMethod(0, false, false)]
+        public PackageWriter ChangeMatchingHallState(NetConnection conn, byte state, ushort heroid)
+        {
+            Hall hall;
+            Console.WriteLine("ChangeMatchingHallState {0} hero {1}", (MatchingType)state, heroid);
+            if (!ServerRoot.Halls.TryGetValue(conn, out hall))
+            {
+                var fail = ServerRoot.Result(2);
+                fail.Write((byte)0);
+                return fail;
+            }
+            var info = hall.Players[0];
+            if (state == (byte)MatchingType.ExitHall)
+                ServerRoot.Halls.Remove(conn);
+            else
+            {
+                info.StateType = System.Math.Max(info.StateType, state);
+                if (heroid != ushort.MaxValue)
+                    info.HeroId = heroid;
+                if (state == (byte)MatchingType.ReadyToSelectRole && hall.All(MatchingType.ReadyToSelectRole))
+                    hall.Push(conn, EHallState.SelectHero);
+                else if (state == (byte)MatchingType.PreSelect && heroid != ushort.MaxValue)
+                    hall.Push(conn, EHallState.SelectHero);
+                else if (state == (byte)MatchingType.SelectRoleed && hall.All(MatchingType.SelectRoleed))
+                {
+                    hall.Push(conn, EHallState.AllSelected);
+                    hall.Push(conn, EHallState.EnterMaped);
+                }
+            }
+            var reply = ServerRoot.Result(1);
+            reply.Write(info.StateType);
+            reply.Write(info.HeroId);
+            return reply;
+        }
+
+        /// <summary>
+        /// Enters the hall's map with the hero: 1, then RPC_EnterMap (single id, the player's data,
+        /// the map) is pushed; 0 without a hall.
+        /// </summary>
+        [RPCMethod(0, false, false)]
+        public PackageWriter TryEnterGame(NetConnection conn, Guid roleId, ushort tempid, Guid mapSourceId)
+        {
+            Hall hall;
+            Console.WriteLine("TryEnterGame hero {0} map {1}", tempid, mapSourceId);
+            if (!ServerRoot.Halls.TryGetValue(conn, out hall))
+                return ServerRoot.Result(0);
+            var info = hall.Players[0];
+            var pd = new GameData.Role.PlayerData();
+            pd.RoleId = roleId;
+            pd.TemplateId = tempid;
+            pd.RoleName = info.Name;
+            var param = new DataWriter();
+            param.Write(mNextSingleId++);
+            param.Write(pd, true);
+            param.Write(mapSourceId);
+            ServerRoot.Push(conn, EnterMapIndex, param);
+            return ServerRoot.Result(1);
+        }
+
+        /// <summary>
+        /// The battle HUD's ping, once a second: 1 (ServerSideProcessPlayerOpRet.Successful).
+        /// </summary>
+        [RPCMethod(0, false, false)]
+        public PackageWriter RPC_Ping()
+        {
+            return ServerRoot.Result(1);
         }
 
         /// <summary>
@@ -212,7 +396,59 @@ namespace GameServer
             string usr, psw;
             pkg.Read(out usr);
             pkg.Read(out psw);
-            return ((GateServer)obj).ClientTryLogin(usr, psw);
+            return ((GateServer)obj).ClientTryLogin(connect, usr, psw);
+        }
+    }
+
+    [RPCMethordExecuterType(GateServer.PingHash, "RPC_Ping", typeof(HExe_Ping))]
+    public class HExe_Ping : RPCMethodExecuter
+    {
+        public override object Execute(NetConnection connect, RPCObject obj, PackageProxy pkg, RPCForwardInfo fwd)
+        {
+            return ((GateServer)obj).RPC_Ping();
+        }
+    }
+
+    [RPCMethordExecuterType(GateServer.TryMatchingHallHash, "TryMatchingHall", typeof(HExe_TryMatchingHall))]
+    public class HExe_TryMatchingHall : RPCMethodExecuter
+    {
+        public override object Execute(NetConnection connect, RPCObject obj, PackageProxy pkg, RPCForwardInfo fwd)
+        {
+            int halltype, addtype;
+            Guid map = Guid.Empty;
+            pkg.Read(out halltype);
+            pkg.Read(out addtype);
+            pkg.Read(ref map);
+            return ((GateServer)obj).TryMatchingHall(connect, halltype, addtype, map);
+        }
+    }
+
+    [RPCMethordExecuterType(GateServer.ChangeMatchingHallStateHash, "ChangeMatchingHallState", typeof(HExe_ChangeMatchingHallState))]
+    public class HExe_ChangeMatchingHallState : RPCMethodExecuter
+    {
+        public override object Execute(NetConnection connect, RPCObject obj, PackageProxy pkg, RPCForwardInfo fwd)
+        {
+            byte state;
+            ushort heroid;
+            pkg.Read(out state);
+            pkg.Read(out heroid);
+            return ((GateServer)obj).ChangeMatchingHallState(connect, state, heroid);
+        }
+    }
+
+    [RPCMethordExecuterType(GateServer.TryEnterGameHash, "TryEnterGame", typeof(HExe_TryEnterGame))]
+    public class HExe_TryEnterGame : RPCMethodExecuter
+    {
+        public override object Execute(NetConnection connect, RPCObject obj, PackageProxy pkg, RPCForwardInfo fwd)
+        {
+            Guid roleId = Guid.Empty, map = Guid.Empty;
+            ushort tempid;
+            DataReader param;
+            pkg.Read(ref roleId);
+            pkg.Read(out tempid);
+            pkg.Read(ref map);
+            pkg.Read(out param);
+            return ((GateServer)obj).TryEnterGame(connect, roleId, tempid, map);
         }
     }
 

@@ -27,6 +27,7 @@ namespace Game.Tests
             public TestGame()
             {
                 RootUIMsg = new CCore.MsgProc.UIMsgReceiver();
+                REnviroment = new CCore.Graphics.REnviroment(new CCore.Graphics.REnviromentInit(), null);
             }
         }
 

@@ -96,6 +96,7 @@ namespace Game.Tests
             public TestGame()
             {
                 RootUIMsg = new CCore.MsgProc.UIMsgReceiver();
+                REnviroment = new CCore.Graphics.REnviroment(new CCore.Graphics.REnviromentInit(), null);
             }
         }
 
@@ -232,6 +233,7 @@ namespace Game.Tests
             ((Button)form.FindControl("Confirm")).OnClick(null);
             TickUntil(() => gate.State == (byte)MatchingType.SelectRoleed);
             Assert.Equal((byte)MatchingType.SelectRoleed, gate.State);
+            HallStage.Instance.MatchInfo = null;
         }
 
         [Fact]

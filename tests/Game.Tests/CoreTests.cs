@@ -85,21 +85,12 @@ namespace Game.Tests
             Assert.Equal(0f, actor.GetMaterialFloatValue(1, 1, "time"));
         }
 
-        class RoleTemplateFactory : CSUtility.Data.RoleTemplateInitFactory
-        {
-            public override CSUtility.Data.RoleTemplateBase CreateRoleTemplate()
-            {
-                return new CSUtility.Data.RoleTemplateBase();
-            }
-        }
-
         [Fact]
         public void RoleStartsInTheDefaultStateAndKeepsTheSwitchTableRules()
         {
             // Role template 60049 names state machine 049: default Walk, Death to Walk refused.
             typeof(FSM_b0fab31b_6b52_4848_a2cc_585da5c1adda_Client.Walk).ToString();
-            if (CSUtility.Data.RoleTemplateInitFactory.Instance == null)
-                CSUtility.Data.RoleTemplateInitFactory.Instance = new RoleTemplateFactory();
+            CSUtility.Data.RoleTemplateInitFactory.Instance = new GameData.InitFactory.RoleTemplateInitFactory();
             var template = new CSUtility.Data.RoleTemplateBase { AIGuid = Guid.Parse("b0fab31b-6b52-4848-a2cc-585da5c1adda") };
             CSUtility.Support.IConfigurator.SaveProperty(template, "RoleTemplate", "Template/Role/60049.rt");
             var role = new CCore.World.Role.RoleActor();

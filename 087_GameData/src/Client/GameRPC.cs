@@ -67,6 +67,7 @@ namespace Client
                 CCore.Engine.Instance.Client.GateSvrConnect = conn;
             }
             conn.Root = this;
+            RPC_ExecuterNamespace.MappingHashCode2Index.BuildMapping();
             return conn.Connect(AppConfig.Instance.HostIpAddress, AppConfig.Instance.HostPort);
         }
 
