@@ -4,31 +4,6 @@ using System.Collections.Generic;
 namespace UISystem
 {
     /// <summary>
-    /// Material parameters a UI state's shader reads; kept as values, nothing is drawn.
-    /// </summary>
-    public class UIMaterial
-    {
-        Dictionary<string, object> mValues = new Dictionary<string, object>();
-
-        public void SetFloat(string name, float value)
-        {
-            mValues[name] = value;
-        }
-
-        public void SetTexture(string name, object texture)
-        {
-            mValues[name] = texture;
-        }
-
-        public object GetValue(string name)
-        {
-            object value;
-            mValues.TryGetValue(name, out value);
-            return value;
-        }
-    }
-
-    /// <summary>
     /// A UV animation is art: this is a blank placeholder that keeps its id and the values set on it.
     /// </summary>
     public class UVAnim
@@ -36,7 +11,7 @@ namespace UISystem
         public Guid Id { get; set; }
         public Guid TechId { get; set; }
         public string Texture { get; set; }
-        public UIMaterial MaterialObject { get; } = new UIMaterial();
+        public CCore.Material.Material MaterialObject { get; } = new CCore.Material.Material();
     }
 
     /// <summary>
@@ -50,7 +25,7 @@ namespace UISystem
             get { return UVAnim != null ? UVAnim.Id : Guid.Empty; }
             set { UVAnim = UVAnimMgr.Instance.Find(value, true); }
         }
-        public UIMaterial Material { get; } = new UIMaterial();
+        public CCore.Material.Material Material { get; } = new CCore.Material.Material();
     }
 
     public class UVAnimMgr

@@ -54,12 +54,6 @@ namespace CCore.Effect
         public EffectTemplatePoolManager Pools { get; } = new EffectTemplatePoolManager();
         Dictionary<Guid, EffectTemplate> mTemplates = new Dictionary<Guid, EffectTemplate>();
 
-        public void AddEffectTemplate(EffectTemplate template)
-        {
-            lock (mTemplates)
-                mTemplates[template.Id] = template;
-        }
-
         /// <summary>
         /// The template of that id; an unknown id gets a new template of the default length, so
         /// an effect always plays (the stand-in engine has no effect files).

@@ -43,11 +43,6 @@ namespace CCore.MsgProc
                 mReceivers.Add(receiver);
         }
 
-        public void RemoveReceiver(MsgReceiver receiver)
-        {
-            mReceivers.Remove(receiver);
-        }
-
         /// <summary>
         /// Hands the input to the first receiver that takes it, UI receivers first, then the
         /// others in the order they were added. False when none takes it.

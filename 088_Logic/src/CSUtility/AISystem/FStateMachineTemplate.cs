@@ -68,11 +68,6 @@ namespace CSUtility.AISystem
             return info.TargetState;
         }
 
-        public bool CanSwitch(string fromState, string toState)
-        {
-            return GetSwitchTarget(fromState, toState) != "";
-        }
-
         /// <summary>
         /// A new machine for host with a new instance of every state class.
         /// </summary>

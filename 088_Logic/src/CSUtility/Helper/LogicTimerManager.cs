@@ -44,12 +44,6 @@ namespace CSUtility.Helper
                 mTimers.Remove(name);
         }
 
-        public bool HasLogicTimer(string name)
-        {
-            lock (mTimers)
-                return name != null && mTimers.ContainsKey(name);
-        }
-
         /// <summary>
         /// Advances every timer by elapsedMs and fires those whose interval has passed (once per
         /// tick); a callback that returns false ends its timer.

@@ -19,11 +19,6 @@ namespace CSUtility.Support
             get { return new Point(); }
         }
 
-        public bool IsEmpty
-        {
-            get { return X == 0 && Y == 0; }
-        }
-
         public static bool operator ==(Point left, Point right)
         {
             return left.X == right.X && left.Y == right.Y;

@@ -1,7 +1,7 @@
 namespace CSUtility.Support
 {
     /// <summary>
-    /// An integer rectangle: top-left (X, Y) and size; Right and Bottom lie just outside it.
+    /// An integer rectangle: top-left (X, Y) and size.
     /// </summary>
     public struct Rectangle
     {
@@ -23,59 +23,9 @@ namespace CSUtility.Support
             get { return new Rectangle(); }
         }
 
-        public int Left
-        {
-            get { return X; }
-        }
-
-        public int Top
-        {
-            get { return Y; }
-        }
-
-        public int Right
-        {
-            get { return X + Width; }
-        }
-
-        public int Bottom
-        {
-            get { return Y + Height; }
-        }
-
         public Point Location
         {
             get { return new Point(X, Y); }
-        }
-
-        public Size Size
-        {
-            get { return new Size(Width, Height); }
-        }
-
-        public bool Contains(Point pt)
-        {
-            return pt.X >= X && pt.X < Right && pt.Y >= Y && pt.Y < Bottom;
-        }
-
-        public static bool operator ==(Rectangle left, Rectangle right)
-        {
-            return left.X == right.X && left.Y == right.Y && left.Width == right.Width && left.Height == right.Height;
-        }
-
-        public static bool operator !=(Rectangle left, Rectangle right)
-        {
-            return !(left == right);
-        }
-
-        public override bool Equals(object obj)
-        {
-            return obj is Rectangle && this == (Rectangle)obj;
-        }
-
-        public override int GetHashCode()
-        {
-            return X ^ (Y << 8) ^ (Width << 16) ^ (Height << 24);
         }
     }
 }

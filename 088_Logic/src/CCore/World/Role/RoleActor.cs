@@ -55,14 +55,6 @@ namespace CCore.World.Role
     {
         public float HalfHeight { get; set; }
         public float Radius { get; set; }
-
-        public bool Intersects(Vector3 myLoc, IShapeCylinder other, Vector3 otherLoc)
-        {
-            float dx = myLoc.X - otherLoc.X;
-            float dz = myLoc.Z - otherLoc.Z;
-            float r = Radius + other.Radius;
-            return dx * dx + dz * dz <= r * r && Math.Abs(myLoc.Y - otherLoc.Y) <= HalfHeight + other.HalfHeight;
-        }
     }
 
     public class RolePlacement : CSUtility.Component.StandardPlacement

@@ -43,12 +43,6 @@ namespace CSUtility.Map.Trigger
             });
         }
 
-        public void RemoveProcessDataLogicTimer(string name, TriggerProcessData processData)
-        {
-            if (processData != null)
-                LogicTimerManager.Instance.RemoveLogicTimer(GetProcessDataTimerName(name, processData));
-        }
-
         public string GetProcessDataTimerName(string name, TriggerProcessData processData)
         {
             return Id + "_" + processData.Id + "_" + name;
