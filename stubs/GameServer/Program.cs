@@ -24,7 +24,7 @@ using RPC;
 
 namespace GameServer
 {
-    public static class Program
+    public static partial class Program
     {
         public static int Main(string[] args)
         {
@@ -86,7 +86,7 @@ namespace GameServer
     /// <summary>
     /// The receiving side of Server.H_RPCRoot: each server at its path step.
     /// </summary>
-    public class ServerRoot : RPCObject
+    public partial class ServerRoot : RPCObject
     {
         public static RPCClassInfo smRpcClassInfo = new RPCClassInfo();
         public RPCClassInfo GetRPCClassInfo()
@@ -169,7 +169,7 @@ namespace GameServer
         }
     }
 
-    public class GateServer : RPCObject
+    public partial class GateServer : RPCObject
     {
         public const uint TestRPCVersionHash = 2214271257;
         public const uint ClientTryLoginHash = 4038760494;
@@ -323,20 +323,24 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The Google profile of a signed-in account: its nick name.
+        /// The Google profile of a signed-in account: its nick name and head picture's URL.
         /// </summary>
         [RPCMethod(0, false, false)]
         public void VerifyInfo(Guid accountId, string nickName, string headUrl)
         {
             foreach (var account in ServerRoot.Accounts.Values)
             {
-                if (account.Id == accountId && !string.IsNullOrEmpty(nickName))
+                if (account.Id != accountId)
+                    continue;
+                if (!string.IsNullOrEmpty(nickName))
                     account.NickName = nickName;
+                if (!string.IsNullOrEmpty(headUrl))
+                    account.SummonerHeadUrl = headUrl;
             }
         }
     }
 
-    public class DataServer : RPCObject
+    public partial class DataServer : RPCObject
     {
         public const uint RegAccountHash = 2879073278;
 
