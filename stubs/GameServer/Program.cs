@@ -351,19 +351,19 @@ namespace GameServer
         }
 
         /// <summary>
-        /// 1 when the account is made, or is there already with this password; 0 for an empty
-        /// name or a name taken with another password.
+        /// 1 when the account is made, or is there already with this password; 2 for a name taken
+        /// with another password, 3 for an empty name.
         /// </summary>
         [RPCMethod(0, false, false)]
         public PackageWriter RegAccount(string usr, string psw, string verification, string phonenum, string email)
         {
             psw = psw ?? "";
             AccountInfo account;
-            bool ok;
+            sbyte result = 1;
             if (string.IsNullOrEmpty(usr))
-                ok = false;
+                result = 3;
             else if (ServerRoot.Accounts.TryGetValue(usr, out account))
-                ok = account.Password == psw;
+                result = (sbyte)(account.Password == psw ? 1 : 2);
             else
             {
                 account = new AccountInfo();
@@ -372,10 +372,9 @@ namespace GameServer
                 account.Password = psw;
                 account.NickName = usr;
                 ServerRoot.Accounts[usr] = account;
-                ok = true;
             }
-            Console.WriteLine("RegAccount {0}: {1}", usr, ok ? "ok" : "refused");
-            return ServerRoot.Result((sbyte)(ok ? 1 : 0));
+            Console.WriteLine("RegAccount {0}: {1}", usr, result == 1 ? "ok" : "refused");
+            return ServerRoot.Result(result);
         }
     }
 

@@ -108,6 +108,8 @@ namespace Game.Tests
         {
             if (CCore.Game.Game.smInstance?.RootUIMsg == null)
                 CCore.Game.Game.smInstance = new TestGame();
+            // the game's texts, as Game.Start loads them
+            CSUtility.Support.Language.LanguageManager.Instance.CurrentLanguage = "en_us";
             // the method indexes the Server.H_GateServer proxies set
             RPCNetworkMgr.AddExecuterIndxer(0x7E57C700, 1);
             RPCNetworkMgr.AddExecuterIndxer(0x7E57C701, 16);

@@ -4,7 +4,7 @@
  * stages go out through the Server.H_* proxies; each reply is handled here.
  * Replies and pushed blocks, in order:
  *   ClientTryLogin   sbyte result (1 = ok), then the AccountInfo
- *   RegAccount       sbyte result (1 = created)
+ *   RegAccount       sbyte result (1 = created, 2 = the name is taken, 3 = the name is empty)
  *   TryEnterGame     sbyte result (1 = ok)
  *   RPC_EnterMap     uint singleId, PlayerData, Guid mapSourceId
  *   RPC_OtherPlayer  uint singleId, PlayerData        (RPC_CreateMonster: MonsterData, RPC_CreateDropItem: DropItemData)
@@ -90,13 +90,21 @@ namespace Client
                 return true;
             if (StartNetWork())
                 return true;
-            ShowMessage("Can't connect to the server.");
+            ShowMessage(Game.Instance.RoleComTemplate.UnableConnectGateCharId);
             return false;
+        }
+
+        /// <summary>
+        /// The text of the language's textId, in a box with the warning title and an OK button.
+        /// </summary>
+        static void ShowMessage(UInt64 textId)
+        {
+            ShowMessage(CSUtility.Support.Language.LanguageManager.Instance.Translate(textId));
         }
 
         static void ShowMessage(string msg)
         {
-            VMessageBox.VMessageBox.Instance.Show(Game.Instance.RootUIMsg.Root, "Warning", msg, VMessageBox.VMessageBoxType.Ok);
+            VMessageBox.VMessageBox.Instance.Show(Game.Instance.RootUIMsg.Root, Game.Instance.LanguageWraning, msg, Game.Instance.LanguageOK, Game.Instance.LanguageCancel, VMessageBox.VMessageBoxType.Ok);
         }
         #endregion
 
@@ -111,14 +119,14 @@ namespace Client
             {
                 if (bTimeOut)
                 {
-                    ShowMessage("Login timed out.");
+                    ShowMessage(Game.Instance.RoleComTemplate.LoginTimeOutCharId);
                     return;
                 }
                 sbyte result;
                 io.Read(out result);
                 if (result != 1)
                 {
-                    ShowMessage("Login failed: wrong account or password.");
+                    ShowMessage(Game.Instance.RoleComTemplate.WrongPasswordCharId);
                     return;
                 }
                 io.Read(mAccount);
@@ -162,14 +170,15 @@ namespace Client
             {
                 if (bTimeOut)
                 {
-                    ShowMessage("Creating the account timed out.");
+                    ShowMessage(Game.Instance.RoleComTemplate.TimeOutCharId);
                     return;
                 }
                 sbyte result;
                 io.Read(out result);
                 if (result != 1)
                 {
-                    ShowMessage("The account can't be created.");
+                    var texts = Game.Instance.RoleComTemplate;
+                    ShowMessage(result == 2 ? texts.AccountExistingCharId : result == 3 ? texts.NameNullCharId : texts.CreatAccountFailCharId);
                     return;
                 }
                 Login(usr, psw);
@@ -199,7 +208,7 @@ namespace Client
                 if (!bTimeOut)
                     io.Read(out result);
                 if (result != 1)
-                    ShowMessage("Can't enter the game.");
+                    ShowMessage(Game.Instance.RoleComTemplate.AgainLoginCharId);
             };
         }
 

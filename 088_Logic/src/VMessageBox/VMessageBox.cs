@@ -1,7 +1,8 @@
 /*
  * A message box: a form with a title, a text and an OK button (and a Cancel button for
  * OkCancel), put under the parent given. Pressing a button closes the box and answers through
- * the callback given for that button.
+ * the callback given for that button. Without buttons' words given, they are the language's texts of
+ * the role-common template's OKCharId and CancelCharId.
  */
 using UISystem;
 
@@ -33,7 +34,9 @@ namespace VMessageBox
 
         public WinForm Show(UIInterface parent, string title, string info, VMessageBoxType type, FOnMessageBoxResult onOk = null, FOnMessageBoxResult onCancel = null)
         {
-            return Show(parent, title, info, "OK", "Cancel", type, onOk, onCancel);
+            var texts = Logic.Player.RoleCommonTemplate.GetItemTemp(0);
+            var language = CSUtility.Support.Language.LanguageManager.Instance;
+            return Show(parent, title, info, language.Translate(texts.OKCharId), language.Translate(texts.CancelCharId), type, onOk, onCancel);
         }
 
         public WinForm Show(UIInterface parent, string title, string info, string okText, string cancelText, VMessageBoxType type, FOnMessageBoxResult onOk, FOnMessageBoxResult onCancel)
