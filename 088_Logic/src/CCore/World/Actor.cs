@@ -235,6 +235,11 @@ namespace CCore.World
         public virtual void Tick(long elapsedMillisecond)
         {
             Visual?.Tick(this, elapsedMillisecond);
+            if (ProcessTriggerEnable && mPlacement != null)
+            {
+                var loc = mPlacement.GetLocation();
+                ProcessEnterTrigger(ref loc);
+            }
             for (int i = mEffects.Count - 1; i >= 0; i--)
             {
                 var e = mEffects[i];

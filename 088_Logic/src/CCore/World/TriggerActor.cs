@@ -1,6 +1,7 @@
 /*
  * A trigger volume: the actors inside it, each with its process data, and the enter and leave
- * callbacks run as actors come in and go out. A role that enters is told which trigger it is in.
+ * callbacks its TriggerData names, run as actors come in and go out (and OnCreate once, when the
+ * trigger is initialized). A role that enters is told which trigger it is in.
  */
 using System;
 using CSUtility.Map.Trigger;
@@ -36,6 +37,27 @@ namespace CCore.World
         /// </summary>
         public SlimDX.Vector3 HalfSize { get; set; } = new SlimDX.Vector3(0.5f, 0.5f, 0.5f);
 
+        public override bool Initialize(CSUtility.Component.ActorInitBase init)
+        {
+            base.Initialize(init);
+            var trigger = TriggerData;
+            if (trigger == null)
+                return true;
+            var manager = CSUtility.Helper.EventCallBackManager.Instance;
+            OnEnterCB = manager.GetCallee(typeof(FOnEnter), trigger.OnEnter);
+            OnLeaveCB = manager.GetCallee(typeof(FOnLeave), trigger.OnLeave);
+            var data = NewProcessData(this);
+            manager.GetCallee(typeof(FOnCreate), trigger.OnCreate)?.TryInvokeDelegate((cal, context) => (cal as FOnCreate)?.Invoke(data, trigger, context), true, false);
+            return true;
+        }
+
+        static TriggerProcessData NewProcessData(Actor actor)
+        {
+            var data = TriggerProcessDataFactory.Instance != null ? TriggerProcessDataFactory.Instance.CreateTriggerProcessData((byte)TriggerProcessDataFactory.enTriggerProcessType.Common) : new TriggerProcessData_Common();
+            data.Actor = actor;
+            return data;
+        }
+
         public bool Contains(ref SlimDX.Vector3 pos)
         {
             if (mPlacement == null)
@@ -60,8 +82,7 @@ namespace CCore.World
 
         public void Enter(Actor actor)
         {
-            var data = TriggerProcessDataFactory.Instance != null ? TriggerProcessDataFactory.Instance.CreateTriggerProcessData((byte)TriggerProcessDataFactory.enTriggerProcessType.Common) : new TriggerProcessData_Common();
-            data.Actor = actor;
+            var data = NewProcessData(actor);
             mProcessDatas.Add(actor.Id, data);
             var role = actor as Role.RoleActor;
             if (role != null)
