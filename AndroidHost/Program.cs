@@ -8,7 +8,8 @@
  *                                once, arrive as the keyboard sends them (DispatchKeyEvent)
  *   del                          the delete key
  *   pause, resume                the activity leaves and comes back
- *   google-login ID NAME URL     the platform sign-in's answer; google-logout its sign-out
+ *   google-login ID NAME URL     the platform sign-in's answer; google-logout its sign-out (the
+ *                                game's requests for them are printed)
  *   screen                       prints the visible UI tree (the stand-in for the display)
  *   quit                         stops the game (as does the end of the input)
  */
@@ -43,6 +44,10 @@ namespace AndroidHost
             view.Layout(0, 0, ScreenWidth, ScreenHeight);
             var game = VellaDex.GameManager.GetAndroidGame();
             game.SetSurfaceHolder(view.Holder);
+            // The platform sign-in: the request is printed; the user answers with google-login or
+            // google-logout.
+            AndroidGame.OpenPlatformSDKLogin = action => Console.WriteLine(action == PlatformSDKAction.PlatformSDKAction_Logout
+                ? "google sign-out requested" : "google sign-in requested");
             if (!game.InitGame(context, view))
                 return 1;
 

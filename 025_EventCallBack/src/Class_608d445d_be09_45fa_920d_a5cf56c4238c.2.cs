@@ -1,7 +1,8 @@
 /*
  * LoginStage's enter: finds the account form's name and password boxes, hands them to
  * LoginStage.InitLoginStage (which fills them from the saved user settings and hooks the account
- * buttons), then shows the version. One debug node per step, as in the handlers beside.
+ * buttons), then shows the version and the saved account's screen (UI_SelectServer) when the user
+ * settings hold one, else the account form. One debug node per step, as in the handlers beside.
  */
 using System;
 
@@ -105,7 +106,15 @@ namespace EventCallBack
                     }
                 }
                 ((Client.Stage.LoginStage)stage).InitVersion2Show();
-                ((UISystem.WinForm)var_form).Show();
+                var select = ((Client.Stage.LoginStage)stage).SelectSeverForm;
+                if (!string.IsNullOrEmpty(Client.UserInfo.Instance.UserDefaultName) && select != null)
+                {
+                    select.Show();
+                }
+                else
+                {
+                    ((UISystem.WinForm)var_form).Show();
+                }
             }
             catch (Exception)
             {

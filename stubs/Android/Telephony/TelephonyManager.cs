@@ -1,6 +1,7 @@
 // Stands in for Xamarin.Android's android.telephony.TelephonyManager: the device id, which on a
-// host is the one the Android emulator reports.
+// host is this machine's own id (/etc/machine-id), else its host name.
 using System;
+using System.IO;
 using Android.Runtime;
 
 namespace Android.Telephony
@@ -13,7 +14,7 @@ namespace Android.Telephony
 
         public string DeviceId
         {
-            get { return "000000000000000"; }
+            get { return File.Exists("/etc/machine-id") ? File.ReadAllText("/etc/machine-id").Trim() : Environment.MachineName; }
         }
     }
 }

@@ -346,7 +346,7 @@ namespace Client.Stage
 
                 // When the account has no head URL, the avatar comes from the UV animation named
                 // by SummonerHeadGuid. When it has one, the texture is GoogleInfosPath followed by
-                // the account id, and only if that path has been set.
+                // the account's name (the Google id), and only if that path has been set.
                 if (string.IsNullOrEmpty(GameRPC.Instance.Account.SummonerHeadUrl))
                 {
                     if (GameRPC.Instance.Account.SummonerHeadGuid != System.Guid.Empty)
@@ -360,7 +360,7 @@ namespace Client.Stage
                 }
                 else if (!string.IsNullOrEmpty(GoogleInfosPath))
                 {
-                    imagehead.State.UVAnim.Texture = GoogleInfosPath+GameRPC.Instance.Account.Id.ToString(); 
+                    imagehead.State.UVAnim.Texture = GoogleInfosPath+GameRPC.Instance.Account.UserName; 
                 }
                 
                

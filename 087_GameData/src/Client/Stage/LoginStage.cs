@@ -418,7 +418,7 @@ namespace Client.Stage
         }
         public void GoogleLogin(String googleAcountId, String name, String googleHeadUrl)
         {
-            if (string.IsNullOrEmpty(SerialUser) || (!string.IsNullOrEmpty(SerialUser) && SerialUser != googleAcountId))
+            if (!string.IsNullOrEmpty(googleAcountId))
             {
                 UrlDataDict.Clear();
                 DownGoogleFileAsync(googleHeadUrl, googleAcountId, "GoogleInfos/");
@@ -527,11 +527,7 @@ namespace Client.Stage
                 mLoginLoadingProgressBat.State.UVAnim.MaterialObject.SetFloat("LoginLoading", radio);
                 if (UI_LoadingProgressText != null)
                 {
-                    string progress = (radio * 100).ToString();
-                    if (progress.Length > 2)
-                    {
-                        progress = progress.Substring(0, 2);
-                    }
+                    string progress = ((int)(radio * 100)).ToString();
                     UI_LoadingProgressText.Text = progress + "%";
                 }
             }
