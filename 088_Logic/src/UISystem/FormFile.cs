@@ -6,8 +6,8 @@
  * child control elements become its children in order. An <Event Name="WinButtonClick" Id="guid"/>
  * child binds the control's event of that name to the EventCallBack class of that GUID;
  * <Event Name= Method="Namespace.Class.Method"/> adds that method of the class's static Instance (a
- * [UIEditor_BindingMethod]) as a handler. A <Form Name="X"/> child puts the form of that name
- * (GetUIForm) under the control. An <Animation Name= Control= Duration= FromWidth= ToWidth=/> child
+ * [UIEditor_BindingMethod]) as a handler. A <Form Name="X" Instance="Y"/> child puts the form of
+ * that name and instance (GetUIForm; Instance may be left out) under the control. An <Animation Name= Control= Duration= FromWidth= ToWidth=/> child
  * declares a UI animation.
  *
  * <WinForm Name="UI_LoadingRoot" Width="1280" Height="720" Visibility="Hidden">
@@ -50,7 +50,7 @@ namespace UISystem
                 }
                 else if (child.Name.LocalName == "Form")
                 {
-                    var form = CCore.Support.ReflectionManager.Instance.GetUIForm((string)child.Attribute("Name"), "") as WinBase;
+                    var form = CCore.Support.ReflectionManager.Instance.GetUIForm((string)child.Attribute("Name"), (string)child.Attribute("Instance") ?? "") as WinBase;
                     if (form != null)
                         form.Parent = win;
                 }
