@@ -48,6 +48,9 @@ namespace EventCallBack
                 {
                     CSUtility.Support.Runner.RunnerManager.Instance.GatherDataValue(context, CSUtility.Support.IHelper.GuidTryParse("8d5e94fe-5a19-4583-8b08-01844422969d"), "返回值", var_ret, typeof(UISystem.UIInterface), false);
                 }
+                // No form: nothing to detach, as 016 skips InitGameUpdateStage without one.
+                if (var_ret == null)
+                    return;
                 var_RetValue = null;
                 if (CSUtility.Program.EnableFiberDebug && context != null && context.CanBreak)
                 {

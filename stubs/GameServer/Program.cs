@@ -30,6 +30,7 @@ namespace GameServer
         {
             var cfg = new CCore.Game.AppConfig();
             IConfigurator.FillProperty(cfg, Path.Combine(AppContext.BaseDirectory, "game.cfg"));
+            Publish(cfg.DownloadServerPublishFolderUrl);
             RegIndex(GateServer.TestRPCVersionHash, "Server.GateServer", "TestRPCVersion");
             RegIndex(GateServer.ClientTryLoginHash, "Server.GateServer", "ClientTryLogin");
             RegIndex(GateServer.VerifyInfoHash, "Server.GateServer", "VerifyInfo");

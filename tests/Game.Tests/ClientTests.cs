@@ -156,6 +156,8 @@ namespace Game.Tests
             Assert.Same(LoginStage.Instance, game.CurrentStage);
             box.Parent = null;
 
+            // The update stage comes first; without a "GameUpdate" form 016 lets it go at once.
+            CCore.Game.GameUpdateStage.Instance.CanLeave = true;
             GameRPC.Instance.Login("hero", "secret");
             TickUntil(() => game.CurrentStage == HallStage.Instance);
             Assert.Equal(("hero", "secret"), (mPeer.GateServer.User, mPeer.GateServer.Password));

@@ -146,6 +146,9 @@ namespace Client
                 H_RPCRoot.smInstance.HGet_GateServer(pkg).VerifyInfo(pkg, mAccount.Id, login.GoogleName, login.GoogleHeadUrl);
                 pkg.DoCommand(Connection, CommandTargetType.DefaultType);
             }
+            // The update stage comes between login and the hall (060's order); the hall waits
+            // until the update stage can be left.
+            Game.Instance.SetCurrentStage(CCore.Game.GameUpdateStage.Instance);
             Game.Instance.SetCurrentStage(Stage.HallStage.Instance);
         }
 

@@ -6,9 +6,11 @@
  * child control elements become its children in order. An <Event Name="WinButtonClick" Id="guid"/>
  * child binds the control's event of that name to the EventCallBack class of that GUID;
  * <Event Name= Method="Namespace.Class.Method"/> adds that method of the class's static Instance (a
- * [UIEditor_BindingMethod]) as a handler. A <Form Name="X"/> child puts the form of that name
- * (GetUIForm) under the control. An <Animation Name= Control= Duration= FromWidth= ToWidth=/> child
- * declares a UI animation.
+ * [UIEditor_BindingMethod]) as a handler. A <Bind Property= Source="Namespace.Class" Path=/>
+ * child keeps the control's property at the Path property of the class's static Instance (a
+ * UIBindAutoUpdate: its [UIEditor_BindingProperty] setters raise PropertyChanged). A <Form
+ * Name="X"/> child puts the form of that name (GetUIForm) under the control. An <Animation Name=
+ * Control= Duration= FromWidth= ToWidth=/> child declares a UI animation.
  *
  * <WinForm Name="UI_LoadingRoot" Width="1280" Height="720" Visibility="Hidden">
  *   <Button Name="BtnStart" Left="540" Top="600" Width="200" Height="60" Text="Start">
@@ -48,6 +50,10 @@ namespace UISystem
                     else
                         win.BindEvent((string)child.Attribute("Name"), Guid.Parse((string)child.Attribute("Id")));
                 }
+                else if (child.Name.LocalName == "Bind")
+                {
+                    Bind(win, (string)child.Attribute("Property"), (string)child.Attribute("Source"), (string)child.Attribute("Path"));
+                }
                 else if (child.Name.LocalName == "Form")
                 {
                     var form = CCore.Support.ReflectionManager.Instance.GetUIForm((string)child.Attribute("Name"), "") as WinBase;
@@ -78,10 +84,32 @@ namespace UISystem
         static void BindMethod(WinBase win, string eventName, string path)
         {
             int dot = path.LastIndexOf('.');
-            var type = CSUtility.Program.GetTypeFromTypeFullName(path.Substring(0, dot));
-            var target = type.GetProperty("Instance", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.FlattenHierarchy).GetValue(null);
+            var target = Instance(path.Substring(0, dot));
             var info = win.GetType().GetEvent(eventName);
             info.AddEventHandler(win, Delegate.CreateDelegate(info.EventHandlerType, target, path.Substring(dot + 1)));
+        }
+
+        static object Instance(string typeName)
+        {
+            var type = CSUtility.Program.GetTypeFromTypeFullName(typeName);
+            return type.GetProperty("Instance", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.FlattenHierarchy).GetValue(null);
+        }
+
+        /// <summary>
+        /// Sets the control's property from the source's path property now and at each change of it.
+        /// </summary>
+        static void Bind(WinBase win, string property, string source, string path)
+        {
+            var target = (System.ComponentModel.INotifyPropertyChanged)Instance(source);
+            var from = target.GetType().GetProperty(path);
+            var to = win.GetType().GetProperty(property);
+            System.ComponentModel.PropertyChangedEventHandler update = (sender, e) =>
+            {
+                if (e.PropertyName == path)
+                    to.SetValue(win, Convert.ChangeType(from.GetValue(target), to.PropertyType, CultureInfo.InvariantCulture));
+            };
+            target.PropertyChanged += update;
+            update(target, new System.ComponentModel.PropertyChangedEventArgs(path));
         }
 
         static void SetProperty(WinBase win, string name, string text)

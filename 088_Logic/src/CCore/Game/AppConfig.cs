@@ -93,6 +93,16 @@ namespace CCore.Game
             get => CSUtility.Program.EnableLogicGraphDebug;
             set => CSUtility.Program.EnableLogicGraphDebug = value;
         }
+        /// <summary>
+        /// The publish folder the update stage downloads from ("http://host:port/"); the server
+        /// stand-in serves it there.
+        /// </summary>
+        [DataValue("DownloadServerPublishFolderUrl", false)]
+        public string DownloadServerPublishFolderUrl
+        {
+            get => CSUtility.Program.DownloadServerPublishFolderUrl;
+            set => CSUtility.Program.DownloadServerPublishFolderUrl = value;
+        }
 
         Guid mStartGameGuild;
         /// <summary>

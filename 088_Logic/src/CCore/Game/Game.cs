@@ -230,11 +230,40 @@ namespace CCore.Game
 
         /// <summary>
         /// After the minimal packages are in place the rest of the full packages download in the
-        /// background.
+        /// background: each file of the full lists the update stage fetched to temp/ that is not
+        /// on disk with its MD5 comes from the publish folder and is unpacked and checked as the
+        /// stage does for the min ones; a mismatch stops the downloads.
         /// </summary>
         public void StartDownloadingFullPackageFiles()
         {
-            CSUtility.FileDownload.FileDownloadManager.Instance.DownloadState = CSUtility.FileDownload.FileDownloadManager.enDownloadState.DownloadFullPackage;
+            var downloads = CSUtility.FileDownload.FileDownloadManager.Instance;
+            downloads.DownloadState = CSUtility.FileDownload.FileDownloadManager.enDownloadState.DownloadFullPackage;
+            var root = CSUtility.Support.IFileManager.Instance.Root;
+            foreach (var platform in new[] { CSUtility.Platform.enPlatform.Common, CSUtility.Platform.CurrentPlatform })
+            {
+                var list = CSUtility.FileDownload.ResourceDataManager.LoadResourceDatas(root + "temp/" + CSUtility.Platform.GetFullFilesInfoFileName(platform));
+                foreach (var data in list.Values)
+                {
+                    if (data.ResourceType == CSUtility.Support.enResourceType.Folder || !GameUpdateStage.IsUnderRoot(data.RelativeFile) ||
+                        CSUtility.Program.GetMD5HashFromFile(root + data.RelativeFile) == data.MD5)
+                        continue;
+                    downloads.AddDownloadFile(CSUtility.Program.DownloadServerPublishFolderUrl + data.RelativeFile + ".zip", root + data.RelativeFile + ".zip", true, "", false, 1, fd =>
+                    {
+                        try
+                        {
+                            CSUtility.Compress.CompressManager.UnCompressFile(fd.SavePath, fd.SrcFullFileName);
+                            System.IO.File.Delete(fd.SavePath);
+                            if (CSUtility.Program.GetMD5HashFromFile(fd.SrcFullFileName) != data.MD5)
+                                throw new System.IO.InvalidDataException("MD5 mismatch");
+                        }
+                        catch (Exception ex)
+                        {
+                            CSUtility.Program.LogInfo(fd.SrcFullFileName + ": " + ex.Message + ", the full package downloads stop");
+                            downloads.StopAllDownload();
+                        }
+                    }, false);
+                }
+            }
         }
     }
 }

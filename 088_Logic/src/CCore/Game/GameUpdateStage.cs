@@ -79,12 +79,15 @@ namespace CCore.Game
         {
             mCanLeave = false;
             uiForm.Parent = game.RootUIMsg.Root;
+            mDownloadedResourceDatas = ResourceDataManager.LoadResourceDatas(mDownloadedFilesInfoFileName);
 
             FileDownloadManager.Instance.OnDownloadComplete += _OnDownloadComplete;
             FileDownloadManager.Instance.OnFileDownloadComplete += _OnFileDownloadComplete;
             FileDownloadManager.Instance.OnErrorReport += _OnDownloadError;
             FileDownloadManager.Instance.OnProgressReport += _OnProgressReport;
             FileDownloadManager.Instance.DownloadState = FileDownloadManager.enDownloadState.DownloadPackageFilesInfo;
+            FileDownloadManager.Instance.AddDownloadFile(CSUtility.Program.DownloadServerPublishFolderUrl + CSUtility.FileDownload.GameDownloadInfo.FileName,
+                IFileManager.Instance.Root + "temp/" + CSUtility.FileDownload.GameDownloadInfo.FileName, true, "", true, 1, null, false);
             FileDownloadManager.Instance.AddDownloadFile(CSUtility.Program.DownloadServerPublishFolderUrl + mMinPackageFilesFileName_Common + ".zip",
                 IFileManager.Instance.Root + "temp/" + mMinPackageFilesFileName_Common + ".zip", true, "", true, 1, null, false);
             FileDownloadManager.Instance.AddDownloadFile(CSUtility.Program.DownloadServerPublishFolderUrl + mFullPackageFilesFileName_Common + ".zip",
@@ -145,7 +148,7 @@ namespace CCore.Game
                             System.IO.File.Delete(path);
                             var relativePath = fd.Url.Replace(CSUtility.Program.DownloadServerPublishFolderUrl, "").Replace(".zip", "");
                             CSUtility.FileDownload.ResourceData resource;
-                            if (mNewMinPackageDatas_Common.TryGetValue(relativePath, out resource))
+                            if (mNewMinPackageDatas_Common.TryGetValue(relativePath, out resource) || mNewMinPackageDatas_CurPlatform.TryGetValue(relativePath, out resource))
                             {
                                 string md5 = CSUtility.Program.GetMD5HashFromFile(path.Replace(".zip", ""));
                                 if (resource.MD5 != md5)
@@ -163,8 +166,9 @@ namespace CCore.Game
                                 }
                             }
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            ReportError(fd, new CSUtility.FileDownload.DownloadException(ex.Message, CSUtility.FileDownload.DownloadException.enExceptionType.DownloadFailed));
                         }
                     }
                     break;
@@ -173,7 +177,7 @@ namespace CCore.Game
 
         void _OnDownloadError(CSUtility.FileDownload.FileDownInfo fd, CSUtility.FileDownload.DownloadException ex)
         {
-            FileDownloadManager.Instance.StopAllDownload();
+            ReportError(fd, ex);
         }
 
         void _OnDownloadComplete()
@@ -183,6 +187,7 @@ namespace CCore.Game
             {
                 case FileDownloadManager.enDownloadState.DownloadPackageFilesInfo:
                     {
+                        var queued = FileDownloadManager.Instance.TotalDownloadFilesCount;
                         CompressManager.UnCompressFile(IFileManager.Instance.Root + "temp/" + mMinPackageFilesFileName_Common + ".zip", IFileManager.Instance.Root + "temp/" + mMinPackageFilesFileName_Common);
                         System.IO.File.Delete(IFileManager.Instance.Root + "temp/" + mMinPackageFilesFileName_Common + ".zip");
 
@@ -305,6 +310,9 @@ namespace CCore.Game
                                 }
                             }
                         }
+                        // Nothing new to download: the min packages are in place already.
+                        if (FileDownloadManager.Instance.TotalDownloadFilesCount == queued)
+                            _OnDownloadComplete();
                     }
                     break;
                 case FileDownloadManager.enDownloadState.DownloadMinPackage:
@@ -342,13 +350,13 @@ namespace CCore.Game
                 case FileDownloadManager.enDownloadState.DownloadMinPackage:
                     {
                         DownloadPercent = total;
-                        mDownloadInformation = "下载速度: " + FileDownInfo.FormatSize(FileDownloadManager.Instance.DownloadSpeed) + " " + FileDownloadManager.Instance.DownloadedFilesCount + "/" + FileDownloadManager.Instance.TotalDownloadFilesCount;
+                        DownloadInformation = "下载速度: " + FileDownInfo.FormatSize(FileDownloadManager.Instance.DownloadSpeed) + " " + FileDownloadManager.Instance.DownloadedFilesCount + "/" + FileDownloadManager.Instance.TotalDownloadFilesCount;
                     }
                     break;
                 default:
                     {
                         DownloadPercent = 0;
-                        mDownloadInformation = "";
+                        DownloadInformation = "";
                     }
                     break;
             }
@@ -357,9 +365,10 @@ namespace CCore.Game
         void ReportError(CSUtility.FileDownload.FileDownInfo fd, CSUtility.FileDownload.DownloadException ex)
         {
             CSUtility.FileDownload.FileDownloadManager.Instance.StopAllDownload();
+            DownloadInformation = fd == null ? ex.Message : fd.FileName + ": " + ex.Message;
         }
 
-        private static bool IsUnderRoot(string relativeFile)
+        internal static bool IsUnderRoot(string relativeFile)
         {
             try
             {

@@ -12,6 +12,7 @@ namespace CSUtility.FileDownload
         public string MD5 { get; set; } = "";
         public int RetryCount { get; set; } = 1;
         public long DownloadedSize { get; set; }
+        public System.Action<FileDownInfo> OnComplete { get; set; }
 
         public string SrcFullFileName
         {

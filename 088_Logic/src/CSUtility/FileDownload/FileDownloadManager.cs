@@ -55,7 +55,7 @@ namespace CSUtility.FileDownload
         {
             if (!overwrite && System.IO.File.Exists(savePath))
                 return;
-            var info = new FileDownInfo() { Url = url, SavePath = savePath, FileName = System.IO.Path.GetFileName(savePath), MD5 = md5 ?? "", RetryCount = retryCount };
+            var info = new FileDownInfo() { Url = url, SavePath = savePath, FileName = System.IO.Path.GetFileName(savePath), MD5 = md5 ?? "", RetryCount = retryCount, OnComplete = onComplete };
             lock (mQueue)
             {
                 if (highPriority)
@@ -68,10 +68,10 @@ namespace CSUtility.FileDownload
                 mRunning = true;
             }
             var version = mVersion;
-            Task.Run(() => Run(version, onComplete));
+            Task.Run(() => Run(version));
         }
 
-        void Run(int version, Action<FileDownInfo> onComplete)
+        void Run(int version)
         {
             while (true)
             {
@@ -92,14 +92,15 @@ namespace CSUtility.FileDownload
                     FileDownloadService.Download(info);
                     DownloadSpeed = info.DownloadedSize * 1000 / Math.Max(1, watch.ElapsedMilliseconds);
                     DownloadedFilesCount++;
-                    onComplete?.Invoke(info);
+                    info.OnComplete?.Invoke(info);
                     OnFileDownloadComplete?.Invoke(info);
                 }
                 catch (DownloadException ex)
                 {
                     OnErrorReport?.Invoke(info, ex);
                 }
-                OnProgressReport?.Invoke(TotalDownloadFilesCount == 0 ? 1 : (float)DownloadedFilesCount / TotalDownloadFilesCount, 1);
+                if (version == mVersion)
+                    OnProgressReport?.Invoke(TotalDownloadFilesCount == 0 ? 1 : (float)DownloadedFilesCount / TotalDownloadFilesCount, 1);
             }
             if (version == mVersion)
                 OnDownloadComplete?.Invoke();
