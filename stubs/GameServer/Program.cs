@@ -38,6 +38,13 @@ namespace GameServer
             RegIndex(GateServer.ChangeMatchingHallStateHash, "Server.GateServer", "ChangeMatchingHallState");
             RegIndex(GateServer.TryEnterGameHash, "Server.GateServer", "TryEnterGame");
             RegIndex(GateServer.PingHash, "Server.GateServer", "RPC_Ping");
+            RegBattle();
+            // the client's indexes of its root's and roles' methods, for the pushes
+            RPC_ExecuterNamespace.MappingHashCode2Index.BuildMapping();
+            RPCNetworkMgr.GetExecuterIndex(GateServer.HallRoleChangeHash, out GateServer.HallRoleChangeIndex);
+            RPCNetworkMgr.GetExecuterIndex(GateServer.EnterMapHash, out GateServer.EnterMapIndex);
+            System.Diagnostics.Trace.Listeners.Add(new System.Diagnostics.ConsoleTraceListener());
+            var lines = ReadOperatorLines();
 
             var listener = new TcpListener(IPAddress.Parse(cfg.HostIpAddress), cfg.HostPort);
             listener.Start();
@@ -55,6 +62,9 @@ namespace GameServer
                 }
                 foreach (var conn in connections)
                     conn.Tick();
+                string op;
+                while (lines.TryTake(out op))
+                    Operate(op, connections);
                 foreach (var push in ServerRoot.Pushes)
                     push.Value.DoCommand(push.Key, CommandTargetType.DefaultType);
                 ServerRoot.Pushes.Clear();
@@ -178,10 +188,12 @@ namespace GameServer
         public const uint ChangeMatchingHallStateHash = 2253033365;
         public const uint TryEnterGameHash = 643198649;
         public const uint PingHash = 366120246;
-        // The client's method indexes (MappingHashCode2Index.BuildMapping) of RPC_HallRoleChange
-        // (hash 3140003548) and RPC_EnterMap (hash 2823450306) on its Client.GameRPC root.
-        public const byte HallRoleChangeIndex = 14;
-        public const byte EnterMapIndex = 7;
+        // The hashes of RPC_HallRoleChange and RPC_EnterMap on the client's Client.GameRPC root,
+        // and their method indexes there (MappingHashCode2Index.BuildMapping), looked up by Main.
+        public const uint HallRoleChangeHash = 3140003548;
+        public const uint EnterMapHash = 2823450306;
+        public static byte HallRoleChangeIndex;
+        public static byte EnterMapIndex;
         uint mNextSingleId = 1;
 
         public static RPCClassInfo smRpcClassInfo = new RPCClassInfo();

@@ -51,9 +51,10 @@ namespace RPC
 
     /// <summary>
     /// Marks an RPCMethodExecuter: the call's hash (paired with a method index by
-    /// RPCNetworkMgr.AddExecuterIndxer) and the name of the RPCMethod it calls.
+    /// RPCNetworkMgr.AddExecuterIndxer) and the name of the RPCMethod it calls. An executer that
+    /// reads its calls by reflection may stand for several (an instance each).
     /// </summary>
-    [AttributeUsage(AttributeTargets.Class)]
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public class RPCMethordExecuterTypeAttribute : Attribute
     {
         public uint Hash;

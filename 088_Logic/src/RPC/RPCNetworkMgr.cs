@@ -46,7 +46,9 @@ namespace RPC
 
         static Dictionary<uint, byte> smIndexes = new Dictionary<uint, byte>();
         static int smIndexVersion;
-        Dictionary<uint, RPCMethodExecuter> mExecuters = new Dictionary<uint, RPCMethodExecuter>();
+        // by hash; one hash may have executers for classes of several assemblies (a stand-in
+        // server and the client's tests in one process)
+        List<KeyValuePair<uint, RPCMethodExecuter>> mExecuters = new List<KeyValuePair<uint, RPCMethodExecuter>>();
         List<RPCIndexerExecuter> mIndexers = new List<RPCIndexerExecuter>();
         HashSet<Assembly> mScanned = new HashSet<Assembly>();
 
@@ -60,6 +62,15 @@ namespace RPC
                 smIndexes[hash] = index;
                 smIndexVersion++;
             }
+        }
+
+        /// <summary>
+        /// The method index AddExecuterIndxer paired with the hash; false when none was.
+        /// </summary>
+        public static bool GetExecuterIndex(uint hash, out byte index)
+        {
+            lock (smIndexes)
+                return smIndexes.TryGetValue(hash, out index);
         }
 
         /// <summary>
@@ -89,7 +100,7 @@ namespace RPC
                     {
                         var exe = (RPCMethodExecuter)Activator.CreateInstance(att.ExecuterType);
                         exe.mMethodName = att.MethodName;
-                        mExecuters[att.Hash] = exe;
+                        mExecuters.Add(new KeyValuePair<uint, RPCMethodExecuter>(att.Hash, exe));
                     }
                     foreach (RPCIndexExecuterTypeAttribute att in type.GetCustomAttributes(typeof(RPCIndexExecuterTypeAttribute), false))
                     {
@@ -126,6 +137,10 @@ namespace RPC
                         byte index;
                         if (names.Contains(exe.Value.mMethodName) && smIndexes.TryGetValue(exe.Key, out index))
                         {
+                            // one name or hash on both sides of a call (the client's role, the
+                            // server's player) in one process: the executer of the class's own assembly
+                            if (info.mMethods[index] != null && exe.Value.GetType().Assembly != type.Assembly)
+                                continue;
                             exe.Value.mMethodFullName = type.FullName + "." + exe.Value.mMethodName;
                             info.mMethods[index] = exe.Value;
                         }
@@ -151,10 +166,12 @@ namespace RPC
         public object Execute(NetConnection conn, RPCObject root, PackageProxy pkg)
         {
             var obj = root;
+            var path = new List<byte>();
             for (int i = 0; i < pkg.StackDepth && obj != null; i++)
             {
                 var info = GetClassInfo(obj);
                 var step = pkg.ReadByte();
+                path.Add(step);
                 if (step != PackageWriter.IndexerStep)
                 {
                     obj = info.mChildren[step] == null ? null : info.mChildren[step].GetValue(obj) as RPCObject;
@@ -169,11 +186,13 @@ namespace RPC
                 }
                 obj = found;
             }
-            if (obj == null)
-                return null;
-            var exe = GetClassInfo(obj).mMethods[pkg.Method];
+            var exe = obj == null ? null : GetClassInfo(obj).mMethods[pkg.Method];
             if (exe == null)
+            {
+                System.Diagnostics.Trace.WriteLine(string.Format("RPC: no receiver for {0} path [{1}] method {2}{3}",
+                    (CommandTargetType)pkg.Target, string.Join(", ", path), pkg.Method, obj == null ? "" : " of " + obj.GetType().FullName));
                 return null;
+            }
             var fwd = new RPCForwardInfo();
             fwd.Target = (CommandTargetType)pkg.Target;
             fwd.ReturnSerial = pkg.Serial;
