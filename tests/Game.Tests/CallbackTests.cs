@@ -11,6 +11,9 @@ using Client.Stage;
 using UISystem;
 using Xunit;
 
+// The game, its world, its connection and its UI root are shared by every test: they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Game.Tests
 {
     // The game, its stages and the saved user settings are shared: these tests run alone.

@@ -34,6 +34,8 @@ namespace Game.Tests
             LanguageManager.Instance.CurrentLanguage = "test";
             try
             {
+                for (WinBase old; (old = game.RootUIMsg.Root.FindControl("VMessageBox")) != null; )
+                    old.Parent = null;
                 Client.GameRPC.Instance.Login("hero", "secret");
                 var box = game.RootUIMsg.Root.FindControl("VMessageBox");
                 Assert.Equal("No server here.", ((TextBlock)box.FindControl("Info")).Text);
