@@ -108,6 +108,7 @@ namespace Game.Tests
         {
             if (CCore.Game.Game.smInstance?.RootUIMsg == null)
                 CCore.Game.Game.smInstance = new TestGame();
+            CCore.World.WorldInitFactory.Instance = new Client.World.WorldInitFactory();
             // the method indexes the Server.H_GateServer proxies set
             RPCNetworkMgr.AddExecuterIndxer(0x7E57C700, 1);
             RPCNetworkMgr.AddExecuterIndxer(0x7E57C701, 16);

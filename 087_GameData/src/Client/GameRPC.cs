@@ -226,7 +226,7 @@ namespace Client
             param.Read(ref mapSourceId);
 
             var stage = Stage.MainStage.Instance;
-            stage.Mapsourceid = mapSourceId;
+            stage.LoadMap(mapSourceId);
             stage.ClientChiefRole = Role.RoleActor.CreateChiefPlayer(singleId, pd);
             Game.Instance.SetCurrentStage(stage);
         }

@@ -57,15 +57,22 @@ namespace Client.Stage
         }
 
         /// <summary>
-        /// Loads the map into the main world (the world is emptied first).
+        /// Loads the map into the main world (the world is emptied first): its WorldInit from the
+        /// map's config.map, the scene graph that names, then the scene; a map without them is an
+        /// empty world.
         /// </summary>
         public void LoadMap(Guid mapSourceId)
         {
             Mapsourceid = mapSourceId;
-            CCore.Client.MainWorldInstance.Clear();
+            var world = CCore.Client.MainWorldInstance;
+            world.Cleanup();
             var path = CSUtility.Map.MapManager.Instance.GetMapPath(mapSourceId);
+            var worldInit = CCore.World.WorldInitFactory.Instance.CreateWorldInit(0);
+            worldInit.Load(path);
+            world.Initialize(worldInit);
+            world.Initialize(path, "");
             if (!string.IsNullOrEmpty(path))
-                CCore.Client.MainWorldInstance.LoadWorld(path, "");
+                world.LoadWorld(path, "");
         }
 
         public void Enter(CCore.Game.Game game)

@@ -247,10 +247,57 @@ namespace CCore.World.Role
         {
         }
 
+        /// <summary>
+        /// Milliseconds between the position updates a walking role that tells the server its
+        /// states sends.
+        /// </summary>
+        public const long PosNotifyInterval = 200;
+        long mPosNotifyElapsed = 0;
+
+        /// <summary>
+        /// The role's mover: in a Walk state it goes on the ground plane toward the walk's target
+        /// at the walk's speed (gravity keeps its height), facing its way, and tells the state
+        /// when it arrives. A role that tells the server its states sends its position too.
+        /// </summary>
+        void TickWalk(long elapsedMillisecond)
+        {
+            var walk = mCurrentState as CSUtility.AISystem.States.Walk;
+            var param = walk != null ? walk.Parameter as CSUtility.AISystem.States.IWalkParameter : null;
+            if (param == null || Placement == null)
+                return;
+            var loc = Placement.GetLocation();
+            var way = param.TargetPosition - loc;
+            way.Y = 0;
+            var dist = way.Length();
+            var step = param.MoveSpeed * elapsedMillisecond * 0.001f;
+            var arrived = dist <= step;
+            if (arrived)
+            {
+                loc.X = param.TargetPosition.X;
+                loc.Z = param.TargetPosition.Z;
+            }
+            else
+            {
+                loc += way * (step / dist);
+            }
+            if (dist > 0 && RoleTemplate != null && RoleTemplate.IsRotate)
+                Placement.SetRotationY(way.Z, way.X, RoleTemplate.MeshFixAngle);
+            Placement.SetLocation(ref loc);
+            mPosNotifyElapsed += elapsedMillisecond;
+            if (StateNotify2Remote && (arrived || mPosNotifyElapsed >= PosNotifyInterval))
+            {
+                mPosNotifyElapsed = 0;
+                RPC_UpdatePos2Server(loc, Placement.GetDirection());
+            }
+            if (arrived)
+                walk.OnArrived();
+        }
+
         public override void Tick(long elapsedMillisecond)
         {
             base.Tick(elapsedMillisecond);
             mCurrentState?.OnTick(elapsedMillisecond);
+            TickWalk(elapsedMillisecond);
             if (mRoleData.GalcuGravity && mGravity != null)
                 mGravity.Tick(this, elapsedMillisecond);
             mFireElapsedTime += elapsedMillisecond;
