@@ -110,6 +110,7 @@ namespace Game.Tests
                 CCore.Game.Game.smInstance = new TestGame();
             // the game's texts, as Game.Start loads them
             CSUtility.Support.Language.LanguageManager.Instance.CurrentLanguage = "en_us";
+            CCore.World.WorldInitFactory.Instance = new Client.World.WorldInitFactory();
             // the method indexes the Server.H_GateServer proxies set
             RPCNetworkMgr.AddExecuterIndxer(0x7E57C700, 1);
             RPCNetworkMgr.AddExecuterIndxer(0x7E57C701, 16);
