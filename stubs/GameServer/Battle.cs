@@ -4,10 +4,12 @@
  * path step, so they land on the root), and the gate's ClientQuitRole that leaves the battle. Each
  * call is logged with its arguments. Where the client waits, the answer comes from what it was
  * sent: a skill fires and levels up while the player is in a hall, a dynamic block is open (the
- * stand-in closes none), a bought item is a new item of the template asked for that uses nothing
- * up, only an item bought here can be sold, and quitting leaves the hall. What a real server
- * makes of the moves, states and hits (the other players' views, damage, deaths) comes from the
- * operator (Operator.cs).
+ * stand-in closes none), a bought item is a new item of the template asked for that uses up the
+ * parts of its recipe the player holds (their prices off its own), a buy the player's gold doesn't
+ * cover is refused, only an item bought here can be sold (for its selling price), the player's
+ * gold (StartGold when its battle begins) goes to its client as RoleGold, and quitting leaves the
+ * hall. What a real server makes of the moves, states and hits (the other players' views,
+ * damage, deaths) comes from the operator (Operator.cs).
  */
 using System;
 using System.Collections.Generic;
@@ -54,9 +56,36 @@ namespace GameServer
         public const uint SaleItemFromBagHash = 2084250710;
 
         /// <summary>
-        /// The items bought here by their id, with their templates.
+        /// The player's gold when its battle begins: a stand-in setting.
         /// </summary>
-        static Dictionary<Guid, ushort> smItems = new Dictionary<Guid, ushort>();
+        public static int StartGold = 1000;
+
+        /// <summary>
+        /// A battle's player: its role's single id, its gold and the items bought here by their id,
+        /// with their templates.
+        /// </summary>
+        public class Purse
+        {
+            public uint RoleId;
+            public int Gold = StartGold;
+            public Dictionary<Guid, ushort> Items = new Dictionary<Guid, ushort>();
+        }
+        public static Dictionary<NetConnection, Purse> Purses = new Dictionary<NetConnection, Purse>();
+
+        /// <summary>
+        /// The player's battle begins (after RPC_EnterMap): its purse holds StartGold, told to the client.
+        /// </summary>
+        public static void EnterBattle(NetConnection conn, uint roleId)
+        {
+            Purses[conn] = new Purse { RoleId = roleId };
+            PushGold(conn, Purses[conn]);
+        }
+
+        static void PushGold(NetConnection conn, Purse purse)
+        {
+            Console.WriteLine("RoleGold {0}", purse.Gold);
+            Pushes.Add(new KeyValuePair<NetConnection, PackageWriter>(conn, Program.BuildPush("push " + purse.RoleId + " RPC_UpdateRoleValue RoleGold int:" + purse.Gold)));
+        }
 
         // The calls that only tell the server: logged by their executer, nothing to answer.
         [RPCMethod(0, false, false)]
@@ -114,28 +143,66 @@ namespace GameServer
         }
 
         /// <summary>
-        /// 1, a new item of the template, and the count (0) of the templates it used up.
+        /// 1, a new item of the template, the count of the templates it used up (the recipe's parts
+        /// the player holds) and their ids; 0 without a battle, for an unknown template or when the
+        /// player's gold doesn't cover its price less the parts' prices.
         /// </summary>
         [RPCMethod(0, false, false)]
-        public PackageWriter GetItemFromStore(ushort templateId)
+        public PackageWriter GetItemFromStore(NetConnection conn, ushort templateId)
         {
+            Purse purse;
+            var template = Logic.Item.ItemTemplate.GetItemTemp(templateId);
+            if (!Purses.TryGetValue(conn, out purse) || template == null)
+                return Result(0);
+            var recipes = CSUtility.Data.DataTemplateManager<ushort, GameData.Item.ItemSynthetic>.Instance.GetDataTemplate(0);
+            var recipe = recipes?.ItemSynthetics.Find(r => r.ItemId == templateId);
+            var used = new List<Guid>();
+            int price = template.PurchasePrice;
+            foreach (var part in recipe?.ItemSynthetics ?? new List<ushort>())
+            {
+                var held = purse.Items.FirstOrDefault(i => i.Value == part && !used.Contains(i.Key));
+                if (held.Key == Guid.Empty)
+                    continue;
+                used.Add(held.Key);
+                price -= Logic.Item.ItemTemplate.GetItemTemp(part).PurchasePrice;
+            }
+            if (price > purse.Gold)
+            {
+                Console.WriteLine("GetItemFromStore {0}: refused, price {1}, gold {2}", templateId, price, purse.Gold);
+                return Result(0);
+            }
             var item = new Logic.Item.ItemData();
             item.ItemId = Guid.NewGuid();
             item.ItemTemlateId = templateId;
-            smItems[item.ItemId] = templateId;
             var reply = Result(1);
             reply.Write(item);
-            reply.Write(0);
+            reply.Write(used.Count);
+            foreach (var id in used)
+            {
+                reply.Write(purse.Items[id]);
+                purse.Items.Remove(id);
+            }
+            purse.Items[item.ItemId] = templateId;
+            purse.Gold -= price;
+            PushGold(conn, purse);
             return reply;
         }
 
         /// <summary>
-        /// 1 when the item was bought here (it is gone then), else 0.
+        /// 1 when the player bought the item here (it is gone then, its selling price added to the
+        /// gold), else 0.
         /// </summary>
         [RPCMethod(0, false, false)]
-        public PackageWriter SaleItemFromBag(Guid itemId)
+        public PackageWriter SaleItemFromBag(NetConnection conn, Guid itemId)
         {
-            return Result((sbyte)(smItems.Remove(itemId) ? 1 : 0));
+            Purse purse;
+            ushort templateId;
+            if (!Purses.TryGetValue(conn, out purse) || !purse.Items.TryGetValue(itemId, out templateId))
+                return Result(0);
+            purse.Items.Remove(itemId);
+            purse.Gold += Logic.Item.ItemTemplate.GetItemTemp(templateId).SellingPrice;
+            PushGold(conn, purse);
+            return Result(1);
         }
     }
 

@@ -323,6 +323,7 @@ namespace GameServer
             param.Write(pd, true);
             param.Write(mapSourceId);
             ServerRoot.Push(conn, EnterMapIndex, param);
+            ServerRoot.EnterBattle(conn, mNextSingleId - 1);
             return ServerRoot.Result(1);
         }
 

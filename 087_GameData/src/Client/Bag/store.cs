@@ -53,6 +53,7 @@ namespace Client.Bag
                 mItemForm.Clear();
             }
             mWinForm = CCore.Support.ReflectionManager.Instance.GetUIForm("BattleStore", "") as WinForm;
+            mStoreUiForm = mWinForm;
 
             if (mWinForm == null) { return; }
             Button ClickSynthBtn = mWinForm.FindControl("物品合成路径按钮") as Button;
@@ -249,6 +250,23 @@ namespace Client.Bag
         [AllowMember("Bag.显示商店", enCSType.Client, "显示商店", 0)]
         public void ShowOrCloseStore(WinBase sender, BehaviorParameter behavior, EventContext _contex)
         {
+            if (mStoreUiForm == null) { return; }
+            mStoreUiForm.Parent = mStoreUiForm.Parent == null ? Client.Game.Instance.RootUIMsg.Root : null;
+        }
+
+        private int mGold;
+        /// <summary>
+        /// The chief's gold as the server last told it (RoleGold); the store's gold text shows it.
+        /// </summary>
+        [CSUtility.Editor.UIEditor_BindingProperty()]
+        public int Gold
+        {
+            get { return mGold; }
+            set
+            {
+                mGold = value;
+                OnPropertyChanged("Gold");
+            }
         }
 
         private short FindItemFormById(ushort id)

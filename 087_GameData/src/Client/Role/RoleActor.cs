@@ -1408,6 +1408,8 @@ namespace Client.Role
                     // even when the update is dropped.
                     value.Read(out num); if (RoleData.PlayerData == null) break;
                     RoleData.PlayerData.RoleGold = num;
+                    if (this == Client.Stage.MainStage.Instance.ClientChiefRole)
+                        Client.Bag.store.Instance.Gold = num;
 
                     break;
                 }
