@@ -159,8 +159,14 @@ namespace Game.Tests
             Assert.Same(LoginStage.Instance, game.CurrentStage);
             box.Parent = null;
 
-            // The update stage comes first; without a "GameUpdate" form 016 lets it go at once.
+            // The update stage comes first: without a "GameUpdate" form 016 lets it go at once, with one
+            // it updates from the published folder.
             CCore.Game.GameUpdateStage.Instance.CanLeave = true;
+            var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            CSUtility.Program.DownloadServerPublishFolderUrl = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+            probe.Stop();
+            GameServer.Program.Publish(CSUtility.Program.DownloadServerPublishFolderUrl);
             GameRPC.Instance.Login("hero", "secret");
             TickUntil(() => game.CurrentStage == HallStage.Instance);
             Assert.Equal(("hero", "secret"), (mPeer.GateServer.User, mPeer.GateServer.Password));
