@@ -44,7 +44,6 @@ namespace GameServer
             RPC_ExecuterNamespace.MappingHashCode2Index.BuildMapping();
             RPCNetworkMgr.GetExecuterIndex(GateServer.HallRoleChangeHash, out GateServer.HallRoleChangeIndex);
             RPCNetworkMgr.GetExecuterIndex(GateServer.EnterMapHash, out GateServer.EnterMapIndex);
-            System.Diagnostics.Trace.Listeners.Add(new System.Diagnostics.ConsoleTraceListener());
             var lines = ReadOperatorLines();
 
             var listener = new TcpListener(IPAddress.Parse(cfg.HostIpAddress), cfg.HostPort);

@@ -189,7 +189,7 @@ namespace RPC
             var exe = obj == null ? null : GetClassInfo(obj).mMethods[pkg.Method];
             if (exe == null)
             {
-                System.Diagnostics.Trace.WriteLine(string.Format("RPC: no receiver for {0} path [{1}] method {2}{3}",
+                CCore.Log.FileLog.WriteLine(string.Format("RPC: no receiver for {0} path [{1}] method {2}{3}",
                     (CommandTargetType)pkg.Target, string.Join(", ", path), pkg.Method, obj == null ? "" : " of " + obj.GetType().FullName));
                 return null;
             }

@@ -190,7 +190,7 @@ namespace CSUtility.Net
                 }
                 catch (Exception e)
                 {
-                    System.Diagnostics.Trace.WriteLine("RPC: package failed: " + e);
+                    CCore.Log.FileLog.WriteLine("RPC: package failed: " + e);
                 }
             }
             var late = new List<ushort>();
