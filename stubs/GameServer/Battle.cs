@@ -144,12 +144,17 @@ namespace GameServer
         public const uint ClientQuitRoleHash = 535399209;
 
         /// <summary>
-        /// Leaves the battle's hall: 1 (ServerSideProcessPlayerOpRet.Successful), 0 without a hall.
+        /// Leaves the battle: Successful while the player's hall is in its map (EnterMaped), the
+        /// hall then left; Failed otherwise (ServerSideProcessPlayerOpRet).
         /// </summary>
         [RPCMethod(0, false, false)]
         public PackageWriter ClientQuitRole(NetConnection conn)
         {
-            return ServerRoot.Result((sbyte)(ServerRoot.Halls.Remove(conn) ? 1 : 0));
+            Hall hall;
+            bool inBattle = ServerRoot.Halls.TryGetValue(conn, out hall) && hall.Data.ActiveState == (byte)CSUtility.Data.EHallState.EnterMaped;
+            if (inBattle)
+                ServerRoot.Halls.Remove(conn);
+            return ServerRoot.Result((sbyte)(inBattle ? Client.UI.ServerSideProcessPlayerOpRet.Successful : Client.UI.ServerSideProcessPlayerOpRet.Failed));
         }
     }
 

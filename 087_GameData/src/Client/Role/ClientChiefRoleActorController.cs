@@ -69,14 +69,28 @@ namespace Client.Role
         }
 
         /// <summary>
-        /// The chief died: the death screen shows and the camera stays where it is.
+        /// A role with RoleActor.GameOver on its death died. The chief: the death screen shows and
+        /// the camera stays where it is. A side's crystal (BlueCrystal, Crystal): the battle is over,
+        /// the "victory" form shows, its button's Tag holding whether the chief's side won
+        /// (MainUIManager.OnShowBattleResult reads it).
         /// </summary>
         public void SetGameOverCameraUI(RoleActor role)
         {
-            if (role != Host)
+            var chief = Host as RoleActor;
+            if (role == chief)
+            {
+                FireSkillReady = false;
+                UI.MainUIManager.Instance.ShowDeathUI(true);
                 return;
-            FireSkillReady = false;
-            UI.MainUIManager.Instance.ShowDeathUI(true);
+            }
+            var type = role.RoleTemplate.MonsterType;
+            if (chief == null || (type != CSUtility.Data.MonsterType.BlueCrystal && type != CSUtility.Data.MonsterType.Crystal))
+                return;
+            var win = CCore.Support.ReflectionManager.Instance.GetUIForm("victory", "") as UISystem.WinForm;
+            if (win == null)
+                return;
+            win.FindControl("BtnVictory").Tag = role.RoleData.FactionId != chief.RoleData.FactionId;
+            win.Parent = UI.MainUIManager.Instance.CombatWinForm;
         }
 
         /// <summary>

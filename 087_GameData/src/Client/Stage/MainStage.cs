@@ -172,6 +172,7 @@ namespace Client.Stage
             ClientChiefRole = null;
             mRole = null;
             CCore.Client.MainWorldInstance.Clear();
+            Title.TitleShowManager.Instance.Clear();
             Game.Instance.SetCurrentStage(HallStage.Instance, true);
         }
 

@@ -45,6 +45,16 @@ namespace Client.Title
         }
 
         /// <summary>
+        /// Drops every title (the world they stood in is cleared).
+        /// </summary>
+        public void Clear()
+        {
+            foreach (var title in mTitles.Values)
+                title.Parent = null;
+            mTitles.Clear();
+        }
+
+        /// <summary>
         /// The title text: the role's name and its HP.
         /// </summary>
         public void UpdateRoleHpGrid(RoleActor role)

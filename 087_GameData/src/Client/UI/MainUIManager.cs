@@ -1544,6 +1544,19 @@ namespace Client.UI
         public void ExitGame(WinBase sender, BehaviorParameter init, EventContext context)
         {
         }
+        /// <summary>
+        /// The HUD's menu button: shows the exit menu ("quitgame") over the HUD.
+        /// </summary>
+        [UIEditor_BindingMethod()]
+        public void ShowExitRoleUI(WinBase sender, BehaviorParameter init, EventContext context)
+        {
+            UIInterface winForm = ReflectionManager.Instance.GetUIForm("quitgame", "");
+            if (winForm != null)
+            {
+                winForm.Parent = CombatWinForm;
+                winForm.Visibility = Visibility.Visible;
+            }
+        }
         [AllowMember("UI.MainUI.关闭退出菜单", enCSType.Client, "关闭退出菜单")]
         public void CloseExitRoleUI(WinBase sender, BehaviorParameter init, EventContext context)
         {
@@ -2469,7 +2482,7 @@ namespace Client.UI
             {
                 if (BattleResultFrom != null && mBtnBattleResultAgain == null)
                 {
-                    mBtnBattleResultAgain = BattleResultFrom.FindControl("BtnBattleResultGameOver") as Button;
+                    mBtnBattleResultAgain = BattleResultFrom.FindControl("BtnBattleResultAgain") as Button;
                 }
                 return mBtnBattleResultAgain;
             }
@@ -2482,7 +2495,7 @@ namespace Client.UI
             {
                 if (BattleResultFrom != null && mBtnBattleResultGameOver == null)
                 {
-                    mBtnBattleResultGameOver = BattleResultFrom.FindControl("BtnBattleResultAgain") as Button;
+                    mBtnBattleResultGameOver = BattleResultFrom.FindControl("BtnBattleResultGameOver") as Button;
                 }
                 return mBtnBattleResultGameOver;
             }
@@ -2670,6 +2683,7 @@ namespace Client.UI
         }
 
         private bool mBattleEndResult = true;
+        [UIEditor_BindingMethod()]
         public void OnShowBattleResult(WinBase sender, BehaviorParameter beh, EventContext context)
         {
             if(sender != null)
