@@ -3,7 +3,8 @@
  * the calls the chief's client sends to its player on the hall server (DoClient2PlanesPlayer: no
  * path step, so they land on the root), and the gate's ClientQuitRole that leaves the battle. Each
  * call is logged with its arguments. Where the client waits, the answer comes from what it was
- * sent: a skill fires and levels up while the player is in a hall, a dynamic block is open (the
+ * sent: a skill of the chief's fires when its cooldown has passed and levels up for a skill point
+ * as its template allows, a dynamic block is open (the
  * stand-in closes none), a bought item is a new item of the template asked for that uses nothing
  * up, only an item bought here can be sold, and quitting leaves the hall. What a real server
  * makes of the moves, states and hits (the other players' views, damage, deaths) comes from the
@@ -85,21 +86,45 @@ namespace GameServer
         }
 
         /// <summary>
-        /// 1 (the skill fires) when the player is in a hall, else 0.
+        /// Each client's chief as TryEnterGame sent it: its single id and its data (skills, points).
+        /// </summary>
+        public static Dictionary<NetConnection, KeyValuePair<uint, GameData.Role.PlayerData>> Chiefs = new Dictionary<NetConnection, KeyValuePair<uint, GameData.Role.PlayerData>>();
+
+        /// <summary>
+        /// 1 (the skill fires) when the chief has the skill at a level of its template whose
+        /// cooldown has passed since it last fired, else 0.
         /// </summary>
         [RPCMethod(0, false, false)]
         public PackageWriter RPC_FireInitiativeSkill(NetConnection conn, ushort skillId, uint lockId, Vector3 firePoint, Vector3 movePosition, Vector3 fireDir, float roleDir)
         {
-            return Result((sbyte)(Halls.ContainsKey(conn) ? 1 : 0));
+            KeyValuePair<uint, GameData.Role.PlayerData> chief;
+            var skill = Chiefs.TryGetValue(conn, out chief) ? chief.Value.Skills.Find(s => s.TemplateId == skillId) : null;
+            if (skill == null || !skill.IsCDOk())
+                return Result(0);
+            skill.SkillFireTime = CSUtility.Support.Time.HighPrecision_GetTickCount();
+            return Result(1);
         }
 
         /// <summary>
-        /// 1 (one level more) for a skill's index when the player is in a hall, else 0.
+        /// 1 when the chief has a skill point and its skill of that index a next level in the
+        /// template that the chief's level allows: the skill goes up and the point is spent (pushed
+        /// to the chief as RoleSkillPoint); else 0.
         /// </summary>
         [RPCMethod(0, false, false)]
         public PackageWriter RPC_SkillLevelUp(NetConnection conn, int skillIndex)
         {
-            return Result((sbyte)(Halls.ContainsKey(conn) && skillIndex >= 0 ? 1 : 0));
+            KeyValuePair<uint, GameData.Role.PlayerData> chief;
+            if (!Chiefs.TryGetValue(conn, out chief) || skillIndex < 0 || skillIndex >= chief.Value.Skills.Count)
+                return Result(0);
+            var pd = chief.Value;
+            var skill = pd.Skills[skillIndex];
+            var levels = skill.Template.SkillLevelDatas;
+            if (pd.RoleSkillPoint == 0 || levels.Count <= skill.SkillLevel || levels[skill.SkillLevel].LevelupNeedRoleLevel > pd.RoleLevel)
+                return Result(0);
+            skill.SkillLevel++;
+            pd.RoleSkillPoint--;
+            Pushes.Add(new KeyValuePair<NetConnection, PackageWriter>(conn, Program.BuildPush("push " + chief.Key + " RPC_UpdateRoleValue RoleSkillPoint byte:" + pd.RoleSkillPoint)));
+            return Result(1);
         }
 
         /// <summary>

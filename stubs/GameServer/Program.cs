@@ -31,6 +31,7 @@ namespace GameServer
             var cfg = new CCore.Game.AppConfig();
             IConfigurator.FillProperty(cfg, Path.Combine(AppContext.BaseDirectory, "game.cfg"));
             Publish(cfg.DownloadServerPublishFolderUrl);
+            CSUtility.Data.RoleTemplateInitFactory.Instance = new GameData.InitFactory.RoleTemplateInitFactory();
             RegIndex(GateServer.TestRPCVersionHash, "Server.GateServer", "TestRPCVersion");
             RegIndex(GateServer.ClientTryLoginHash, "Server.GateServer", "ClientTryLogin");
             RegIndex(GateServer.VerifyInfoHash, "Server.GateServer", "VerifyInfo");
@@ -302,8 +303,8 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Enters the hall's map with the hero: 1, then RPC_EnterMap (single id, the player's data,
-        /// the map) is pushed; 0 without a hall.
+        /// Enters the hall's map with the hero: 1, then RPC_EnterMap (single id, the player's data
+        /// with the hero's skills, the map) is pushed; 0 without a hall.
         /// </summary>
         [RPCMethod(0, false, false)]
         public PackageWriter TryEnterGame(NetConnection conn, Guid roleId, ushort tempid, Guid mapSourceId)
@@ -317,6 +318,10 @@ namespace GameServer
             pd.RoleId = roleId;
             pd.TemplateId = tempid;
             pd.RoleName = info.Name;
+            // the hero template's skills, and a skill point for each role level
+            pd.InitSkills();
+            pd.RoleSkillPoint = pd.RoleLevel;
+            ServerRoot.Chiefs[conn] = new KeyValuePair<uint, GameData.Role.PlayerData>(mNextSingleId, pd);
             var param = new DataWriter();
             param.Write(mNextSingleId++);
             param.Write(pd, true);

@@ -5,8 +5,9 @@ using UISystem.Message;
 namespace UISystem
 {
     /// <summary>
-    /// Raises WinButtonUp on every up over it and WinButtonClick on an up over it after a down
-    /// of the same finger on it.
+    /// Raises WinButtonDown on a down on it, which holds the finger (its moves and up come here
+    /// wherever it goes); WinButtonUp on every up over it or of the finger it holds, and
+    /// WinButtonClick on an up over it after a down of the same finger on it.
     /// </summary>
     public class Button : WinBase
     {
@@ -52,6 +53,11 @@ namespace UISystem
             add { AddHandler(nameof(WinButtonUp), value); }
             remove { RemoveHandler(nameof(WinButtonUp), value); }
         }
+        public event FWinButtonClick WinButtonDown
+        {
+            add { AddHandler(nameof(WinButtonDown), value); }
+            remove { RemoveHandler(nameof(WinButtonDown), value); }
+        }
 
         /// <summary>
         /// The GUID of the EventCallBack bound to the click.
@@ -67,13 +73,22 @@ namespace UISystem
             get { return true; }
         }
 
+        public override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            Device.Touch.Instance.CaptureFinger(this, e.BehaviorId);
+            RaiseEvent(nameof(WinButtonDown), this, e.Behavior, null);
+        }
+
         public override void OnMouseUp(MouseEventArgs e, bool pressed)
         {
             base.OnMouseUp(e, pressed);
-            if (!Contains(e.Location))
+            if (Device.Touch.Instance.GetCapFinger(e.BehaviorId) == this)
+                Device.Touch.Instance.UnCapture(e.BehaviorId);
+            if (!pressed && !Contains(e.Location))
                 return;
             RaiseEvent(nameof(WinButtonUp), this, e.Behavior, null);
-            if (pressed)
+            if (pressed && Contains(e.Location))
                 OnClick(e.Behavior);
         }
 

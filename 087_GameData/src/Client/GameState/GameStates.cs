@@ -1,7 +1,8 @@
 /*
  * The client's Walk, StayAttack and BeAttack states that the role state machines (049, 069, 093)
- * build. StayAttack turns the chief player toward the attack direction on entry, as StayChannel
- * does toward its target; Walk and BeAttack keep the GameData behaviour.
+ * build. StayAttack plays its skill's action (ActionLoopTime), runs the skill's stay-attack
+ * callbacks on enter and leave and turns the chief player toward the attack direction on entry,
+ * as StayChannel does toward its target; Walk and BeAttack keep the GameData behaviour.
  */
 using CSUtility.AISystem.Attribute;
 using CSUtility.Helper;
@@ -19,10 +20,21 @@ namespace Client.GameState
     [StatementClass("攻击状态", enCSType.All)]
     public class StayAttack : GameData.AI.States.StayAttack
     {
+        Logic.Skill.SkillData mSkill;
+
         protected override void OnEnterState_Default(EventContext context)
         {
             base.OnEnterState_Default(context);
             var role = this.Host as RoleActor;
+            mSkill = role?.RoleData.PlayerData?.Skills.Find(s => s.TemplateId == StayAttackParameter.SkillId);
+            if (mSkill != null && mSkill.Template != null)
+            {
+                AddAction(mSkill.Template.Name, 1, 0, mSkill.Template.ActionLoopTime);
+                mSkill.Template.EnterStayAttackCB?.TryInvokeDelegate((call, ctx) =>
+                {
+                    (call as Logic.Skill.FEnterStayAttack)?.Invoke(Host, mSkill, ctx);
+                }, true, false);
+            }
             if (role == null || !role.IsChielfPlayer())
                 return;
             Vector3 dir = StayAttackParameter.TarDir;
@@ -31,6 +43,27 @@ namespace Client.GameState
                 return;
             dir.Normalize();
             role.Placement.SetRotationY(dir.Z, dir.X, role.RoleTemplate.MeshFixAngle);
+        }
+
+        /// <summary>
+        /// The attack ends with its skill's action (ActionLoopTime).
+        /// </summary>
+        protected override void OnTick_Default(long elapsedMillisecond, EventContext context)
+        {
+            base.OnTick_Default(elapsedMillisecond, context);
+            if (ActionManager.CurAction.LoopTime <= 0)
+                ExitToDefaultState();
+        }
+
+        protected override void OnExitState_Default(EventContext context)
+        {
+            base.OnExitState_Default(context);
+            var skill = mSkill;
+            mSkill = null;
+            skill?.Template?.LeaveStayAttackCB?.TryInvokeDelegate((call, ctx) =>
+            {
+                (call as Logic.Skill.FLeaveStayAttack)?.Invoke(Host, skill, ctx);
+            }, true, false);
         }
     }
 

@@ -555,6 +555,7 @@ namespace Client.Role
 
             if (IsChielfPlayer())
             {
+                TickSkillCD(elapsedMillisecond);
                 // textTickTime is only reset here. Nothing in this class decreases it.
                 if (textTickTime <= 0)
                 {

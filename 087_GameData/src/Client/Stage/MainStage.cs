@@ -82,6 +82,7 @@ namespace Client.Stage
                 LoadMap(AppConfig.Instance.DefaultMapId);
                 var pd = new GameData.Role.PlayerData();
                 pd.TemplateId = mRole.Id;
+                pd.InitSkills();
                 ClientChiefRole = Role.RoleActor.CreateChiefPlayer(0, pd);
             }
             IsLoading = false;

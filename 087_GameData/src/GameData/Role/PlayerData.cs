@@ -44,6 +44,16 @@ namespace GameData.Role
         }
 
         /// <summary>
+        /// The skills of the hero's template (its RoleSkillList), each at its first level.
+        /// </summary>
+        public void InitSkills()
+        {
+            Skills.Clear();
+            foreach (var id in RoleTemplate.RoleSkillList)
+                Skills.Add(new Logic.Skill.SkillData { TemplateId = id });
+        }
+
+        /// <summary>
         /// Each counter setter stores the value and then calls SendPackage with a name, even when
         /// the value has not changed, so a loop of single increments makes one call per step.
         /// </summary>

@@ -1,8 +1,9 @@
 /*
  * A skill as the template files describe it, keyed by a ushort id: how it is aimed and shown
  * (operation type, attack radius, emission angle, decal, icons), what a summoned role it makes does
- * (speed, live and death time, game type), the effects shown on the attacked role and the
- * callback run when the client shows the hurt, and one parameter set per skill level.
+ * (speed, live and death time, game type), the effects shown on the attacked role, the
+ * callback run when the client shows the hurt, those its stay attack runs on enter and leave, and
+ * one parameter set per skill level.
  */
 using System;
 using System.Collections.Generic;
@@ -117,5 +118,39 @@ namespace Logic.Skill
         {
             get { return mClientUpdateHurtCB; }
         }
+
+        /// <summary>
+        /// The FEnterStayAttack and FLeaveStayAttack callbacks that the StayAttack state of this
+        /// skill runs on its enter and leave; setting an id looks up the callee.
+        /// </summary>
+        [DataValue("EnterStayAttack", true)]
+        [Editor_PropertyGridDataTemplate("EventSet", typeof(FEnterStayAttack))]
+        public Guid EnterStayAttack
+        {
+            get { return mEnterStayAttack; }
+            set
+            {
+                mEnterStayAttack = value;
+                EnterStayAttackCB = CSUtility.Helper.EventCallBackManager.Instance.GetCallee(typeof(FEnterStayAttack), value);
+            }
+        }
+        Guid mEnterStayAttack = Guid.Empty;
+        [Browsable(false)]
+        public CSUtility.Helper.EventCallBack EnterStayAttackCB { get; private set; }
+
+        [DataValue("LeaveStayAttack", true)]
+        [Editor_PropertyGridDataTemplate("EventSet", typeof(FLeaveStayAttack))]
+        public Guid LeaveStayAttack
+        {
+            get { return mLeaveStayAttack; }
+            set
+            {
+                mLeaveStayAttack = value;
+                LeaveStayAttackCB = CSUtility.Helper.EventCallBackManager.Instance.GetCallee(typeof(FLeaveStayAttack), value);
+            }
+        }
+        Guid mLeaveStayAttack = Guid.Empty;
+        [Browsable(false)]
+        public CSUtility.Helper.EventCallBack LeaveStayAttackCB { get; private set; }
     }
 }
