@@ -24,7 +24,7 @@ namespace GameServer
         /// <summary>
         /// Pairs the battle calls' hashes with their method indexes.
         /// </summary>
-        static void RegBattle()
+        public static void RegBattle()
         {
             const string player = "Server.Hall.Role.Player.PlayerInstance";
             RegIndex(ServerRoot.FSMChangeStateHash, player, "RPC_FSMChangeState");
