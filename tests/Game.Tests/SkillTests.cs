@@ -115,7 +115,7 @@ namespace Game.Tests
         {
             var skill = mChief.RoleData.PlayerData.Skills[1];
             Assert.True(Touch<CCore.MsgProc.Behavior.TouchDown>(1040, 640));
-            Assert.True(Hud("SkillCancelButton").IsVisible);
+            Assert.True(((WinBase)ReflectionManager.Instance.GetUIForm("SkillDecalUI", "")).IsVisible);
             Touch<CCore.MsgProc.Behavior.TouchUp>(1040, 640);
             TickUntil(() => skill.RemainCD > 0);
             Assert.Equal("StayAttack", mChief.CurrentState.StateName);
