@@ -46,12 +46,12 @@ namespace Client.GameState
         }
 
         /// <summary>
-        /// The attack ends with its skill's action (ActionLoopTime).
+        /// An attack with a skill of the role's ends with the skill's action (ActionLoopTime).
         /// </summary>
         protected override void OnTick_Default(long elapsedMillisecond, EventContext context)
         {
             base.OnTick_Default(elapsedMillisecond, context);
-            if (ActionManager.CurAction.LoopTime <= 0)
+            if (mSkill != null && ActionManager.CurAction.LoopTime <= 0)
                 ExitToDefaultState();
         }
 
