@@ -3,13 +3,13 @@
  * the calls the chief's client sends to its player on the hall server (DoClient2PlanesPlayer: no
  * path step, so they land on the root), and the gate's ClientQuitRole that leaves the battle. Each
  * call is logged with its arguments. Where the client waits, the answer comes from what it was
- * sent: a skill fires and levels up while the player is in a hall, a dynamic block is open (the
- * stand-in closes none), a bought item is a new item of the template asked for that uses up the
- * parts of its recipe the player holds (their prices off its own), a buy the player's gold doesn't
- * cover is refused, only an item bought here can be sold (for its selling price), the player's
- * gold (StartGold when its battle begins) goes to its client as RoleGold, and quitting leaves the
- * hall. What a real server makes of the moves, states and hits (the other players' views,
- * damage, deaths) comes from the operator (Operator.cs).
+ * sent: a skill of the chief's fires when its cooldown has passed and levels up for a skill point
+ * as its template allows, a dynamic block is open (the stand-in closes none), a bought item is a
+ * new item of the template asked for that uses up the parts of its recipe the player holds (their
+ * prices off its own), a buy the player's gold doesn't cover is refused, only an item bought here
+ * can be sold (for its selling price), the player's gold (StartGold when its battle begins) goes
+ * to its client as RoleGold, and quitting leaves the hall. What a real server makes of the moves,
+ * states and hits (the other players' views, damage, deaths) comes from the operator (Operator.cs).
  */
 using System;
 using System.Collections.Generic;
@@ -25,7 +25,7 @@ namespace GameServer
         /// <summary>
         /// Pairs the battle calls' hashes with their method indexes.
         /// </summary>
-        static void RegBattle()
+        public static void RegBattle()
         {
             const string player = "Server.Hall.Role.Player.PlayerInstance";
             RegIndex(ServerRoot.FSMChangeStateHash, player, "RPC_FSMChangeState");
@@ -56,35 +56,23 @@ namespace GameServer
         public const uint SaleItemFromBagHash = 2084250710;
 
         /// <summary>
-        /// The player's gold when its battle begins: a stand-in setting.
+        /// The chief's gold when its battle begins (TryEnterGame): a stand-in setting.
         /// </summary>
         public static int StartGold = 1000;
 
         /// <summary>
-        /// A battle's player: its role's single id, its gold and the items bought here by their id,
-        /// with their templates.
+        /// The items each chief bought here by their id, with their templates.
         /// </summary>
-        public class Purse
-        {
-            public uint RoleId;
-            public int Gold = StartGold;
-            public Dictionary<Guid, ushort> Items = new Dictionary<Guid, ushort>();
-        }
-        public static Dictionary<NetConnection, Purse> Purses = new Dictionary<NetConnection, Purse>();
+        static Dictionary<GameData.Role.PlayerData, Dictionary<Guid, ushort>> smItems = new Dictionary<GameData.Role.PlayerData, Dictionary<Guid, ushort>>();
 
         /// <summary>
-        /// The player's battle begins (after RPC_EnterMap): its purse holds StartGold, told to the client.
+        /// Tells the client its chief's gold (RoleGold).
         /// </summary>
-        public static void EnterBattle(NetConnection conn, uint roleId)
+        public static void PushGold(NetConnection conn)
         {
-            Purses[conn] = new Purse { RoleId = roleId };
-            PushGold(conn, Purses[conn]);
-        }
-
-        static void PushGold(NetConnection conn, Purse purse)
-        {
-            Console.WriteLine("RoleGold {0}", purse.Gold);
-            Pushes.Add(new KeyValuePair<NetConnection, PackageWriter>(conn, Program.BuildPush("push " + purse.RoleId + " RPC_UpdateRoleValue RoleGold int:" + purse.Gold)));
+            var chief = Chiefs[conn];
+            Console.WriteLine("RoleGold {0}", chief.Value.RoleGold);
+            Pushes.Add(new KeyValuePair<NetConnection, PackageWriter>(conn, Program.BuildPush("push " + chief.Key + " RPC_UpdateRoleValue RoleGold int:" + chief.Value.RoleGold)));
         }
 
         // The calls that only tell the server: logged by their executer, nothing to answer.
@@ -114,21 +102,45 @@ namespace GameServer
         }
 
         /// <summary>
-        /// 1 (the skill fires) when the player is in a hall, else 0.
+        /// Each client's chief as TryEnterGame sent it: its single id and its data (skills, points).
+        /// </summary>
+        public static Dictionary<NetConnection, KeyValuePair<uint, GameData.Role.PlayerData>> Chiefs = new Dictionary<NetConnection, KeyValuePair<uint, GameData.Role.PlayerData>>();
+
+        /// <summary>
+        /// 1 (the skill fires) when the chief has the skill at a level of its template whose
+        /// cooldown has passed since it last fired, else 0.
         /// </summary>
         [RPCMethod(0, false, false)]
         public PackageWriter RPC_FireInitiativeSkill(NetConnection conn, ushort skillId, uint lockId, Vector3 firePoint, Vector3 movePosition, Vector3 fireDir, float roleDir)
         {
-            return Result((sbyte)(Halls.ContainsKey(conn) ? 1 : 0));
+            KeyValuePair<uint, GameData.Role.PlayerData> chief;
+            var skill = Chiefs.TryGetValue(conn, out chief) ? chief.Value.Skills.Find(s => s.TemplateId == skillId) : null;
+            if (skill == null || !skill.IsCDOk())
+                return Result(0);
+            skill.SkillFireTime = CSUtility.Support.Time.HighPrecision_GetTickCount();
+            return Result(1);
         }
 
         /// <summary>
-        /// 1 (one level more) for a skill's index when the player is in a hall, else 0.
+        /// 1 when the chief has a skill point and its skill of that index a next level in the
+        /// template that the chief's level allows: the skill goes up and the point is spent (pushed
+        /// to the chief as RoleSkillPoint); else 0.
         /// </summary>
         [RPCMethod(0, false, false)]
         public PackageWriter RPC_SkillLevelUp(NetConnection conn, int skillIndex)
         {
-            return Result((sbyte)(Halls.ContainsKey(conn) && skillIndex >= 0 ? 1 : 0));
+            KeyValuePair<uint, GameData.Role.PlayerData> chief;
+            if (!Chiefs.TryGetValue(conn, out chief) || skillIndex < 0 || skillIndex >= chief.Value.Skills.Count)
+                return Result(0);
+            var pd = chief.Value;
+            var skill = pd.Skills[skillIndex];
+            var levels = skill.Template.SkillLevelDatas;
+            if (pd.RoleSkillPoint == 0 || levels.Count <= skill.SkillLevel || levels[skill.SkillLevel].LevelupNeedRoleLevel > pd.RoleLevel)
+                return Result(0);
+            skill.SkillLevel++;
+            pd.RoleSkillPoint--;
+            Pushes.Add(new KeyValuePair<NetConnection, PackageWriter>(conn, Program.BuildPush("push " + chief.Key + " RPC_UpdateRoleValue RoleSkillPoint byte:" + pd.RoleSkillPoint)));
+            return Result(1);
         }
 
         /// <summary>
@@ -150,25 +162,29 @@ namespace GameServer
         [RPCMethod(0, false, false)]
         public PackageWriter GetItemFromStore(NetConnection conn, ushort templateId)
         {
-            Purse purse;
+            KeyValuePair<uint, GameData.Role.PlayerData> chief;
             var template = Logic.Item.ItemTemplate.GetItemTemp(templateId);
-            if (!Purses.TryGetValue(conn, out purse) || template == null)
+            if (!Chiefs.TryGetValue(conn, out chief) || template == null)
                 return Result(0);
+            var pd = chief.Value;
+            Dictionary<Guid, ushort> items;
+            if (!smItems.TryGetValue(pd, out items))
+                smItems[pd] = items = new Dictionary<Guid, ushort>();
             var recipes = CSUtility.Data.DataTemplateManager<ushort, GameData.Item.ItemSynthetic>.Instance.GetDataTemplate(0);
             var recipe = recipes?.ItemSynthetics.Find(r => r.ItemId == templateId);
             var used = new List<Guid>();
             int price = template.PurchasePrice;
             foreach (var part in recipe?.ItemSynthetics ?? new List<ushort>())
             {
-                var held = purse.Items.FirstOrDefault(i => i.Value == part && !used.Contains(i.Key));
+                var held = items.FirstOrDefault(i => i.Value == part && !used.Contains(i.Key));
                 if (held.Key == Guid.Empty)
                     continue;
                 used.Add(held.Key);
                 price -= Logic.Item.ItemTemplate.GetItemTemp(part).PurchasePrice;
             }
-            if (price > purse.Gold)
+            if (price > pd.RoleGold)
             {
-                Console.WriteLine("GetItemFromStore {0}: refused, price {1}, gold {2}", templateId, price, purse.Gold);
+                Console.WriteLine("GetItemFromStore {0}: refused, price {1}, gold {2}", templateId, price, pd.RoleGold);
                 return Result(0);
             }
             var item = new Logic.Item.ItemData();
@@ -179,29 +195,29 @@ namespace GameServer
             reply.Write(used.Count);
             foreach (var id in used)
             {
-                reply.Write(purse.Items[id]);
-                purse.Items.Remove(id);
+                reply.Write(items[id]);
+                items.Remove(id);
             }
-            purse.Items[item.ItemId] = templateId;
-            purse.Gold -= price;
-            PushGold(conn, purse);
+            items[item.ItemId] = templateId;
+            pd.RoleGold -= price;
+            PushGold(conn);
             return reply;
         }
 
         /// <summary>
-        /// 1 when the player bought the item here (it is gone then, its selling price added to the
+        /// 1 when the chief bought the item here (it is gone then, its selling price added to the
         /// gold), else 0.
         /// </summary>
         [RPCMethod(0, false, false)]
         public PackageWriter SaleItemFromBag(NetConnection conn, Guid itemId)
         {
-            Purse purse;
+            KeyValuePair<uint, GameData.Role.PlayerData> chief;
+            Dictionary<Guid, ushort> items;
             ushort templateId;
-            if (!Purses.TryGetValue(conn, out purse) || !purse.Items.TryGetValue(itemId, out templateId))
+            if (!Chiefs.TryGetValue(conn, out chief) || !smItems.TryGetValue(chief.Value, out items) || !items.Remove(itemId, out templateId))
                 return Result(0);
-            purse.Items.Remove(itemId);
-            purse.Gold += Logic.Item.ItemTemplate.GetItemTemp(templateId).SellingPrice;
-            PushGold(conn, purse);
+            chief.Value.RoleGold += Logic.Item.ItemTemplate.GetItemTemp(templateId).SellingPrice;
+            PushGold(conn);
             return Result(1);
         }
     }

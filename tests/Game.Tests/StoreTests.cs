@@ -1,9 +1,10 @@
 /*
- * The battle store against the server stand-in: the chief entered as RPC_EnterMap does (hero 1005),
- * the store set up as the battle's enter (072) does, the stand-in's player given its battle's gold;
+ * The battle store against the server stand-in: the chief made as RPC_EnterMap makes it (hero 1005),
+ * the store set up as the battle's enter (072) does, the stand-in's chief given its battle's gold;
  * then the store buys and sells through its own calls and the stand-in's answers and RoleGold push.
  */
 using System;
+using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
 using Client;
@@ -36,6 +37,14 @@ namespace Game.Tests
         CCore.Game.Game mOldGame = CCore.Game.Game.smInstance;
         store mStore = store.Instance;
 
+        static StoreTests()
+        {
+            // CallbackTests' form folder (as the other battle tests have it), and the store's forms.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(CallbackTests).TypeHandle);
+            foreach (var name in new[] { "Combat", "BattleStore", "StoreItemUnit", "ItemInfo", "EquipmentNavi", "CrossLine" })
+                System.IO.File.Copy(System.IO.Path.Combine(AppContext.BaseDirectory, "Assets", "UI", name + ".xml"), System.IO.Path.Combine(CCore.Support.ReflectionManager.Instance.UIFormDirectory, name + ".xml"), true);
+        }
+
         public StoreTests()
         {
             CCore.Game.Game.smInstance = new BattleGame();
@@ -53,14 +62,11 @@ namespace Game.Tests
             client.Root = GameRPC.Instance;
             CCore.Engine.Instance.Client.GateSvrConnect = client;
 
-            var param = new DataWriter();
-            param.Write((uint)7);
-            param.Write(new GameData.Role.PlayerData { TemplateId = 1005 }, true);
-            param.Write(AppConfig.Instance.DefaultMapId);
-            GameRPC.Instance.RPC_EnterMap(new DataReader(param.Ptr));
+            MainStage.Instance.ClientChiefRole = Client.Role.RoleActor.CreateChiefPlayer(7, new GameData.Role.PlayerData { TemplateId = 1005 });
             mStore.InitStoreUI();
             mStore.initBag();
-            ServerRoot.EnterBattle(mServer, 7);
+            ServerRoot.Chiefs[mServer] = new KeyValuePair<uint, GameData.Role.PlayerData>(7, new GameData.Role.PlayerData { RoleGold = ServerRoot.StartGold });
+            ServerRoot.PushGold(mServer);
             TickUntil(() => mStore.Gold == ServerRoot.StartGold);
         }
 
@@ -70,7 +76,9 @@ namespace Game.Tests
             CCore.Engine.Instance.Client.GateSvrConnect = mOldConnection;
             mServer.Disconnect();
             mListener.Stop();
-            ServerRoot.Purses.Remove(mServer);
+            ServerRoot.Chiefs.Remove(mServer);
+            CCore.Client.MainWorldInstance.RemoveActor(MainStage.Instance.ClientChiefRole);
+            CCore.World.Role.RoleManager.Instance.UnmapRoleId(MainStage.Instance.ClientChiefRole);
             MainStage.Instance.ClientChiefRole = null;
             CCore.Game.Game.smInstance = mOldGame;
         }
