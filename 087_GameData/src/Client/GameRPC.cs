@@ -375,8 +375,8 @@ namespace Client
         [RPCMethod(400, false, false, -1)]
         public void PRC_UpdateFightData(int fightPoint, int rtFightPoint)
         {
-            UI.MainUIManager.Instance.SetOwnerKillCount(fightPoint);
-            UI.MainUIManager.Instance.SetEnemyKillCount(rtFightPoint);
+            UI.FightingShow.Instance.OwnerKillCount = fightPoint;
+            UI.FightingShow.Instance.EnemyKillCount = rtFightPoint;
         }
 
         /// <summary>

@@ -140,7 +140,7 @@ namespace Client.Stage
         #endregion
 
         /// <summary>
-        /// A stat of the chief player changed: the HP and MP bars and the skills follow it.
+        /// A stat of the chief player changed: the HP and MP bars, the skills and the HUD's K/D/A follow it.
         /// </summary>
         public void UpdateRoleValue(string name)
         {
@@ -160,6 +160,16 @@ namespace Client.Stage
                 case "RoleLevel":
                 case "RoleSkillPoint":
                     UI.MainUIManager.Instance.UpdateRoleSkill();
+                    break;
+                case "KillCount":
+                case "DeathsCount":
+                case "AssistsCount":
+                    var pd = rd.PlayerData as GameData.Role.PlayerData;
+                    if (pd == null)
+                        break;
+                    UI.FightingShow.Instance.KillCount = pd.KillCount;
+                    UI.FightingShow.Instance.DeathsCount = pd.DeathsCount;
+                    UI.FightingShow.Instance.AssistsCount = pd.AssistsCount;
                     break;
             }
         }

@@ -256,7 +256,7 @@ namespace Client.UI
         /// </summary>
         public void ShowFightingUI(string hint, ushort attackTemplateId, ushort beAttackId, byte killType, bool myFaction)
         {
-            var temple = DataTemplateManager<ushort, RoleTemplate>.Instance.GetDataTemplate(attackTemplateId, false);
+            var temple = RoleTemplateManager.Instance.FindRoleTemplate(attackTemplateId) as RoleTemplate;
             
             if (temple == null)
             {
@@ -268,6 +268,7 @@ namespace Client.UI
             data.AttackHeaderIconId = temple.HeaderImageRound;
             data.KillType = killType;
             data.MyFaction = myFaction;
+            data.AssistsHeaderIconIds = new List<Guid>();
             mFightingDatas.AddLast(data);
         }
 

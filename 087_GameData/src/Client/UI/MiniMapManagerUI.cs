@@ -222,6 +222,7 @@ namespace Client.UI
 
             public void Draw()
             {
+                UpdatePos();
             }
         }
 
@@ -456,6 +457,7 @@ namespace Client.UI
             float displayFract = (float)Math.Sqrt(Math.Pow(mMiniMapCavas.Width, 2) + Math.Pow(mMiniMapCavas.Height, 2));
             displayFract = (float)(displayFract / fDis);
             Point tempPoint = Point.Empty;
+            point = mMiniMapCavas.AbsToLocal(ref point);
             // This is the inverse of GetMiniMapPosWithWorldPos: it unscales, un-flips Y and
             // rotates back. The casts to int snap the world position to whole units before the
             // rotation.
