@@ -113,32 +113,22 @@ namespace Game.Tests
         [Fact]
         public void LoginEnterFillsAccountBoxesFromSavedSettingsAndLeaveDetachesLoadingRoot()
         {
+            using var state = new SharedState();
             var user = Client.UserInfo.Instance;
-            var path = CSUtility.Support.IFileManager.Instance._GetAbsPathFromRelativePath(user.FullPathName);
-            var saved = System.IO.File.Exists(path) ? System.IO.File.ReadAllBytes(path) : null;
-            try
-            {
-                user.UserDefaultName = "alice";
-                user.UserDefaultPassword = "secret";
-                user.Save();
-                user.UserDefaultName = user.UserDefaultPassword = "";
-                Start();
-                var account = Form("UI_Account");
-                Assert.Equal("alice", ((RichTextBox)account.FindControl("username")).Text);
-                Assert.Equal("secret", ((RichTextBox)account.FindControl("password")).Text);
-                Assert.Equal(Visibility.Visible, account.Visibility);
-                Assert.Same(Root, Form("UI_LoadingRoot").Parent);
-                Switch(Idle);
-                Assert.Null(Form("UI_LoadingRoot").Parent);
-            }
-            finally
-            {
-                if (saved != null)
-                    System.IO.File.WriteAllBytes(path, saved);
-                else
-                    System.IO.File.Delete(path);
-                user.UserDefaultName = user.UserDefaultPassword = "";
-            }
+            user.UserDefaultName = "alice";
+            user.UserDefaultPassword = "secret";
+            user.Save();
+            user.UserDefaultName = user.UserDefaultPassword = "";
+            Start();
+            var account = Form("UI_Account");
+            Assert.Equal("alice", ((RichTextBox)account.FindControl("username")).Text);
+            Assert.Equal("secret", ((RichTextBox)account.FindControl("password")).Text);
+            // with a saved account 025 shows the saved-account screen when the form folder has one
+            var select = LoginStage.Instance.SelectSeverForm;
+            Assert.Equal((Visibility.Visible, select == null ? Visibility.Visible : Visibility.Hidden), ((select ?? account).Visibility, account.Visibility));
+            Assert.Same(Root, Form("UI_LoadingRoot").Parent);
+            Switch(Idle);
+            Assert.Null(Form("UI_LoadingRoot").Parent);
         }
 
         [Fact]

@@ -115,6 +115,10 @@ namespace Game.Tests
             RPCNetworkMgr.AddExecuterIndxer(0x7E57C700, 1);
             RPCNetworkMgr.AddExecuterIndxer(0x7E57C701, 16);
             RPCNetworkMgr.AddExecuterIndxer(0x7E57C702, 10);
+            // the test form folder, with the hall's forms
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(CallbackTests).TypeHandle);
+            foreach (var name in new[] { "1v1", "HeroHead" })
+                System.IO.File.Copy(System.IO.Path.Combine(AppContext.BaseDirectory, "Assets", "UI", name + ".xml"), System.IO.Path.Combine(CCore.Support.ReflectionManager.Instance.UIFormDirectory, name + ".xml"), true);
         }
 
         public ClientTests()
@@ -148,6 +152,7 @@ namespace Game.Tests
         [Fact]
         public void LoginSendsNameAndPasswordAndItsReplyOpensTheHall()
         {
+            using var state = new SharedState();
             var game = Client.Game.Instance;
             var root = game.RootUIMsg.Root;
             game.SetCurrentStage(LoginStage.Instance, true);
@@ -168,9 +173,14 @@ namespace Game.Tests
             probe.Stop();
             GameServer.Program.Publish(CSUtility.Program.DownloadServerPublishFolderUrl);
             GameRPC.Instance.Login("hero", "secret");
-            TickUntil(() => game.CurrentStage == HallStage.Instance);
+            // the game's tick enters the hall once the update stage can be left
+            TickUntil(() => { game.Tick(); return game.CurrentStage == HallStage.Instance; });
             Assert.Equal(("hero", "secret"), (mPeer.GateServer.User, mPeer.GateServer.Password));
             Assert.Same(HallStage.Instance, game.CurrentStage);
+            // the full packages that leaving the update stage fetches land before they are dropped
+            var downloads = CSUtility.FileDownload.FileDownloadManager.Instance;
+            TickUntil(() => downloads.DownloadedFilesCount >= downloads.TotalDownloadFilesCount);
+            UpdateTests.Clean();
             Assert.Equal(ClientPeerExe.Account.Id, GameRPC.Instance.Account.Id);
             Assert.Equal("hero", LoginStage.Instance.SerialUser);
             var saved = new UserInfo();

@@ -14,6 +14,9 @@ namespace Game.Tests
         [Fact]
         public void HostReachesLoginAndKeysLandInTheFocusedBox()
         {
+            // no saved account: the host opens on the account form
+            using var state = new SharedState();
+            File.Delete(SharedState.UserFile);
             var start = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "AndroidHost.dll") + "\"");
             start.RedirectStandardInput = true;
             start.RedirectStandardOutput = true;

@@ -30,7 +30,7 @@ namespace Game.Tests
         [Fact]
         public void JoystickWalksTheChiefOneStepThroughTheWorldTick()
         {
-            var game = CCore.Game.Game.smInstance;
+            using var state = new SharedState();
             CCore.Game.Game.smInstance = new BattleGame();
             CSUtility.Data.RoleTemplateInitFactory.Instance = new GameData.InitFactory.RoleTemplateInitFactory();
             CCore.World.WorldInitFactory.Instance = new Client.World.WorldInitFactory();
@@ -51,8 +51,6 @@ namespace Game.Tests
             moved.Y = 0;
             Assert.Equal("Idle", chief.CurrentState.StateName);
             Assert.Equal(ClientChiefRoleActorController.MoveStep, moved.Length(), 3);
-            MainStage.Instance.ClientChiefRole = null;
-            CCore.Game.Game.smInstance = game;
         }
     }
 }

@@ -39,9 +39,17 @@ namespace Game.Tests
             probe.Stop();
             GameServer.Program.Publish(url);
             CSUtility.Program.DownloadServerPublishFolderUrl = url;
+            Clean();
         }
 
         public void Dispose()
+        {
+            Clean();
+            mStage.DestroyGameUpdateStage(mGame);
+        }
+
+        // Drops what an update fetched and unpacked into the content folder.
+        public static void Clean()
         {
             foreach (var dir in new[] { "temp", "update" })
             {
@@ -53,7 +61,6 @@ namespace Game.Tests
                 if (file.Contains("cfiles_") || file.EndsWith(CSUtility.FileDownload.GameDownloadInfo.FileName))
                     File.Delete(file);
             }
-            mStage.DestroyGameUpdateStage(mGame);
         }
 
         [Fact]
