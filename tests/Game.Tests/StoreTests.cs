@@ -33,8 +33,7 @@ namespace Game.Tests
 
         TcpListener mListener = new TcpListener(IPAddress.Loopback, 0);
         NetConnection mServer;
-        NetConnection mOldConnection = CCore.Engine.Instance.Client.GateSvrConnect;
-        CCore.Game.Game mOldGame = CCore.Game.Game.smInstance;
+        SharedState mState = new SharedState();
         store mStore = store.Instance;
 
         static StoreTests()
@@ -73,14 +72,10 @@ namespace Game.Tests
         public void Dispose()
         {
             CCore.Engine.Instance.Client.GateSvrConnect.Disconnect();
-            CCore.Engine.Instance.Client.GateSvrConnect = mOldConnection;
             mServer.Disconnect();
             mListener.Stop();
             ServerRoot.Chiefs.Remove(mServer);
-            CCore.Client.MainWorldInstance.RemoveActor(MainStage.Instance.ClientChiefRole);
-            CCore.World.Role.RoleManager.Instance.UnmapRoleId(MainStage.Instance.ClientChiefRole);
-            MainStage.Instance.ClientChiefRole = null;
-            CCore.Game.Game.smInstance = mOldGame;
+            mState.Dispose();
         }
 
         void TickUntil(Func<bool> done)

@@ -1409,8 +1409,6 @@ namespace Client.Role
                     // even when the update is dropped.
                     value.Read(out num); if (RoleData.PlayerData == null) break;
                     RoleData.PlayerData.RoleGold = num;
-                    if (this == Client.Stage.MainStage.Instance.ClientChiefRole)
-                        Client.Bag.store.Instance.Gold = num;
 
                     break;
                 }

@@ -141,7 +141,8 @@ namespace Client.Stage
         #endregion
 
         /// <summary>
-        /// A stat of the chief player changed: the HP and MP bars, the skills and the HUD's K/D/A follow it.
+        /// A stat of the chief player changed: the HP and MP bars, the skills, the HUD's K/D/A and the store's
+        /// gold follow it.
         /// </summary>
         public void UpdateRoleValue(string name)
         {
@@ -171,6 +172,9 @@ namespace Client.Stage
                     UI.FightingShow.Instance.KillCount = pd.KillCount;
                     UI.FightingShow.Instance.DeathsCount = pd.DeathsCount;
                     UI.FightingShow.Instance.AssistsCount = pd.AssistsCount;
+                    break;
+                case "RoleGold":
+                    Bag.store.Instance.Gold = rd.PlayerData.RoleGold;
                     break;
             }
         }
