@@ -222,7 +222,7 @@ namespace Game.Tests
             HallStage.Instance.MatchInfo[1] = new MatchingRoleInfo { InfoData = new MacthingInfo { Name = "bob", StateType = (byte)MatchingType.PreSelect } };
             var select = RoleSelect.Instance;
             select.InitRoleSelectStage(form, 2);
-            Assert.Equal("ann (ready)", ((TextBlock)form.FindControl("Name1")).Text);
+            Assert.Equal("ann", ((TextBlock)form.FindControl("Name1")).Text);
             Assert.Equal("bob", ((TextBlock)form.FindControl("Name2")).Text);
 
             var gate = mPeer.GateServer;

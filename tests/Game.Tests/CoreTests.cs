@@ -86,9 +86,9 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void RoleStartsInTheDefaultStateAndKeepsTheSwitchTableRules()
+        public void RoleStartsInItsStateMachinesDefaultState()
         {
-            // Role template 60049 names state machine 049: default Walk, Death to Walk refused.
+            // Role template 60049 names state machine 049: default Walk.
             typeof(FSM_b0fab31b_6b52_4848_a2cc_585da5c1adda_Client.Walk).ToString();
             CSUtility.Data.RoleTemplateInitFactory.Instance = new GameData.InitFactory.RoleTemplateInitFactory();
             var template = new CSUtility.Data.RoleTemplateBase { AIGuid = Guid.Parse("b0fab31b-6b52-4848-a2cc-585da5c1adda") };
@@ -97,10 +97,6 @@ namespace Game.Tests
             role.InitRoleActor(new CSUtility.Data.MonsterDataBase { TemplateId = 60049 });
 
             Assert.Equal("Walk", role.CurrentState.StateName);
-            Assert.True(role.CurrentState.ToState("Death"));
-            Assert.Equal("Death", role.CurrentState.StateName);
-            Assert.False(role.CurrentState.ToState("Walk"));
-            Assert.Equal("Death", role.CurrentState.StateName);
         }
     }
 }

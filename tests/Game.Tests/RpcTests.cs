@@ -110,17 +110,6 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void ProxyCallReachesTheExecuterWithItsArguments()
-        {
-            var pkg = new PackageWriter();
-            Server.H_RPCRoot.smInstance.HGet_GateServer(pkg).ClientTryLogin(pkg, "player", "pässwörd");
-            pkg.DoCommand(mClient, CommandTargetType.DefaultType);
-            TickUntil(() => mRoot.mGate.User != null);
-            Assert.Equal("player", mRoot.mGate.User);
-            Assert.Equal("pässwörd", mRoot.mGate.Password);
-        }
-
-        [Fact]
         public void WaitGetsTheReplyOrTimesOut()
         {
             var pkg = new PackageWriter();

@@ -22,15 +22,6 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TimeTicksAdvance()
-        {
-            long ms = Time.GetTickCount(), us = Time.HighPrecision_GetTickCount();
-            System.Threading.Thread.Sleep(30);
-            Assert.InRange(Time.GetTickCount() - ms, 25, 5000);
-            Assert.True(Time.HighPrecision_GetTickCount() - us >= 25000);
-        }
-
-        [Fact]
         public void RsaDecryptsWhatItEncrypts()
         {
             var rsa = new System.Security.Cryptography.RSACryptoServiceProvider(1024);

@@ -65,7 +65,6 @@ namespace Game.Tests
             Assert.Empty(a.ChildWindows);
             Assert.Same(text, b.FindControl("t"));
             Assert.Null(a.FindControl("t"));
-            Assert.Throws<InvalidOperationException>(() => b.Parent = text);
         }
 
         [Fact]

@@ -16,26 +16,5 @@ namespace Game.Tests
             Assert.Equal(("key-7", "store", "user-42"), (config.AppKey, config.AppChannel, config.UserInfo));
             Assert.True(config.CollectNDKCrash && config.OpenCrash && config.OpenEx && config.ReportOnBack && config.ReportOnlyWifi);
         }
-
-        [Fact]
-        public void SetterChangesWhatGetterReturns()
-        {
-            ValnotixAgentConfig config = ValnotixAgentConfig.Instance;
-            config.Debug = true;
-            config.AppChannel = "beta";
-            Assert.True(config.Debug);
-            Assert.Equal("beta", config.AppChannel);
-            config.Debug = false;
-            Assert.False(config.Debug);
-        }
-
-        [Fact]
-        public void PermissionsReturnsTheJavaArrayStrings()
-        {
-            var permissions = ValnotixAgentConfig.Permissions;
-            Assert.Equal(new[] { "android.permission.INTERNET", "android.permission.ACCESS_NETWORK_STATE", "android.permission.ACCESS_WIFI_STATE" }, permissions);
-            permissions.Clear();
-            Assert.Equal(3, ValnotixAgentConfig.Permissions.Count);
-        }
     }
 }

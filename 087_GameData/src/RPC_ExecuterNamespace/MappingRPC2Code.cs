@@ -339,7 +339,8 @@ namespace RPC_ExecuterNamespace
             pkg.Read(out _State);
             System.String _Msg;
             pkg.Read(out _Msg);
-            TotalReadSize += pkg.CurPtr();
+            // CurPtr is cast to uint before it is added, unlike most executers in this file.
+            TotalReadSize += (uint)pkg.CurPtr();
             ++TotalCallCount;
             if (RPCMethodAttr == null)
             {
@@ -398,7 +399,7 @@ namespace RPC_ExecuterNamespace
             pkg.Read(out _port);
             System.Int32 _index;
             pkg.Read(out _index);
-            TotalReadSize += pkg.CurPtr();
+            TotalReadSize += (uint)pkg.CurPtr();
             ++TotalCallCount;
             if (RPCMethodAttr == null)
             {

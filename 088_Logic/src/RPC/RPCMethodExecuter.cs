@@ -18,7 +18,7 @@ namespace RPC
         public string mMethodName;
 
         public int TotalCallCount;
-        public int TotalReadSize;
+        public long TotalReadSize;
 
         /// <summary>
         /// Static, so every executer subclass and instance records into one shared counter.

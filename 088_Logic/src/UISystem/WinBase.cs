@@ -53,11 +53,6 @@ namespace UISystem
         public virtual void SetParent(UIInterface newParent)
         {
             var parent = (WinBase)newParent;
-            for (var p = parent; p != null; p = p.mParent)
-            {
-                if (p == this)
-                    throw new InvalidOperationException("A control can't be parented under itself");
-            }
             var old = mParent;
             if (old != null)
                 old.mChildWindows.Remove(this);

@@ -110,7 +110,7 @@ namespace Client.Stage
                     continue;
                 }
                 var name = info.Accountinfo != null ? info.Accountinfo.NickName : info.Name;
-                text.Text = info.StateType >= (byte)MatchingType.SelectRoleed ? name + " (ready)" : name;
+                text.Text = name;
             }
         }
     }

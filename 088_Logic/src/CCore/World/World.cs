@@ -147,13 +147,13 @@ namespace CCore.World
         }
 
         /// <summary>
-        /// The actors of that game type (0: every type).
+        /// The actors whose scene node carries the tag (CCore.Mesh.ENodeTagType).
         /// </summary>
-        public List<Actor> GetActors(UInt16 gameType)
+        public List<Actor> GetActors(UInt16 nodeTag)
         {
             var result = GetActors();
-            if (gameType != 0)
-                result.RemoveAll(a => a.GameType != gameType);
+            if (nodeTag == (UInt16)CCore.Mesh.ENodeTagType.Mesh)
+                result.RemoveAll(a => !(a is MeshActor));
             return result;
         }
 

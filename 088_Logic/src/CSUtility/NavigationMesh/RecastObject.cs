@@ -133,7 +133,7 @@ namespace CSUtility.NavigationMesh
         {
             if (mRecastObject == IntPtr.Zero)
                 return RECAST_STATUS.NULL_PARAM;
-            var actors = CCore.Client.MainWorldInstance.GetActors((ushort)Component.EActorGameType.Common);
+            var actors = CCore.Client.MainWorldInstance.GetActors((ushort)ENodeTagType.Mesh);
             foreach (var actor in actors)
             {
                 CCore.World.MeshActor meshActor = actor as CCore.World.MeshActor;
@@ -167,7 +167,7 @@ namespace CSUtility.NavigationMesh
         {
             Vector3 min = new Vector3(1, 1, 1);
             Vector3 max = new Vector3(-1, -1, -1);
-            foreach (var actor in CCore.Client.MainWorldInstance.GetActors((ushort)Component.EActorGameType.Common))
+            foreach (var actor in CCore.Client.MainWorldInstance.GetActors((ushort)ENodeTagType.Mesh))
             {
                 actor.GetAABB(ref max, ref min);
                 if (max.X < m_meshBMin.X)
