@@ -76,13 +76,13 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void MaterialValueSetByInitializeCallbackReadsBack()
+        public void ActorInitializeRunsTheCallbackItsDataNames()
         {
-            var init = new CCore.World.MeshActorInit { OnInitialize = Guid.Parse("5d9e8c7b-6a5f-4e3d-8c2b-1a0f9e8d7c6b") };
+            // 007, the laser sword's initialize: it plays the sword's animation
+            var init = new CCore.World.MeshActorInit { OnInitialize = Guid.Parse("0fbfbb34-aa6d-4a47-95a5-cebbb85e98df") };
             var actor = new CCore.World.MeshActor();
             actor.Initialize(init);
-            Assert.Equal(0.75f, actor.GetMaterialFloatValue(0, 1, "time"));
-            Assert.Equal(0f, actor.GetMaterialFloatValue(1, 1, "time"));
+            Assert.Equal("resources/meshsource/vr/spaceship/laser_sword.vma", actor.CurrentAnimation);
         }
 
         [Fact]
@@ -107,10 +107,5 @@ namespace EventCallBack
     {
         public static int Fired;
         public static CCore.Game.Game.FGameStart EventCall = context => Fired++;
-    }
-
-    public class Class_5d9e8c7b_6a5f_4e3d_8c2b_1a0f9e8d7c6b
-    {
-        public static CCore.World.FOnInitialize EventCall = (host, context) => ((CCore.World.MeshActor)host).SetMaterialFloatValue(0, 1, "time", 0.75f);
     }
 }

@@ -24,41 +24,30 @@ namespace Game.Tests
         [Fact]
         public void RoleWalkingThroughATriggerFiresTheCallbacksItsDataNames()
         {
-            // 041 (enter) adds 1 to "score", 045 (leave) zeroes time1 on actor c2d17c8f
+            // 041 (enter) adds 1 to "score"
             var data = new TriggerData { Id = Guid.NewGuid(), OnCreate = Guid.Parse("3b1f0d2e-7c4a-4e8b-9f6d-2a5c8e1b7d40"),
-                OnEnter = Guid.Parse("96695dc1-a9e0-43dd-9983-1cc1b1ac2ac6"), OnLeave = Guid.Parse("9c2b2c60-a469-4cfd-861b-ab2684c87e15") };
+                OnEnter = Guid.Parse("96695dc1-a9e0-43dd-9983-1cc1b1ac2ac6"), OnLeave = Guid.Parse("3b1f0d2e-7c4a-4e8b-9f6d-2a5c8e1b7d41") };
             var trigger = new TriggerActor();
             trigger.Initialize(new TriggerActorInit { TriggerData = data });
-            var board = new MeshActor();
-            board._SetId(Guid.Parse("c2d17c8f-5d5d-4030-942c-4c1985ab8e10"));
-            board.SetMaterialFloatValue(0, 0, "time1", 1f);
-            CCore.Engine.Instance.Client.MainWorld.AddActor(board);
             var role = new CCore.World.Role.RoleActor();
             role.Initialize(new ActorInit { ProcessTriggerEnable = true });
             var world = new World();
             world.AddActor(Placed(trigger, Vector3.Zero));
             world.AddActor(Placed(role, new Vector3(3, 0, 0)));
             var score = CSUtility.ParamManager.GetParam_Int32("score");
-            try
-            {
-                Assert.Same(trigger, EventCallBack.Class_3b1f0d2e_7c4a_4e8b_9f6d_2a5c8e1b7d40.Created);
-                world.Tick(16);
-                Assert.Equal(score, CSUtility.ParamManager.GetParam_Int32("score"));
-                role.Placement.SetLocation(new Vector3(0.2f, 0, 0));
-                world.Tick(16);
-                Assert.Equal(score + 1, CSUtility.ParamManager.GetParam_Int32("score"));
-                Assert.Same(trigger, role.TriggerActor);
-                Assert.Equal(1f, board.GetMaterialFloatValue(0, 0, "time1"));
+            Assert.Same(trigger, EventCallBack.Class_3b1f0d2e_7c4a_4e8b_9f6d_2a5c8e1b7d40.Created);
+            world.Tick(16);
+            Assert.Equal(score, CSUtility.ParamManager.GetParam_Int32("score"));
+            role.Placement.SetLocation(new Vector3(0.2f, 0, 0));
+            world.Tick(16);
+            Assert.Equal(score + 1, CSUtility.ParamManager.GetParam_Int32("score"));
+            Assert.Same(trigger, role.TriggerActor);
+            Assert.Null(EventCallBack.Class_3b1f0d2e_7c4a_4e8b_9f6d_2a5c8e1b7d41.Left);
 
-                role.Placement.SetLocation(new Vector3(3, 0, 0));
-                world.Tick(16);
-                Assert.Null(role.TriggerActor);
-                Assert.Equal(0f, board.GetMaterialFloatValue(0, 0, "time1"));
-            }
-            finally
-            {
-                CCore.Engine.Instance.Client.MainWorld.RemoveActor(board);
-            }
+            role.Placement.SetLocation(new Vector3(3, 0, 0));
+            world.Tick(16);
+            Assert.Null(role.TriggerActor);
+            Assert.Same(role, EventCallBack.Class_3b1f0d2e_7c4a_4e8b_9f6d_2a5c8e1b7d41.Left);
         }
 
         [Fact]
@@ -83,5 +72,11 @@ namespace EventCallBack
     {
         public static object Created;
         public static FOnCreate EventCall = (data, trigger, context) => Created = data.Actor;
+    }
+
+    public class Class_3b1f0d2e_7c4a_4e8b_9f6d_2a5c8e1b7d41
+    {
+        public static object Left;
+        public static FOnLeave EventCall = (data, trigger, context) => Left = data.Actor;
     }
 }

@@ -11,11 +11,6 @@ namespace Server
     {
         public static H_RPCRoot smInstance = new H_RPCRoot();
 
-        public H_ComServer HGet_ComServer(PackageWriter pkg)
-        {
-            pkg.PushStack((byte)0);
-            return H_ComServer.smInstance;
-        }
         public H_DataServer HGet_DataServer(PackageWriter pkg)
         {
             pkg.PushStack((byte)1);
@@ -30,21 +25,6 @@ namespace Server
         {
             pkg.PushStack((byte)3);
             return H_HallServer.smInstance;
-        }
-        public H_LogServer HGet_LogServer(PackageWriter pkg)
-        {
-            pkg.PushStack((byte)4);
-            return H_LogServer.smInstance;
-        }
-        public H_MonitorServer HGet_MonitorServer(PackageWriter pkg)
-        {
-            pkg.PushStack((byte)5);
-            return H_MonitorServer.smInstance;
-        }
-        public H_PathFindServer HGet_PathFindServer(PackageWriter pkg)
-        {
-            pkg.PushStack((byte)6);
-            return H_PathFindServer.smInstance;
         }
     }
 }

@@ -32,11 +32,6 @@ namespace UISystem
             get { return PressState.UVAnimId; }
             set { PressState.UVAnimId = value; }
         }
-        public Guid DisableStateUVAnimId
-        {
-            get { return DisableState.UVAnimId; }
-            set { DisableState.UVAnimId = value; }
-        }
         public Guid LightStateUVAnimId
         {
             get { return LightState.UVAnimId; }

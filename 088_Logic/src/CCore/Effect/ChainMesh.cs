@@ -18,10 +18,6 @@ namespace CCore.Effect
         public Logic.Skill.EEffectChainType mChainType = Logic.Skill.EEffectChainType.Line;
 
         List<Vector3> mSegments = new List<Vector3>();
-        public List<Vector3> Segments
-        {
-            get { return mSegments; }
-        }
         public Material.Material Material { get; private set; }
         public float Time { get; private set; }
 

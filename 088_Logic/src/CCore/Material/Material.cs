@@ -30,16 +30,6 @@ namespace CCore.Material
             mFloats[name] = value;
         }
 
-        /// <summary>
-        /// The value last set under that name; 0 if none was set.
-        /// </summary>
-        public float GetFloat(string name)
-        {
-            float value;
-            mFloats.TryGetValue(name, out value);
-            return value;
-        }
-
         public void SetTexture(string name, Graphics.Texture texture)
         {
             mTextures[name] = texture;

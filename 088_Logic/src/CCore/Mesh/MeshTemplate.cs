@@ -54,12 +54,6 @@ namespace CCore.Mesh
 
         Dictionary<Guid, MeshTemplate> mTemplates = new Dictionary<Guid, MeshTemplate>();
 
-        public void AddMeshTemplate(MeshTemplate template)
-        {
-            lock (mTemplates)
-                mTemplates[template.MeshTemplateID] = template;
-        }
-
         /// <summary>
         /// The template of that id; null when none is known.
         /// </summary>

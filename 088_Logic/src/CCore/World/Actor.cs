@@ -182,19 +182,6 @@ namespace CCore.World
         }
 
         /// <summary>
-        /// Runs the actor's special action callback (its init's OnSpecialAction).
-        /// </summary>
-        public void DoSpecialAction()
-        {
-            var ai = mActorInit as ActorInit;
-            if (ai == null || ai.OnSpecialAction == Guid.Empty)
-                return;
-            var cb = CSUtility.Helper.EventCallBackManager.Instance.GetCallee(typeof(FOnSpecialAction), ai.OnSpecialAction);
-            if (cb != null)
-                cb.TryInvokeDelegate((cal, context) => (cal as FOnSpecialAction)?.Invoke(this, context), true, false);
-        }
-
-        /// <summary>
         /// Runs the actor's contact callback (its init's OnContact) with the actor it touched.
         /// </summary>
         public void ContactWith(Actor target)

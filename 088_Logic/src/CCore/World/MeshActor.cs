@@ -1,6 +1,6 @@
 /*
- * An actor drawn with a mesh: material float values set per part and material slot are kept and
- * read back, sockets give world positions through the placement, and the linear velocity goes to
+ * An actor drawn with a mesh: material float values set per part and material slot are kept,
+ * sockets give world positions through the placement, and the linear velocity goes to
  * the PhysX body when it has one.
  */
 using System;
@@ -42,24 +42,6 @@ namespace CCore.World
         }
 
         /// <summary>
-        /// The value last set for that part, slot and name; 0 if none was set.
-        /// </summary>
-        public float GetMaterialFloatValue(int part, int material, string name)
-        {
-            float value;
-            mMaterialValues.TryGetValue(MaterialKey(part, material, name), out value);
-            return value;
-        }
-
-        /// <summary>
-        /// A socket's offset in the actor's own space.
-        /// </summary>
-        public void SetSocket(string name, SlimDX.Vector3 localPos)
-        {
-            mSockets[name] = localPos;
-        }
-
-        /// <summary>
         /// The socket's position in world space: its local offset through the actor's placement
         /// (the actor's location if the socket is unknown).
         /// </summary>
@@ -82,13 +64,6 @@ namespace CCore.World
         public void SetSocketItemMaterialFloatValue(string socketName, int part, int material, string name, float value)
         {
             mMaterialValues[socketName + ":" + MaterialKey(part, material, name)] = value;
-        }
-
-        public float GetSocketItemMaterialFloatValue(string socketName, int part, int material, string name)
-        {
-            float value;
-            mMaterialValues.TryGetValue(socketName + ":" + MaterialKey(part, material, name), out value);
-            return value;
         }
 
         public bool CastShadow

@@ -116,14 +116,6 @@ namespace CSUtility.AISystem
             OnTick_Default(elapsedMillisecond, new EventContext());
         }
 
-        /// <summary>
-        /// The host's animation tells that the state's action ended (finished) or was cut.
-        /// </summary>
-        public bool OnActionFinished(bool finished)
-        {
-            return OnActionFinished_Default(finished, new EventContext());
-        }
-
         protected virtual bool CanConvertState_Default(IStateHost host, State fromState, State toState, StateParameter param, EventContext context)
         {
             return true;

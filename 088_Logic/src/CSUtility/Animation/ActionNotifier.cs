@@ -1,24 +1,19 @@
-using System;
-using System.Collections.Generic;
-
 namespace CSUtility.Animation
 {
     /// <summary>
-    /// A moment of an action (ms from its start) that runs a callback (FOnNotifyPoint).
+    /// A moment of an action (ms from its start).
     /// </summary>
     public class NotifyPoint
     {
         public string Name { get; set; } = "";
         public long Time { get; set; }
-        public Guid OnNotify { get; set; }
     }
 
     /// <summary>
-    /// The notify points of one action.
+    /// An action's notifier.
     /// </summary>
     public class ActionNotifier
     {
         public string Name { get; set; } = "";
-        public List<NotifyPoint> NotifyPoints { get; } = new List<NotifyPoint>();
     }
 }

@@ -11,15 +11,4 @@ namespace CSUtility.Data
         public byte HallType { get; set; }
         public byte ActiveState { get; set; }
     }
-
-    /// <summary>
-    /// A player's state in a hall (MacthingInfo.StateType); 0 is an empty slot.
-    /// </summary>
-    public enum MatchState : byte
-    {
-        None = 0,
-        WaitingMatching = 1,
-        Matched = 2,
-        Loaded = 5,
-    }
 }

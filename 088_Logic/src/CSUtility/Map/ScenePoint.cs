@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 
 namespace CSUtility.Map
 {
@@ -20,6 +19,5 @@ namespace CSUtility.Map
     {
         public Guid Id { get; set; }
         public string Name { get; set; } = "";
-        public List<ScenePoint> Points { get; } = new List<ScenePoint>();
     }
 }

@@ -6,6 +6,5 @@ namespace UISystem.Message
         /// The control the event is raised on.
         /// </summary>
         public object Source { get; set; }
-        public bool Handled { get; set; }
     }
 }
