@@ -20,9 +20,7 @@ namespace Game.Tests
     {
         static BattleEndTests()
         {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(CallbackTests).TypeHandle);
-            foreach (var name in new[] { "Combat", "ChrAttribute", "quitgame", "victory", "BattleResult", "1v1", "HeroHead", "MatchingSuccess", "MiniMapHead", "MiniMapMonster", "MiniMapBuilding", "MiniMapCrystal" })
-                System.IO.File.Copy(Path.Combine(AppContext.BaseDirectory, "Assets", "UI", name + ".xml"), Path.Combine(ReflectionManager.Instance.UIFormDirectory, name + ".xml"), true);
+            SharedState.UseForms("Combat", "ChrAttribute", "quitgame", "victory", "BattleResult", "1v1", "HeroHead", "MatchingSuccess", "MiniMapHead", "MiniMapMonster", "MiniMapBuilding", "MiniMapCrystal");
         }
 
         static WinBase Form(string name)

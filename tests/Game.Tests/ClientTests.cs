@@ -116,9 +116,7 @@ namespace Game.Tests
             RPCNetworkMgr.AddExecuterIndxer(0x7E57C701, 16);
             RPCNetworkMgr.AddExecuterIndxer(0x7E57C702, 10);
             // the test form folder, with the hall's forms
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(CallbackTests).TypeHandle);
-            foreach (var name in new[] { "1v1", "HeroHead" })
-                System.IO.File.Copy(System.IO.Path.Combine(AppContext.BaseDirectory, "Assets", "UI", name + ".xml"), System.IO.Path.Combine(CCore.Support.ReflectionManager.Instance.UIFormDirectory, name + ".xml"), true);
+            SharedState.UseForms("1v1", "HeroHead");
         }
 
         public ClientTests()

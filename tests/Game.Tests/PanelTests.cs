@@ -16,9 +16,7 @@ namespace Game.Tests
         static PanelTests()
         {
             // CallbackTests' form folder (with its plain "battle" form), and the HUD's forms with the mini map's.
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(CallbackTests).TypeHandle);
-            foreach (var name in new[] { "Combat", "ChrAttribute", "Friend", "quest_information", "Communication", "MiniMapHead", "MiniMapMonster", "MiniMapBuilding", "MiniMapCrystal" })
-                System.IO.File.Copy(Path.Combine(AppContext.BaseDirectory, "Assets", "UI", name + ".xml"), Path.Combine(ReflectionManager.Instance.UIFormDirectory, name + ".xml"), true);
+            SharedState.UseForms("Combat", "ChrAttribute", "Friend", "quest_information", "Communication", "MiniMapHead", "MiniMapMonster", "MiniMapBuilding", "MiniMapCrystal");
         }
 
         static WinBase Form(string name, string instance = "")

@@ -17,6 +17,16 @@ namespace Game.Tests
         readonly CSUtility.Net.NetConnection mGate = CCore.Engine.Instance.Client.GateSvrConnect;
         readonly string mUrl = CSUtility.Program.DownloadServerPublishFolderUrl;
 
+        /// <summary>
+        /// CallbackTests' form folder (the game's test forms), with these forms of the game's own copied in.
+        /// </summary>
+        public static void UseForms(params string[] names)
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(CallbackTests).TypeHandle);
+            foreach (var name in names)
+                File.Copy(Path.Combine(AppContext.BaseDirectory, "Assets", "UI", name + ".xml"), Path.Combine(CCore.Support.ReflectionManager.Instance.UIFormDirectory, name + ".xml"), true);
+        }
+
         public void Dispose()
         {
             Client.UserInfo.Instance.Clear();

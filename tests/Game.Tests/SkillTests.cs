@@ -33,9 +33,7 @@ namespace Game.Tests
 
         static SkillTests()
         {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(CallbackTests).TypeHandle);
-            foreach (var name in new[] { "Combat", "MiniMapHead", "paogressingbar", "SkillDecalUI" })
-                System.IO.File.Copy(Path.Combine(AppContext.BaseDirectory, "Assets", "UI", name + ".xml"), Path.Combine(ReflectionManager.Instance.UIFormDirectory, name + ".xml"), true);
+            SharedState.UseForms("Combat", "MiniMapHead", "paogressingbar", "SkillDecalUI");
             CSUtility.Data.RoleTemplateInitFactory.Instance = new GameData.InitFactory.RoleTemplateInitFactory();
             CCore.World.WorldInitFactory.Instance = new Client.World.WorldInitFactory();
             RPC_ExecuterNamespace.MappingHashCode2Index.BuildMapping();

@@ -39,9 +39,7 @@ namespace Game.Tests
         static StoreTests()
         {
             // CallbackTests' form folder (as the other battle tests have it), and the store's forms.
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(CallbackTests).TypeHandle);
-            foreach (var name in new[] { "Combat", "BattleStore", "StoreItemUnit", "ItemInfo", "EquipmentNavi", "CrossLine" })
-                System.IO.File.Copy(System.IO.Path.Combine(AppContext.BaseDirectory, "Assets", "UI", name + ".xml"), System.IO.Path.Combine(CCore.Support.ReflectionManager.Instance.UIFormDirectory, name + ".xml"), true);
+            SharedState.UseForms("Combat", "BattleStore", "StoreItemUnit", "ItemInfo", "EquipmentNavi", "CrossLine");
         }
 
         public StoreTests()
