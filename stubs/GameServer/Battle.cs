@@ -4,7 +4,7 @@
  * path step, so they land on the root), and the gate's ClientQuitRole that leaves the battle. Each
  * call is logged with its arguments. Where the client waits, the answer comes from what it was
  * sent: a skill of the chief's fires when its cooldown has passed and levels up for a skill point
- * as its template allows, a dynamic block is open (the stand-in closes none), a bought item is a
+ * as its template allows, a bought item is a
  * new item of the template asked for that uses up the parts of its recipe the player holds (their
  * prices off its own), a buy the player's gold doesn't cover is refused, only an item bought here
  * can be sold (for its selling price), the player's gold (StartGold when its battle begins) goes
@@ -35,7 +35,6 @@ namespace GameServer
             RegIndex(ServerRoot.DoSkillHurtHash, player, "RPC_DoSkillHurt");
             RegIndex(ServerRoot.DoWillStwpHash, player, "RPC_DoWillStwp");
             RegIndex(ServerRoot.SkillLevelUpHash, player, "RPC_SkillLevelUp");
-            RegIndex(ServerRoot.GetDynamicBlockValueHash, player, "RPC_GetDynamicBlockValue");
             RegIndex(ServerRoot.GetItemFromStoreHash, player, "GetItemFromStore");
             RegIndex(ServerRoot.SaleItemFromBagHash, player, "SaleItemFromBag");
             RegIndex(GateServer.ClientQuitRoleHash, "Server.GateServer", "ClientQuitRole");
@@ -51,7 +50,6 @@ namespace GameServer
         public const uint DoSkillHurtHash = 2228295470;
         public const uint DoWillStwpHash = 3978129371;
         public const uint SkillLevelUpHash = 1208258282;
-        public const uint GetDynamicBlockValueHash = 1183517947;
         public const uint GetItemFromStoreHash = 2689732175;
         public const uint SaleItemFromBagHash = 2084250710;
 
@@ -141,17 +139,6 @@ namespace GameServer
             pd.RoleSkillPoint--;
             Pushes.Add(new KeyValuePair<NetConnection, PackageWriter>(conn, Program.BuildPush("push " + chief.Key + " RPC_UpdateRoleValue RoleSkillPoint byte:" + pd.RoleSkillPoint)));
             return Result(1);
-        }
-
-        /// <summary>
-        /// 1 and false: the block is open.
-        /// </summary>
-        [RPCMethod(0, false, false)]
-        public PackageWriter RPC_GetDynamicBlockValue(Guid blockId)
-        {
-            var reply = Result(1);
-            reply.Write(false);
-            return reply;
         }
 
         /// <summary>
@@ -253,7 +240,6 @@ namespace GameServer
     [RPCMethordExecuterType(ServerRoot.DoSkillHurtHash, "RPC_DoSkillHurt", typeof(BattleExecuter))]
     [RPCMethordExecuterType(ServerRoot.DoWillStwpHash, "RPC_DoWillStwp", typeof(BattleExecuter))]
     [RPCMethordExecuterType(ServerRoot.SkillLevelUpHash, "RPC_SkillLevelUp", typeof(BattleExecuter))]
-    [RPCMethordExecuterType(ServerRoot.GetDynamicBlockValueHash, "RPC_GetDynamicBlockValue", typeof(BattleExecuter))]
     [RPCMethordExecuterType(ServerRoot.GetItemFromStoreHash, "GetItemFromStore", typeof(BattleExecuter))]
     [RPCMethordExecuterType(ServerRoot.SaleItemFromBagHash, "SaleItemFromBag", typeof(BattleExecuter))]
     [RPCMethordExecuterType(GateServer.ClientQuitRoleHash, "ClientQuitRole", typeof(BattleExecuter))]

@@ -418,7 +418,6 @@ namespace Client.Stage
         }
         public void GoogleLogin(String googleAcountId, String name, String googleHeadUrl)
         {
-            if (!string.IsNullOrEmpty(googleAcountId))
             {
                 UrlDataDict.Clear();
                 DownGoogleFileAsync(googleHeadUrl, googleAcountId, "GoogleInfos/");

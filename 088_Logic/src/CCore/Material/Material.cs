@@ -1,6 +1,6 @@
 /*
  * A material instance: the native technique handle plus the float values and textures set on
- * it by name, which read back. MaterialMgr loads techniques by id.
+ * it by name (the textures read back). MaterialMgr loads techniques by id.
  */
 using System;
 using System.Collections.Generic;

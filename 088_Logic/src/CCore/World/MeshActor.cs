@@ -1,7 +1,8 @@
 /*
- * An actor drawn with a mesh: material float values set per part and material slot are kept,
- * sockets give world positions through the placement, and the linear velocity goes to
- * the PhysX body when it has one.
+ * An actor drawn with a mesh: material float values set per part and material slot go to its
+ * mesh's materials and are kept (a socket item's per socket), a socket's world position is the
+ * actor's location (no mesh here carries sockets), and the linear velocity goes to the PhysX
+ * body when it has one.
  */
 using System;
 using System.Collections.Generic;
@@ -11,7 +12,6 @@ namespace CCore.World
     public class MeshActor : Actor
     {
         Dictionary<string, float> mMaterialValues = new Dictionary<string, float>();
-        Dictionary<string, SlimDX.Vector3> mSockets = new Dictionary<string, SlimDX.Vector3>();
 
         public MeshActor()
         {
@@ -42,19 +42,11 @@ namespace CCore.World
         }
 
         /// <summary>
-        /// The socket's position in world space: its local offset through the actor's placement
-        /// (the actor's location if the socket is unknown).
+        /// The socket's position in world space: the actor's location (its mesh has no sockets).
         /// </summary>
         public SlimDX.Vector3 GetSocketPosInWorld(string socketName)
         {
-            var loc = mPlacement != null ? mPlacement.GetLocation() : SlimDX.Vector3.Zero;
-            SlimDX.Vector3 local;
-            if (socketName == null || !mSockets.TryGetValue(socketName, out local))
-                return loc;
-            if (mPlacement == null)
-                return local;
-            var world = SlimDX.Vector3.Transform(local, mPlacement.mMatrix);
-            return new SlimDX.Vector3(world.X, world.Y, world.Z);
+            return mPlacement != null ? mPlacement.GetLocation() : SlimDX.Vector3.Zero;
         }
 
         /// <summary>
