@@ -264,8 +264,8 @@ namespace GameServer
         /// <summary>
         /// The player's state in its hall (MatchingType) and hero (65535 keeps it): 1, the state and
         /// the hero; 2 and an error byte without a hall. The hall moves on when everyone is ready
-        /// (SelectHero), has picked (SelectHero again) or has locked in (AllSelected, EnterMaped);
-        /// ExitHall leaves it.
+        /// (SelectHero), has picked (SelectHero again) or, while it selects heroes, has locked in
+        /// (AllSelected, EnterMaped); ExitHall leaves it.
         /// </summary>
         [RPCMethod(0, false, false)]
         public PackageWriter ChangeMatchingHallState(NetConnection conn, byte state, ushort heroid)
@@ -290,7 +290,7 @@ namespace GameServer
                     hall.Push(conn, EHallState.SelectHero);
                 else if (state == (byte)MatchingType.PreSelect && heroid != ushort.MaxValue)
                     hall.Push(conn, EHallState.SelectHero);
-                else if (state == (byte)MatchingType.SelectRoleed && hall.All(MatchingType.SelectRoleed))
+                else if (state == (byte)MatchingType.SelectRoleed && hall.Data.ActiveState == (byte)EHallState.SelectHero && hall.All(MatchingType.SelectRoleed))
                 {
                     hall.Push(conn, EHallState.AllSelected);
                     hall.Push(conn, EHallState.EnterMaped);

@@ -1,7 +1,8 @@
 /*
  * Leaving a battle: the HUD's menu button shows the exit menu and its Close hides it; the enemy
  * crystal's death (027, RoleActor.GameOver) shows "victory", its button the result with the match's
- * players, and the result's Return brings the hall's mode screen back; the titles go with the world.
+ * players and their heroes' names, and the result's Return brings the hall's mode screen back; the
+ * titles go with the world, and a removed monster's with it.
  */
 using System;
 using System.IO;
@@ -71,6 +72,22 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ARemovedMonsterLeavesTheWorldWithItsTitle()
+        {
+            EnterBattle();
+            var param = new DataWriter();
+            param.Write((uint)8);
+            param.Write(new GameData.Role.MonsterData { TemplateId = 1002 }, true);
+            GameRPC.Instance.RPC_CreateMonster(new DataReader(param.Ptr));
+            var monster = GameRPC.Instance[8];
+            Client.Title.TitleShowManager.Instance.Add(100, 100, monster, null);
+            monster.PRC_RemoveRole();
+            Assert.Null(GameRPC.Instance[8]);
+            Assert.Null(monster.World);
+            Assert.DoesNotContain(Client.Game.Instance.RootUIMsg.Root.ChildWindows, w => w is TextBlock);
+        }
+
+        [Fact]
         public void EnemyCrystalsDeathShowsVictoryThenTheResultWhoseReturnBringsTheModeScreen()
         {
             EnterBattle();
@@ -93,6 +110,7 @@ namespace Game.Tests
             var row = result.FindControl("GridHeroInfoParent1");
             Assert.Equal(Visibility.Visible, row.Visibility);
             Assert.Equal("ann", ((TextBlock)row.FindControl("TextPlayerName")).Text);
+            Assert.Equal("Hero 1001", ((TextBlock)row.FindControl("TextHeroName")).Text);
             Click("BattleResult", "BtnBattleResultGameOver");
             Assert.Null(result.Parent);
             Assert.Same(HallStage.Instance, Client.Game.Instance.CurrentStage);

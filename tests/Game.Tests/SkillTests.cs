@@ -2,7 +2,8 @@
  * The chief's skills in the battle HUD, Offline (LoginStage's start with the default hero): the
  * hero template's skills and their levels show; a skill button's press and up fire it at the
  * server stand-in, whose 1 starts the cooldown that the HUD counts down; "+" levels a skill for a
- * point; a stay-attack skill's state shows the chant bar and takes it off when it ends.
+ * point; the Attack's press glows its ring for twenty ticks; a stay-attack skill's state shows
+ * the chant bar and takes it off when it ends.
  */
 using System;
 using System.Collections.Generic;
@@ -122,6 +123,17 @@ namespace Game.Tests
             Assert.Equal("6", ((TextBlock)Hud("SkillCDText1")).Text);
             Assert.Equal("Idle", mChief.CurrentState.StateName);
             Assert.False(Touch<CCore.MsgProc.Behavior.TouchDown>(1040, 640));
+        }
+
+        [Fact]
+        public void TheAttacksRingGlowsTwentyTicksAndTheHudTicksOn()
+        {
+            var ring = Hud("RingEffectImage0");
+            Touch<CCore.MsgProc.Behavior.TouchDown>(1170, 630);
+            Assert.True(ring.IsVisible);
+            for (int i = 0; i < 20; i++)
+                Client.UI.MainUIManager.Instance.MainUIManagerTick(33);
+            Assert.False(ring.IsVisible);
         }
 
         [Fact]

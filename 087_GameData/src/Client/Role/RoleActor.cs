@@ -460,6 +460,7 @@ namespace Client.Role
             base.DoLeaveMap(force);
 
             MiniMapManagerUI.Instance.UpdateRoleDeath(this);
+            TitleShowManager.Instance.RemoveTitle(SingleId);
         }
 
         #region Tick
@@ -1633,6 +1634,7 @@ namespace Client.Role
             {
                 return;
             }
+            DoLeaveMap(true);
 
             mTimeRemoveRole.End();
         }
