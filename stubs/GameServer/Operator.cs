@@ -52,13 +52,18 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Runs an operator's line: its push goes to every client after this tick's replies.
+        /// Runs an operator's line: its push goes to every client after this tick's replies. The
+        /// names of a GM_StartPerfCounter (its block's strings) are kept for its session, to read
+        /// the reports with (HallServer).
         /// </summary>
-        static void Operate(string line, List<NetConnection> connections)
+        public static void Operate(string line, List<NetConnection> connections)
         {
             try
             {
                 var pkg = BuildPush(line);
+                var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                if (words[1] == "GM_StartPerfCounter")
+                    HallServer.PerfNames[Guid.Parse(words[3])] = words.Skip(5).Select(w => w.Substring(w.IndexOf(':') + 1)).ToArray();
                 foreach (var conn in connections)
                     ServerRoot.Pushes.Add(new KeyValuePair<NetConnection, PackageWriter>(conn, pkg));
                 Console.WriteLine("pushed to {0} client(s): {1}", connections.Count, line);

@@ -9,7 +9,9 @@
  * map asked for with the one player in it (the stand-in matches no one else); the player's state
  * changes move the hall on (MatchSuc, SelectHero, AllSelected, EnterMaped), each pushed to the
  * client as RPC_HallRoleChange; TryEnterGame answers with RPC_EnterMap. Pushes go out after the
- * reply to the call that caused them.
+ * reply to the call that caused them. As the listener that asked a client for performance reports
+ * (the operator's push of GM_StartPerfCounter), it decodes each report (GM_ReportPerfCounter, on
+ * the hall at step 3) with the names pushed for its session and logs their values.
  */
 using System;
 using System.Collections.Generic;
@@ -40,6 +42,7 @@ namespace GameServer
             RegIndex(GateServer.ChangeMatchingHallStateHash, "Server.GateServer", "ChangeMatchingHallState");
             RegIndex(GateServer.TryEnterGameHash, "Server.GateServer", "TryEnterGame");
             RegIndex(GateServer.PingHash, "Server.GateServer", "RPC_Ping");
+            RegIndex(HallServer.ReportPerfCounterHash, "Server.HallServer", "GM_ReportPerfCounter");
             RegBattle();
             // the client's indexes of its root's and roles' methods, for the pushes
             RPC_ExecuterNamespace.MappingHashCode2Index.BuildMapping();
@@ -123,6 +126,8 @@ namespace GameServer
         public DataServer DataServer { get; } = new DataServer();
         [RPCChildObject(2, 0, false)]
         public GateServer GateServer { get; } = new GateServer();
+        [RPCChildObject(3, 0, false)]
+        public HallServer HallServer { get; } = new HallServer();
 
         /// <summary>
         /// Queues a call of the client's root method of index with one DataReader argument.
@@ -398,6 +403,41 @@ namespace GameServer
         }
     }
 
+    public class HallServer : RPCObject
+    {
+        public const uint ReportPerfCounterHash = 890005661;
+        /// <summary>
+        /// The counter names the operator's GM_StartPerfCounter pushed, by its session (Operator.cs).
+        /// </summary>
+        public static Dictionary<Guid, string[]> PerfNames = new Dictionary<Guid, string[]>();
+
+        public static RPCClassInfo smRpcClassInfo = new RPCClassInfo();
+        public RPCClassInfo GetRPCClassInfo()
+        {
+            return smRpcClassInfo;
+        }
+
+        /// <summary>
+        /// A client's report of its counters, read as the listener reads it (RPCPerfQuery.GetValues
+        /// over the names pushed for the session): logs the target, the session and each counter's
+        /// values.
+        /// </summary>
+        [RPCMethod(0, false, false)]
+        public void GM_ReportPerfCounter(Guid target, Guid session, DataReader dr)
+        {
+            string[] names;
+            var query = new CSUtility.Performance.RPCPerfQuery();
+            query.CreateQuery(session, PerfNames.TryGetValue(session, out names) ? names : null);
+            var values = query.GetValues(session, dr);
+            Console.WriteLine("GM_ReportPerfCounter target {0} session {1}{2}", target, session, values == null ? ": not the names pushed for it" : "");
+            for (int i = 0; values != null && i < values.Length; i++)
+            {
+                var pc = (CSUtility.Performance.RPCPerfQuery.PfValue_PerfCounter)values[i];
+                Console.WriteLine("  {0}: AvgTime {1} AvgHit {2} MaxTimeInCounter {3}", names[i], pc.AvgTime, pc.AvgHit, pc.MaxTimeInCounter);
+            }
+        }
+    }
+
     // The executers: each reads its call's arguments in the proxy's order and calls the method.
     [RPCMethordExecuterType(GateServer.TestRPCVersionHash, "TestRPCVersion", typeof(HExe_TestRPCVersion))]
     public class HExe_TestRPCVersion : RPCMethodExecuter
@@ -486,6 +526,21 @@ namespace GameServer
             pkg.Read(out nickName);
             pkg.Read(out headUrl);
             ((GateServer)obj).VerifyInfo(accountId, nickName, headUrl);
+            return null;
+        }
+    }
+
+    [RPCMethordExecuterType(HallServer.ReportPerfCounterHash, "GM_ReportPerfCounter", typeof(HExe_ReportPerfCounter))]
+    public class HExe_ReportPerfCounter : RPCMethodExecuter
+    {
+        public override object Execute(NetConnection connect, RPCObject obj, PackageProxy pkg, RPCForwardInfo fwd)
+        {
+            Guid target = Guid.Empty, session = Guid.Empty;
+            DataReader dr;
+            pkg.Read(ref target);
+            pkg.Read(ref session);
+            pkg.Read(out dr);
+            ((HallServer)obj).GM_ReportPerfCounter(target, session, dr);
             return null;
         }
     }

@@ -150,12 +150,13 @@ namespace CSUtility.Performance
         /// </summary>
         private PfValue[] Values;
         /// <summary>
-        /// Stores the names and enables every name that has an existing perf counter; names with no
-        /// counter are treated as performance views by WriteData. A null list leaves the query
-        /// empty, so the other methods return early.
+        /// Stores the session and the names and enables every name that has an existing perf
+        /// counter; names with no counter are treated as performance views by WriteData. A null list
+        /// leaves the query empty, so the other methods return early.
         /// </summary>
         public void CreateQuery(Guid session, string[] names)
         {
+            Session = session;
             Names = names;
             if (Names == null)
                 return;
@@ -171,7 +172,8 @@ namespace CSUtility.Performance
         }
 
         /// <summary>
-        /// Disables the same counters that CreateQuery enabled.
+        /// Disables the same counters that CreateQuery enabled and leaves the query empty again, as
+        /// before CreateQuery, so WriteData returns null.
         /// </summary>
         public void ReleaseQuery()
         {
@@ -186,6 +188,8 @@ namespace CSUtility.Performance
                     pc.Enable = false;
                 }
             }
+            Names = null;
+            Session = Guid.Empty;
         }
 
         /// <summary>
