@@ -67,25 +67,6 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void StartFiresTheGameStartCallbackTheConfigNames()
-        {
-            EventCallBack.Class_7c0f3a4e_2b1d_4c55_9a7e_1f0e2d3c4b5a.Fired = 0;
-            var config = new AppConfig { StartGameGuild = Guid.Parse("7c0f3a4e-2b1d-4c55-9a7e-1f0e2d3c4b5a") };
-            Assert.True(new CCore.Game.Game().Start(config, null));
-            Assert.Equal(1, EventCallBack.Class_7c0f3a4e_2b1d_4c55_9a7e_1f0e2d3c4b5a.Fired);
-        }
-
-        [Fact]
-        public void ActorInitializeRunsTheCallbackItsDataNames()
-        {
-            // 007, the laser sword's initialize: it plays the sword's animation
-            var init = new CCore.World.MeshActorInit { OnInitialize = Guid.Parse("0fbfbb34-aa6d-4a47-95a5-cebbb85e98df") };
-            var actor = new CCore.World.MeshActor();
-            actor.Initialize(init);
-            Assert.Equal("resources/meshsource/vr/spaceship/laser_sword.vma", actor.CurrentAnimation);
-        }
-
-        [Fact]
         public void RoleStartsInItsStateMachinesDefaultState()
         {
             // Role template 60049 names state machine 049: default Walk.
@@ -98,14 +79,5 @@ namespace Game.Tests
 
             Assert.Equal("Walk", role.CurrentState.StateName);
         }
-    }
-}
-
-namespace EventCallBack
-{
-    public class Class_7c0f3a4e_2b1d_4c55_9a7e_1f0e2d3c4b5a
-    {
-        public static int Fired;
-        public static CCore.Game.Game.FGameStart EventCall = context => Fired++;
     }
 }

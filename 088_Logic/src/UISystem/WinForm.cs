@@ -5,11 +5,6 @@ namespace UISystem
     /// </summary>
     public class WinForm : WinBase
     {
-        /// <summary>
-        /// The code the form was last closed with.
-        /// </summary>
-        public int CloseResult { get; private set; }
-
         public void Show()
         {
             Visibility = Visibility.Visible;
@@ -17,7 +12,6 @@ namespace UISystem
 
         public void Close(int result)
         {
-            CloseResult = result;
             Visibility = Visibility.Collapsed;
         }
     }

@@ -1,6 +1,7 @@
 /*
  * A trail drawn through a list of points (a path line, a sword trail): a strip of segments of
- * TrailWidth, at most TrailPoolSize of them, with the material of a technique.
+ * TrailWidth, at most TrailPoolSize of them, with the material of a technique. The stand-in
+ * engine draws nothing: Initialize, Tick and AllocTrailSegmentsWideView keep nothing.
  */
 using System;
 using System.Collections.Generic;
@@ -17,35 +18,16 @@ namespace CCore.Effect
         public float mSegmentDuration = 1000.0f;
         public Logic.Skill.EEffectChainType mChainType = Logic.Skill.EEffectChainType.Line;
 
-        List<Vector3> mSegments = new List<Vector3>();
-        public Material.Material Material { get; private set; }
-        public float Time { get; private set; }
-
         public void Initialize(Guid techniqueId)
         {
-            Material = Engine.Instance.Client.Graphics.MaterialMgr.LoadTechnique(techniqueId);
         }
 
         public void Tick(float time)
         {
-            Time = time;
         }
 
-        /// <summary>
-        /// Takes the points as the trail's segment ends, facing the camera; points nearer than
-        /// SegmentMinDistance to the previous one are merged, and only TrailPoolSize are kept.
-        /// </summary>
         public void AllocTrailSegmentsWideView(List<Vector3> points, Camera.CameraObject eye)
         {
-            mSegments.Clear();
-            foreach (var p in points)
-            {
-                if (mSegments.Count >= mTrailPoolSize)
-                    break;
-                if (mSegments.Count > 0 && Vector3.Distance(mSegments[mSegments.Count - 1], p) < mSegmentMinDistance && mSegments.Count < points.Count - 1)
-                    continue;
-                mSegments.Add(p);
-            }
         }
 
         public void Commit(Graphics.REnviroment renderEnv)

@@ -15,7 +15,6 @@ namespace CCore.Effect
         public EffectTemplate ParentEffect { get; set; }
         public bool IsPoolAlloc { get; set; }
         public long LifeTime { get; set; } = 1000;
-        public long PlayTime { get; private set; }
 
         public override bool CopyFrom(CSUtility.Support.ICopyable srcData)
         {
@@ -27,11 +26,10 @@ namespace CCore.Effect
         }
 
         /// <summary>
-        /// Starts the effect from its beginning.
+        /// Starts the effect from its beginning (the stand-in engine draws nothing).
         /// </summary>
         public void Reset()
         {
-            PlayTime = 0;
         }
 
         /// <summary>

@@ -74,7 +74,7 @@ namespace CCore.Graphics
 
     /// <summary>
     /// A render environment: the view it draws into, its camera and its clear colour. Nothing is
-    /// drawn by the stand-in engine; Render counts the actors it would commit.
+    /// drawn by the stand-in engine.
     /// </summary>
     public class REnviroment
     {
@@ -85,7 +85,6 @@ namespace CCore.Graphics
         public IntPtr DSRenderEnv { get; private set; }
         public R2TManager CurrentR2TManager { get; private set; }
         public List<object> PostProcesses { get; } = new List<object>();
-        public int CommitCount { get; private set; }
 
         public REnviroment()
         {
@@ -132,7 +131,6 @@ namespace CCore.Graphics
         /// </summary>
         public void ClearAllDrawingCommits()
         {
-            CommitCount = 0;
         }
 
         public void RefreshPostProcess(List<object> postProcesses)
@@ -156,7 +154,6 @@ namespace CCore.Graphics
 
         public void CommitVisual(Component.Visual visual)
         {
-            CommitCount++;
         }
 
         public void SetClearColorMRT(CSUtility.Support.Color color)

@@ -1,6 +1,6 @@
 /*
- * A material instance: the native technique handle plus the float values and textures set on
- * it by name (the textures read back). MaterialMgr loads techniques by id.
+ * A material instance: the native technique handle plus the textures set on it by name (read
+ * back). MaterialMgr loads techniques by id.
  */
 using System;
 using System.Collections.Generic;
@@ -9,25 +9,24 @@ namespace CCore.Material
 {
     public class Material
     {
-        public Guid TechniqueId { get; private set; }
         public IntPtr MaterialPtr { get; private set; }
 
-        Dictionary<string, float> mFloats = new Dictionary<string, float>();
         Dictionary<string, Graphics.Texture> mTextures = new Dictionary<string, Graphics.Texture>();
 
         public Material()
         {
         }
 
-        public Material(Guid techniqueId, IntPtr ptr)
+        public Material(IntPtr ptr)
         {
-            TechniqueId = techniqueId;
             MaterialPtr = ptr;
         }
 
+        /// <summary>
+        /// Sets a float value of the technique (the stand-in engine draws nothing).
+        /// </summary>
         public void SetFloat(string name, float value)
         {
-            mFloats[name] = value;
         }
 
         public void SetTexture(string name, Graphics.Texture texture)
@@ -59,7 +58,7 @@ namespace CCore.Material
                     mTechniques[techniqueId] = ptr;
                 }
             }
-            return new Material(techniqueId, ptr);
+            return new Material(ptr);
         }
 
         Dictionary<Guid, IntPtr> mTechniques = new Dictionary<Guid, IntPtr>();

@@ -1,7 +1,7 @@
 /*
  * A mesh visual: its parts (each a native staged object with material slots), the template it
  * was built from, fades, edge-detect colour, hit proxies and an animation tree. Material values
- * set on a part's slot go to that slot's material and read back from it.
+ * set on a part's slot go to that slot's material.
  */
 using System;
 using System.Collections.Generic;

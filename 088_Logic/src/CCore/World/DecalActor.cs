@@ -53,7 +53,6 @@ namespace CCore.World
     {
         public bool RegionActivity { get; set; }
         public float Radius { get; private set; }
-        public Material.Material RegionMaterial { get; private set; }
 
         public override bool Initialize(CSUtility.Component.ActorInitBase init)
         {
@@ -68,9 +67,11 @@ namespace CCore.World
             return true;
         }
 
+        /// <summary>
+        /// Takes the technique the region is drawn with (the stand-in engine draws nothing).
+        /// </summary>
         public void SetRegionMaterial(Guid techId)
         {
-            RegionMaterial = Engine.Instance.Client.Graphics.MaterialMgr.LoadTechnique(techId);
         }
 
         public void SetRadius(float radius)

@@ -1,18 +1,14 @@
 /*
  * An actor drawn with a mesh: material float values set per part and material slot go to its
- * mesh's materials and are kept (a socket item's per socket), a socket's world position is the
- * actor's location (no mesh here carries sockets), and the linear velocity goes to the PhysX
- * body when it has one.
+ * mesh's materials, a socket's world position is the actor's location (no mesh here carries
+ * sockets), and the linear velocity goes to the PhysX body when it has one.
  */
 using System;
-using System.Collections.Generic;
 
 namespace CCore.World
 {
     public class MeshActor : Actor
     {
-        Dictionary<string, float> mMaterialValues = new Dictionary<string, float>();
-
         public MeshActor()
         {
         }
@@ -22,22 +18,13 @@ namespace CCore.World
         {
         }
 
-        public string CurrentAnimation { get; private set; } = "";
-        public SlimDX.Vector3 LinearVelocity { get; private set; }
-
         public Mesh.Mesh Mesh
         {
             get { return Visual as Mesh.Mesh; }
         }
 
-        static string MaterialKey(int part, int material, string name)
-        {
-            return part + "/" + material + "/" + name;
-        }
-
         public void SetMaterialFloatValue(int part, int material, string name, float value)
         {
-            mMaterialValues[MaterialKey(part, material, name)] = value;
             Mesh?.SetMaterialFloatValue(part, material, name, value);
         }
 
@@ -50,12 +37,11 @@ namespace CCore.World
         }
 
         /// <summary>
-        /// Sets a material value on the mesh of the item hung on that socket (kept per socket,
-        /// part, slot and name).
+        /// Sets a material value on the mesh of the item hung on that socket (the stand-in engine
+        /// draws nothing).
         /// </summary>
         public void SetSocketItemMaterialFloatValue(string socketName, int part, int material, string name, float value)
         {
-            mMaterialValues[socketName + ":" + MaterialKey(part, material, name)] = value;
         }
 
         public bool CastShadow
@@ -80,19 +66,17 @@ namespace CCore.World
             }
         }
 
-        public bool CurrentAnimationLoop { get; private set; }
-
+        /// <summary>
+        /// Plays the animation (the stand-in engine draws nothing).
+        /// </summary>
         public void PlayAnimation(string name, bool loop = true)
         {
-            CurrentAnimation = name ?? "";
-            CurrentAnimationLoop = loop;
         }
 
         public PhysX.Rigid.PhysicsRigidBody RigidBody { get; set; }
 
         public void SetLinearVelocity(SlimDX.Vector3 velocity)
         {
-            LinearVelocity = velocity;
             if (RigidBody != null && RigidBody.PhysicsBodyInner != IntPtr.Zero)
             {
                 unsafe

@@ -32,15 +32,12 @@ namespace CSUtility.Support
             set { mRoot = NormalizeDir(value); }
         }
 
-        public string PackageName { get; private set; }
-
         /// <summary>
         /// Takes the "Assets" folder beside the program as the content folder (the program's folder
         /// when there is none), unless Root was set before.
         /// </summary>
         public void Initialize(string packageName)
         {
-            PackageName = packageName;
             if (mRoot != null)
                 return;
             var assets = Path.Combine(AppContext.BaseDirectory, "Assets");
