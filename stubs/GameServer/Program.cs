@@ -32,7 +32,6 @@ namespace GameServer
             IConfigurator.FillProperty(cfg, Path.Combine(AppContext.BaseDirectory, "game.cfg"));
             Publish(cfg.DownloadServerPublishFolderUrl);
             CSUtility.Data.RoleTemplateInitFactory.Instance = new GameData.InitFactory.RoleTemplateInitFactory();
-            RegIndex(GateServer.TestRPCVersionHash, "Server.GateServer", "TestRPCVersion");
             RegIndex(GateServer.ClientTryLoginHash, "Server.GateServer", "ClientTryLogin");
             RegIndex(GateServer.VerifyInfoHash, "Server.GateServer", "VerifyInfo");
             RegIndex(DataServer.RegAccountHash, "Server.DataServer", "RegAccount");
@@ -182,7 +181,6 @@ namespace GameServer
 
     public partial class GateServer : RPCObject
     {
-        public const uint TestRPCVersionHash = 2214271257;
         public const uint ClientTryLoginHash = 4038760494;
         public const uint VerifyInfoHash = 1260880389;
         public const uint TryMatchingHallHash = 1519708491;
@@ -201,20 +199,6 @@ namespace GameServer
         public RPCClassInfo GetRPCClassInfo()
         {
             return smRpcClassInfo;
-        }
-
-        /// <summary>
-        /// 1 when the client knows this side's method table (serverHash is its hash), else 0;
-        /// then the table's hash.
-        /// </summary>
-        [RPCMethod(0, false, false)]
-        public PackageWriter TestRPCVersion(int clientHash, int serverHash)
-        {
-            int hash = RPCServerVersion.GetManager().RPCHashCode;
-            Console.WriteLine("TestRPCVersion {0}: {1}", serverHash, serverHash == hash ? "same" : "differs");
-            var reply = ServerRoot.Result((sbyte)(serverHash == hash ? 1 : 0));
-            reply.Write(hash);
-            return reply;
         }
 
         /// <summary>
@@ -399,18 +383,6 @@ namespace GameServer
     }
 
     // The executers: each reads its call's arguments in the proxy's order and calls the method.
-    [RPCMethordExecuterType(GateServer.TestRPCVersionHash, "TestRPCVersion", typeof(HExe_TestRPCVersion))]
-    public class HExe_TestRPCVersion : RPCMethodExecuter
-    {
-        public override object Execute(NetConnection connect, RPCObject obj, PackageProxy pkg, RPCForwardInfo fwd)
-        {
-            int clientHash, serverHash;
-            pkg.Read(out clientHash);
-            pkg.Read(out serverHash);
-            return ((GateServer)obj).TestRPCVersion(clientHash, serverHash);
-        }
-    }
-
     [RPCMethordExecuterType(GateServer.ClientTryLoginHash, "ClientTryLogin", typeof(HExe_ClientTryLogin))]
     public class HExe_ClientTryLogin : RPCMethodExecuter
     {

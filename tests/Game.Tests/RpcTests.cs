@@ -30,20 +30,11 @@ namespace Game.Tests
         {
             return smRpcClassInfo;
         }
-        public string User;
-        public string Password;
         [RPCMethod(100, false, false)]
-        public void ClientTryLogin(string usr, string psw)
-        {
-            User = usr;
-            Password = psw;
-        }
-        [RPCMethod(100, false, false)]
-        public PackageWriter TestRPCVersion(int clientHash, int serverHash)
+        public PackageWriter ClientTryLogin(string usr, string psw)
         {
             var ret = new PackageWriter();
-            ret.Write((sbyte)(clientHash == serverHash ? 1 : 0));
-            ret.Write(clientHash + serverHash);
+            ret.Write((sbyte)(psw == "secret" ? 1 : 0));
             return ret;
         }
     }
@@ -56,20 +47,7 @@ namespace Game.Tests
             string usr, psw;
             pkg.Read(out usr);
             pkg.Read(out psw);
-            ((TestGateServer)obj).ClientTryLogin(usr, psw);
-            return null;
-        }
-    }
-
-    [RPCMethordExecuterType(2214271257, "TestRPCVersion", typeof(TestExe_TestRPCVersion))]
-    public class TestExe_TestRPCVersion : RPCMethodExecuter
-    {
-        public override object Execute(NetConnection connect, RPCObject obj, PackageProxy pkg, RPCForwardInfo fwd)
-        {
-            int clientHash, serverHash;
-            pkg.Read(out clientHash);
-            pkg.Read(out serverHash);
-            return ((TestGateServer)obj).TestRPCVersion(clientHash, serverHash);
+            return ((TestGateServer)obj).ClientTryLogin(usr, psw);
         }
     }
 
@@ -84,7 +62,6 @@ namespace Game.Tests
         {
             // the method indexes of RPCServerVersion's Server.GateServer rows
             RPCNetworkMgr.AddExecuterIndxer(4038760494, 1);
-            RPCNetworkMgr.AddExecuterIndxer(2214271257, 0);
             mListener.Start();
             Assert.True(mClient.Connect("127.0.0.1", ((IPEndPoint)mListener.LocalEndpoint).Port));
             mServer = new NetConnection(mListener.AcceptTcpClient());
@@ -113,20 +90,17 @@ namespace Game.Tests
         public void WaitGetsTheReplyOrTimesOut()
         {
             var pkg = new PackageWriter();
-            Server.H_RPCRoot.smInstance.HGet_GateServer(pkg).TestRPCVersion(pkg, 7, 7);
+            Server.H_RPCRoot.smInstance.HGet_GateServer(pkg).ClientTryLogin(pkg, "hero", "secret");
             sbyte ok = -1;
-            int sum = 0;
             bool? replyTimedOut = null;
-            pkg.WaitDoCommandWithTimeOut(5, mClient, CommandTargetType.Key, "HGet_GateServer.TestRPCVersion").OnFarCallFinished = (io, bTimeOut, context) =>
+            pkg.WaitDoCommand(mClient, CommandTargetType.DefaultType, "HGet_GateServer.ClientTryLogin").OnFarCallFinished = (io, bTimeOut, context) =>
             {
                 replyTimedOut = bTimeOut;
                 io.Read(out ok);
-                io.Read(out sum);
             };
             TickUntil(() => replyTimedOut != null);
             Assert.Equal(false, replyTimedOut);
             Assert.Equal(1, ok);
-            Assert.Equal(14, sum);
 
             // RPC_Ping has no executer on the peer, so no reply comes
             pkg = new PackageWriter();
