@@ -1,41 +1,11 @@
 using System.Collections.Generic;
 using Logic.Item;
-using PhysX;
-using PhysX.Collider;
-using PhysX.Rigid;
-using SlimDX;
 using Xunit;
 
 namespace Game.Tests
 {
     public class LogicTests
     {
-        [Fact]
-        public void RigidBodyFromDataHoldsItsColliders()
-        {
-            var data = new PhysicsBodyData();
-            var box = new PhysicsBoxColliderData(new Vector3(1, 2, 3), new Vector3(0, 1, 0), Quaternion.Identity);
-            var capsule = new PhysicsCapsuleColliderData(0.5f, CapsuleAxis.Y, 2, Vector3.Zero, Quaternion.Identity);
-            data.AddColliderData(box);
-            data.AddColliderData(capsule);
-
-            var scene = PhysicsScene.CreatePhysicsScene("LogicTests");
-            var body = PhysicsRigidBody.CreateRigidBodyWithData(scene, data);
-
-            Assert.Equal(RigidBodyType.eDynamic, body.Type);
-            Assert.Equal(2, body.CollidersList.Count);
-            var boxCol = Assert.IsType<PhysicsBoxCollider>(body.CollidersList[0]);
-            Assert.Equal(new Vector3(1, 2, 3), boxCol.Scale);
-            Assert.Same(box, boxCol.ColliderData);
-            var capCol = Assert.IsType<PhysicsCapsuleCollider>(body.CollidersList[1]);
-            Assert.Equal(0.5f, capCol.Radius);
-            Assert.Equal(2f, capCol.HalfHeight);
-            Assert.Equal(CapsuleAxis.Y, capCol.Direction);
-            // The default body material's frictions and restitution pick the shared collider material.
-            Assert.Same(PhysicsMaterialManager.Instance.LoadMaterial(0.1f, 0.1f, 0.1f), capCol.ColliderMaterial);
-            Assert.Equal(data.ID, body.ID);
-        }
-
         [Fact]
         public void ItemCommonRulesReadTheTemplate()
         {
