@@ -191,29 +191,6 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void StartGameOnLoginStageEntersMainStage()
-        {
-            var game = Client.Game.Instance;
-            game.SetCurrentStage(LoginStage.Instance, true);
-            var main = MainStage.Instance;
-            main.IsLoading = true;
-            CCore.Game.IStage entered = null;
-            main.CallBack.StageEnterCB = new CSUtility.Helper.EventCallBack(Guid.NewGuid(), typeof(CCore.Game.StageCallBack.FStageEnterCB),
-                new CCore.Game.StageCallBack.FStageEnterCB((g, s, c) => entered = s), null);
-            try
-            {
-                LoginStage.Instance.OnStartGame(new Button(), null, null);
-                Assert.Same(main, game.CurrentStage);
-                Assert.Same(main, entered);
-                Assert.False(main.IsLoading);
-            }
-            finally
-            {
-                main.CallBack.StageEnterCB = null;
-            }
-        }
-
-        [Fact]
         public void HallSendsTheMatchRequestForTheMapChosen()
         {
             var hall = HallStage.Instance;

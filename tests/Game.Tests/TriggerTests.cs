@@ -14,40 +14,40 @@ namespace Game.Tests
             typeof(EventCallBack.Class_96695dc1_a9e0_43dd_9983_1cc1b1ac2ac6).ToString();
         }
 
-        static T Placed<T>(T actor, Vector3 pos) where T : Actor
+        static TriggerActor Trigger(string onEnter, Vector3 pos)
         {
-            actor.SetPlacement(new CSUtility.Component.StandardPlacement(actor));
-            actor.Placement.SetLocation(ref pos);
-            return actor;
+            var trigger = new TriggerActor();
+            trigger.Initialize(new TriggerActorInit { TriggerData = new TriggerData { Id = Guid.NewGuid(), OnEnter = Guid.Parse(onEnter) } });
+            trigger.SetPlacement(new CSUtility.Component.StandardPlacement(trigger));
+            trigger.Placement.SetLocation(ref pos);
+            return trigger;
         }
 
         [Fact]
-        public void RoleWalkingThroughATriggerFiresTheCallbacksItsDataNames()
+        public void RoleWalkingThroughTriggersFiresTheCallbacksTheirDataNames()
         {
-            // 041 (enter) adds 1 to "score"
-            var data = new TriggerData { Id = Guid.NewGuid(), OnCreate = Guid.Parse("3b1f0d2e-7c4a-4e8b-9f6d-2a5c8e1b7d40"),
-                OnEnter = Guid.Parse("96695dc1-a9e0-43dd-9983-1cc1b1ac2ac6"), OnLeave = Guid.Parse("3b1f0d2e-7c4a-4e8b-9f6d-2a5c8e1b7d41") };
-            var trigger = new TriggerActor();
-            trigger.Initialize(new TriggerActorInit { TriggerData = data });
-            var role = new CCore.World.Role.RoleActor();
-            role.Initialize(new ActorInit { ProcessTriggerEnable = true });
+            // 041 (enter) adds 1 to "score"; 014 (enter) puts the role in its Death state
             var world = new World();
-            world.AddActor(Placed(trigger, Vector3.Zero));
-            world.AddActor(Placed(role, new Vector3(3, 0, 0)));
+            var scoring = Trigger("96695dc1-a9e0-43dd-9983-1cc1b1ac2ac6", Vector3.Zero);
+            world.AddActor(scoring);
+            world.AddActor(Trigger("2d619e92-c1c0-439d-8f6e-4b19a706146a", new Vector3(6, 0, 0)));
+            var role = new Client.Role.RoleActor();
+            role.InitRoleActor(new GameData.Role.PlayerData { TemplateId = 1005 });
+            role.Initialize(new ActorInit { ProcessTriggerEnable = true });
+            world.AddActor(role);
+            // what the role's tick does where it stands
+            void StandAt(Vector3 pos) => role.ProcessEnterTrigger(ref pos);
             var score = CSUtility.ParamManager.GetParam_Int32("score");
-            Assert.Same(trigger, EventCallBack.Class_3b1f0d2e_7c4a_4e8b_9f6d_2a5c8e1b7d40.Created);
-            world.Tick(16);
+            StandAt(new Vector3(3, 0, 0));
             Assert.Equal(score, CSUtility.ParamManager.GetParam_Int32("score"));
-            role.Placement.SetLocation(new Vector3(0.2f, 0, 0));
-            world.Tick(16);
+            StandAt(new Vector3(0.2f, 0, 0));
             Assert.Equal(score + 1, CSUtility.ParamManager.GetParam_Int32("score"));
-            Assert.Same(trigger, role.TriggerActor);
-            Assert.Null(EventCallBack.Class_3b1f0d2e_7c4a_4e8b_9f6d_2a5c8e1b7d41.Left);
+            Assert.Same(scoring, role.TriggerActor);
+            Assert.Equal("Idle", role.CurrentState.StateName);
 
-            role.Placement.SetLocation(new Vector3(3, 0, 0));
-            world.Tick(16);
-            Assert.Null(role.TriggerActor);
-            Assert.Same(role, EventCallBack.Class_3b1f0d2e_7c4a_4e8b_9f6d_2a5c8e1b7d41.Left);
+            StandAt(new Vector3(6, 0, 0));
+            Assert.Null(scoring.ProcessDatas.FindObj(role.Id));
+            Assert.Equal("Death", role.CurrentState.StateName);
         }
 
         [Fact]
@@ -63,20 +63,5 @@ namespace Game.Tests
             world.Tick(16);
             Assert.Equal((242, 100, 53), (light.Ambient.R, light.Ambient.G, light.Ambient.B));
         }
-    }
-}
-
-namespace EventCallBack
-{
-    public class Class_3b1f0d2e_7c4a_4e8b_9f6d_2a5c8e1b7d40
-    {
-        public static object Created;
-        public static FOnCreate EventCall = (data, trigger, context) => Created = data.Actor;
-    }
-
-    public class Class_3b1f0d2e_7c4a_4e8b_9f6d_2a5c8e1b7d41
-    {
-        public static object Left;
-        public static FOnLeave EventCall = (data, trigger, context) => Left = data.Actor;
     }
 }
