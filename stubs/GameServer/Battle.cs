@@ -57,6 +57,11 @@ namespace GameServer
         /// The chief's gold when its battle begins (TryEnterGame): a stand-in setting.
         /// </summary>
         public static int StartGold = 1000;
+        /// <summary>
+        /// The seconds a match request waits, as a server waits for players, before its hall's
+        /// MatchSuc is pushed: a stand-in setting.
+        /// </summary>
+        public static int MatchWait = 5;
 
         /// <summary>
         /// The items each chief bought here by their id, with their templates.

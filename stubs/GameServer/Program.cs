@@ -6,8 +6,10 @@
  * the Server.H_* proxy set (RPCServerVersion's table) picks the executer, which reads the
  * arguments in the proxy's order and returns the reply. It answers from what it was sent: the
  * accounts it was told to create live as long as the process. A match request opens a hall of the
- * map asked for with the one player in it (the stand-in matches no one else); the player's state
- * changes move the hall on (MatchSuc, SelectHero, AllSelected, EnterMaped), each pushed to the
+ * map asked for with the one player in it (the stand-in matches no one else) and waits
+ * ServerRoot.MatchWait seconds, as a server waits for players; then the main loop pushes MatchSuc.
+ * The hall exit the client sends while it waits drops the request, and no MatchSuc follows. The
+ * player's state changes move the hall on (SelectHero, AllSelected, EnterMaped), each pushed to the
  * client as RPC_HallRoleChange; TryEnterGame answers with RPC_EnterMap. Pushes go out after the
  * reply to the call that caused them.
  */
@@ -66,6 +68,7 @@ namespace GameServer
                 string op;
                 while (lines.TryTake(out op))
                     Operate(op, connections);
+                ServerRoot.PushMatches();
                 foreach (var push in ServerRoot.Pushes)
                     push.Value.DoCommand(push.Key, CommandTargetType.DefaultType);
                 ServerRoot.Pushes.Clear();
@@ -135,6 +138,21 @@ namespace GameServer
             Pushes.Add(new KeyValuePair<NetConnection, PackageWriter>(conn, pkg));
         }
 
+        /// <summary>
+        /// Pushes MatchSuc for each hall whose match request has waited MatchWait seconds.
+        /// </summary>
+        public static void PushMatches()
+        {
+            foreach (var hall in Halls)
+            {
+                if (hall.Value.MatchAt != 0 && Environment.TickCount64 >= hall.Value.MatchAt)
+                {
+                    hall.Value.MatchAt = 0;
+                    hall.Value.Push(hall.Key, EHallState.MatchSuc);
+                }
+            }
+        }
+
         public static PackageWriter Result(sbyte result)
         {
             var reply = new PackageWriter();
@@ -151,6 +169,10 @@ namespace GameServer
         public HallsData Data = new HallsData();
         public Guid MapSourceId;
         public List<MacthingInfo> Players = new List<MacthingInfo>();
+        /// <summary>
+        /// The tick count (ms) at which the waiting match request is matched; 0 once it is.
+        /// </summary>
+        public long MatchAt;
 
         /// <summary>
         /// Whether every player has come to the state.
@@ -236,7 +258,8 @@ namespace GameServer
 
         /// <summary>
         /// Opens a hall of the type and map asked for with the player in slot 0: 1 and the hall's
-        /// id, then the hall (MatchSuc) is pushed. 0 when no account is logged in here.
+        /// id; the hall (MatchSuc) is pushed after MatchWait seconds (PushMatches). 0 when no account
+        /// is logged in here.
         /// </summary>
         [RPCMethod(0, false, false)]
         public PackageWriter TryMatchingHall(NetConnection conn, int halltype, int addtype, Guid mapsourceid)
@@ -257,7 +280,7 @@ namespace GameServer
             ServerRoot.Halls[conn] = hall;
             var reply = ServerRoot.Result(1);
             reply.Write(hall.Data.HallId);
-            hall.Push(conn, EHallState.MatchSuc);
+            hall.MatchAt = Environment.TickCount64 + ServerRoot.MatchWait * 1000;
             return reply;
         }
 
@@ -265,7 +288,7 @@ namespace GameServer
         /// The player's state in its hall (MatchingType) and hero (65535 keeps it): 1, the state and
         /// the hero; 2 and an error byte without a hall. The hall moves on when everyone is ready
         /// (SelectHero), has picked (SelectHero again) or has locked in (AllSelected, EnterMaped);
-        /// ExitHall leaves it.
+        /// ExitHall leaves it (while the match request waits, it drops the request).
         /// </summary>
         [RPCMethod(0, false, false)]
         public PackageWriter ChangeMatchingHallState(NetConnection conn, byte state, ushort heroid)
@@ -280,7 +303,11 @@ namespace GameServer
             }
             var info = hall.Players[0];
             if (state == (byte)MatchingType.ExitHall)
+            {
                 ServerRoot.Halls.Remove(conn);
+                if (hall.MatchAt != 0)
+                    Console.WriteLine("match request dropped: no MatchSuc follows");
+            }
             else
             {
                 info.StateType = System.Math.Max(info.StateType, state);

@@ -115,8 +115,10 @@ namespace Game.Tests
             RPCNetworkMgr.AddExecuterIndxer(0x7E57C700, 1);
             RPCNetworkMgr.AddExecuterIndxer(0x7E57C701, 16);
             RPCNetworkMgr.AddExecuterIndxer(0x7E57C702, 10);
+            RPCNetworkMgr.AddExecuterIndxer(GameServer.GateServer.TryMatchingHallHash, 16);
+            RPCNetworkMgr.AddExecuterIndxer(GameServer.GateServer.ChangeMatchingHallStateHash, 10);
             // the test form folder, with the hall's forms
-            SharedState.UseForms("1v1", "HeroHead");
+            SharedState.UseForms("1v1", "HeroHead", "MatchingSuccess");
         }
 
         public ClientTests()
@@ -226,6 +228,34 @@ namespace Game.Tests
             Assert.Equal(AppConfig.Instance.DefaultMapId, gate.Map);
             Assert.Equal(gate.HallId, hall.MatchedHallId);
             Assert.Equal(AppConfig.Instance.DefaultMapId, MainStage.Instance.Mapsourceid);
+        }
+
+        [Fact]
+        public void AModeButtonDuringTheQueueLeavesIt()
+        {
+            using var state = new SharedState();
+            CCore.Game.Game.smInstance = new TestGame();
+            // no queue left from another test
+            HallStage.Instance.LeaveConfrontation();
+            Client.Game.Instance.SetCurrentStage(HallStage.Instance);
+            mServer.Root = new GameServer.ServerRoot();
+            GameServer.ServerRoot.Players[mServer] = ClientPeerExe.Account;
+            GameServer.ServerRoot.MatchWait = 0;
+            var match = (TextBlock)HallStage.Instance.Confrontation.FindControl("match");
+            // 5v5 asks for a match; 3v3 while the queue's clock runs leaves it
+            SkillTests.Touch<CCore.MsgProc.Behavior.TouchDown>(1030, 320);
+            SkillTests.Touch<CCore.MsgProc.Behavior.TouchUp>(1030, 320);
+            TickUntil(() => match.Text == "StopMatch");
+            Assert.Equal("StopMatch", match.Text);
+            SkillTests.Touch<CCore.MsgProc.Behavior.TouchDown>(770, 320);
+            SkillTests.Touch<CCore.MsgProc.Behavior.TouchUp>(770, 320);
+            TickUntil(() => !GameServer.ServerRoot.Halls.ContainsKey(mServer));
+            // the request is dropped: its wait has passed, and no MatchSuc goes out
+            GameServer.ServerRoot.PushMatches();
+            Assert.DoesNotContain(GameServer.ServerRoot.Pushes, p => p.Key == mServer);
+            Assert.Equal("Start", match.Text);
+            Assert.True(HallStage.Instance.Confrontation.FindControl("5v5").HitTestVisible);
+            GameServer.ServerRoot.Players.Remove(mServer);
         }
 
         [Fact]

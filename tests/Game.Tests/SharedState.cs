@@ -1,8 +1,8 @@
 /*
  * What the tests share, taken when made and put back on Dispose: the saved user settings (which
  * AndroidHost, run from the test folder, reads too; in memory they are forgotten), the game, its gate
- * connection, the publish folder's URL and the chief in the emptied main world. A test that changes
- * them starts with `using var state = new SharedState();`.
+ * connection, the publish folder's URL, the chief in the emptied main world and the server stand-in's
+ * match wait. A test that changes them starts with `using var state = new SharedState();`.
  */
 using System;
 using System.IO;
@@ -16,6 +16,7 @@ namespace Game.Tests
         readonly CCore.Game.Game mGame = CCore.Game.Game.smInstance;
         readonly CSUtility.Net.NetConnection mGate = CCore.Engine.Instance.Client.GateSvrConnect;
         readonly string mUrl = CSUtility.Program.DownloadServerPublishFolderUrl;
+        readonly int mMatchWait = GameServer.ServerRoot.MatchWait;
 
         /// <summary>
         /// CallbackTests' form folder (the game's test forms), with these forms of the game's own copied in.
@@ -37,6 +38,7 @@ namespace Game.Tests
             CCore.Game.Game.smInstance = mGame;
             CCore.Engine.Instance.Client.GateSvrConnect = mGate;
             CSUtility.Program.DownloadServerPublishFolderUrl = mUrl;
+            GameServer.ServerRoot.MatchWait = mMatchWait;
             Client.Stage.MainStage.Instance.ClientChiefRole = null;
             CCore.Client.MainWorldInstance.Cleanup();
         }

@@ -79,7 +79,7 @@ namespace Game.Tests
             return Client.UI.MainUIManager.Instance.CombatWinForm.FindControl(name);
         }
 
-        static bool Touch<T>(int x, int y) where T : CCore.MsgProc.Behavior.TouchBehavior, new()
+        internal static bool Touch<T>(int x, int y) where T : CCore.MsgProc.Behavior.TouchBehavior, new()
         {
             var beh = new T() { X = x, Y = y };
             var process = Client.Game.Instance.RootUIMsg.FindBehavior(beh);

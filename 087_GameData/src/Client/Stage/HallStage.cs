@@ -391,7 +391,7 @@ namespace Client.Stage
         }
 
         /// <summary>
-        /// This restores the idle state of the mode screen. It reads the 5v5, 3v3, 1v1 and single
+        /// This restores the idle state of the mode screen. It reads the 5v5, 1v1 and single
         /// buttons and the timer grid from the last EnterConfrontation.
         /// </summary>
         public void SetUiEnable()
@@ -399,7 +399,6 @@ namespace Client.Stage
             UIMatchTimeGrid.Visibility = UISystem.Visibility.Hidden;
             UIMatch5v5.HitTestVisible = true;
             UIMatch1v1.HitTestVisible = true;
-            UIMatch3v3.HitTestVisible = true;
             UIMatchSingle.HitTestVisible = true;
             if (UIMatchbut != null)
             {
@@ -426,7 +425,6 @@ namespace Client.Stage
             UIMatch5v5.HitTestVisible = false;
             UIMatchSingle.HitTestVisible = false;
             UIMatch1v1.HitTestVisible = false;
-            UIMatch3v3.HitTestVisible = false;
             UIMatch5v5.Opacity = 0.3f;
             UIMatchSingle.Opacity = 0.3f;
             if (UIMatch1v1 != null)
