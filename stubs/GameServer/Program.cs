@@ -179,14 +179,6 @@ namespace GameServer
         public long MatchAt;
 
         /// <summary>
-        /// Whether every player has come to the state.
-        /// </summary>
-        public bool All(MatchingType state)
-        {
-            return Players.TrueForAll(p => p.StateType >= (byte)state);
-        }
-
-        /// <summary>
         /// Pushes RPC_HallRoleChange in the state: HallsData, byte count, count x (MacthingInfo,
         /// AccountInfo).
         /// </summary>
@@ -275,7 +267,7 @@ namespace GameServer
 
         /// <summary>
         /// The player's state in its hall (MatchingType) and hero (65535 keeps it): 1, the state and
-        /// the hero; 2 and an error byte without a hall. The hall moves on when everyone is ready
+        /// the hero; 2 and an error byte without a hall. The hall moves on when its player is ready
         /// (SelectHero), has picked (SelectHero again) or, while it selects heroes, has locked in
         /// (AllSelected, EnterMaped); ExitHall leaves it (while the match request waits, it drops
         /// the request).
@@ -303,11 +295,11 @@ namespace GameServer
                 info.StateType = System.Math.Max(info.StateType, state);
                 if (heroid != ushort.MaxValue)
                     info.HeroId = heroid;
-                if (state == (byte)MatchingType.ReadyToSelectRole && hall.All(MatchingType.ReadyToSelectRole))
+                if (state == (byte)MatchingType.ReadyToSelectRole)
                     hall.Push(conn, EHallState.SelectHero);
                 else if (state == (byte)MatchingType.PreSelect && heroid != ushort.MaxValue)
                     hall.Push(conn, EHallState.SelectHero);
-                else if (state == (byte)MatchingType.SelectRoleed && hall.Data.ActiveState == (byte)EHallState.SelectHero && hall.All(MatchingType.SelectRoleed))
+                else if (state == (byte)MatchingType.SelectRoleed && hall.Data.ActiveState == (byte)EHallState.SelectHero)
                 {
                     hall.Push(conn, EHallState.AllSelected);
                     hall.Push(conn, EHallState.EnterMaped);

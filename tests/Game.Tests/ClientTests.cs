@@ -236,6 +236,39 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ASecondConfirmEntersTheMapOnce()
+        {
+            using var state = new SharedState();
+            CCore.Game.Game.smInstance = new TestGame();
+            HallStage.Instance.LeaveConfrontation();
+            Client.Game.Instance.SetCurrentStage(HallStage.Instance);
+            mServer.Root = new GameServer.ServerRoot();
+            GameServer.ServerRoot.Players[mServer] = ClientPeerExe.Account;
+            var console = Console.Out;
+            var log = new System.IO.StringWriter();
+            Console.SetOut(log);
+            try
+            {
+                var hall = HallStage.Instance;
+                hall.MatchingHall(EHallType.Single, AppConfig.Instance.DefaultMapId);
+                TickUntil(() => GameServer.ServerRoot.Halls.ContainsKey(mServer));
+                hall.ChangeMatchingHallState(MatchingType.ReadyToSelectRole, 65535);
+                hall.ChangeMatchingHallState(MatchingType.SelectRoleed, 1001);
+                hall.ChangeMatchingHallState(MatchingType.SelectRoleed, 1001);
+                TickUntil(() => log.ToString().Split("SelectRoleed").Length == 3);
+                Assert.Single(System.Text.RegularExpressions.Regex.Matches(log.ToString(), "RPC_HallRoleChange EnterMaped"));
+            }
+            finally
+            {
+                Console.SetOut(console);
+                HallStage.Instance.LeaveConfrontation();
+                GameServer.ServerRoot.Pushes.RemoveAll(p => p.Key == mServer);
+                GameServer.ServerRoot.Halls.Remove(mServer);
+                GameServer.ServerRoot.Players.Remove(mServer);
+            }
+        }
+
+        [Fact]
         public void HeroClickPreSelectsConfirmLocksInAndReadyPlayersShow()
         {
             var form = new WinForm();
