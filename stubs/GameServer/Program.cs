@@ -18,6 +18,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -436,8 +437,11 @@ namespace GameServer
             Console.WriteLine("GM_ReportPerfCounter target {0} session {1}{2}", target, session, values == null ? ": not the names pushed for it" : "");
             for (int i = 0; values != null && i < values.Length; i++)
             {
-                var pc = (CSUtility.Performance.RPCPerfQuery.PfValue_PerfCounter)values[i];
-                Console.WriteLine("  {0}: AvgTime {1} AvgHit {2} MaxTimeInCounter {3}", names[i], pc.AvgTime, pc.AvgHit, pc.MaxTimeInCounter);
+                var pc = values[i] as CSUtility.Performance.RPCPerfQuery.PfValue_PerfCounter;
+                if (pc != null)
+                    Console.WriteLine("  {0}: AvgTime {1} AvgHit {2} MaxTimeInCounter {3}", names[i], pc.AvgTime, pc.AvgHit, pc.MaxTimeInCounter);
+                else
+                    Console.WriteLine("  {0}: {1}", names[i], string.Join(", ", ((CSUtility.Performance.RPCPerfQuery.PfValue_Data)values[i]).ValueDatas.Select(v => v.ValueName + " " + v.Value)));
             }
         }
     }

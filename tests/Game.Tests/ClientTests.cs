@@ -133,9 +133,23 @@ namespace Game.Tests
 
         public void Dispose()
         {
+            GameServer.ServerRoot.Players.Remove(mServer);
+            GameServer.ServerRoot.Halls.Remove(mServer);
+            GameServer.ServerRoot.Pushes.RemoveAll(p => p.Key == mServer);
             CCore.Engine.Instance.Client.GateSvrConnect.Disconnect();
             mServer.Disconnect();
             mListener.Stop();
+        }
+
+        // The hall stage in a new game, no queue left from another test; its gate the server stand-in
+        // with the peer's account logged in.
+        void EnterHallOnTheStandIn()
+        {
+            CCore.Game.Game.smInstance = new TestGame();
+            HallStage.Instance.LeaveConfrontation();
+            Client.Game.Instance.SetCurrentStage(HallStage.Instance);
+            mServer.Root = new GameServer.ServerRoot();
+            GameServer.ServerRoot.Players[mServer] = ClientPeerExe.Account;
         }
 
         void TickUntil(Func<bool> done)
@@ -211,12 +225,7 @@ namespace Game.Tests
         public void AModeButtonDuringTheQueueLeavesIt()
         {
             using var state = new SharedState();
-            CCore.Game.Game.smInstance = new TestGame();
-            // no queue left from another test
-            HallStage.Instance.LeaveConfrontation();
-            Client.Game.Instance.SetCurrentStage(HallStage.Instance);
-            mServer.Root = new GameServer.ServerRoot();
-            GameServer.ServerRoot.Players[mServer] = ClientPeerExe.Account;
+            EnterHallOnTheStandIn();
             GameServer.ServerRoot.MatchWait = 0;
             var match = (TextBlock)HallStage.Instance.Confrontation.FindControl("match");
             // 5v5 asks for a match; 3v3 while the queue's clock runs leaves it
@@ -232,18 +241,13 @@ namespace Game.Tests
             Assert.DoesNotContain(GameServer.ServerRoot.Pushes, p => p.Key == mServer);
             Assert.Equal("Start", match.Text);
             Assert.True(HallStage.Instance.Confrontation.FindControl("5v5").HitTestVisible);
-            GameServer.ServerRoot.Players.Remove(mServer);
         }
 
         [Fact]
         public void ASecondConfirmEntersTheMapOnce()
         {
             using var state = new SharedState();
-            CCore.Game.Game.smInstance = new TestGame();
-            HallStage.Instance.LeaveConfrontation();
-            Client.Game.Instance.SetCurrentStage(HallStage.Instance);
-            mServer.Root = new GameServer.ServerRoot();
-            GameServer.ServerRoot.Players[mServer] = ClientPeerExe.Account;
+            EnterHallOnTheStandIn();
             var console = Console.Out;
             var log = new System.IO.StringWriter();
             Console.SetOut(log);
@@ -261,10 +265,6 @@ namespace Game.Tests
             finally
             {
                 Console.SetOut(console);
-                HallStage.Instance.LeaveConfrontation();
-                GameServer.ServerRoot.Pushes.RemoveAll(p => p.Key == mServer);
-                GameServer.ServerRoot.Halls.Remove(mServer);
-                GameServer.ServerRoot.Players.Remove(mServer);
             }
         }
 
