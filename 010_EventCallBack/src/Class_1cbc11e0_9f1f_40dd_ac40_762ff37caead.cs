@@ -3,8 +3,8 @@
  * When fiber debugging is enabled and the event context allows breaking, the handler first records
  * its three arguments by name under one breakpoint id. If that breakpoint is switched on, it
  * pauses and then reads the three values back, so the call receives whatever values the debugger
- * left. Any exception, including one thrown by the forwarded call, ends the handler without being
- * reported.
+ * left. Any exception, including one thrown by the forwarded call, ends the handler after being
+ * written to the log.
  */
 namespace EventCallBack
 {
@@ -52,8 +52,9 @@ namespace EventCallBack
                 }
                 global::Client.UI.MainUIManager.Instance. LeftScreenButtonUp(fiberInvokeSender,fiberInvokeE,fiberInvokeContext);
             }
-            catch( global::System.Exception )
+            catch( global::System.Exception ex )
             {
+                CCore.Log.FileLog.WriteLine("Class_1cbc11e0_9f1f_40dd_ac40_762ff37caead.Invoke调用出错! " + ex.ToString(), true);
             }
         }
     }
