@@ -35,7 +35,8 @@ namespace EventCallBack {
                 // Without debugging, the original arguments pass through unchanged.
                 Client.UI.MainUIManager.Instance.SkillLevelUpClick(senderValue, behaviorValue, contextValue);
             }
-            catch (Exception) {
+            catch (Exception ex) {
+                CCore.Log.FileLog.WriteLine("Class_1d45a72e_26c9_427f_a912_62dfbf33cb7b.Invoke调用出错! " + ex.ToString(), true);
             }
         }
         /// <summary>
