@@ -126,6 +126,7 @@ namespace EventCallBack
             }
             catch (Exception exception)
             {
+                CCore.Log.FileLog.WriteLine("Class_20090875_20e8_4cda_b57f_22e99ecc5246.Invoke调用出错! " + exception.ToString(), true);
             }
         }
     }
