@@ -4,7 +4,7 @@
  * of "Communication", and the form is shown. When Program.EnableFiberDebug is on and the context
  * can break, each step reports its values to RunnerManager; if that step's BreakEnable flag is
  * set, the step pauses and then reads its inputs back, so values edited during the pause take
- * effect. Any exception ends the click without a trace.
+ * effect. Any exception ends the click and is written to the log.
  */
 using System;
 using CCore.MsgProc;
@@ -91,7 +91,7 @@ namespace EventCallBack
             string formName = "";
             UIInterface communicationForm = null;
             // Every failure path, including a failed cast from UIInterface to WinForm, lands in
-            // the empty catch, so the click simply does nothing further.
+            // the catch, which writes it to the log and ends the click.
             try
             {
                 // The form names are set fresh before each lookup so the debugger can see and edit
@@ -306,8 +306,9 @@ namespace EventCallBack
                     ( (WinForm)communicationForm ).Show();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_75fda314_02bb_4c50_b3fb_7ed376b389c6.Invoke调用出错! " + ex.ToString(), true);
             }
         }
 
