@@ -1074,6 +1074,7 @@ namespace EventCallBack
             }
             catch (Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_85dc54c1_15a3_4102_8200_5df25ab32887.Invoke调用出错! " + ex.ToString(), true);
             }
         }
         #endregion
