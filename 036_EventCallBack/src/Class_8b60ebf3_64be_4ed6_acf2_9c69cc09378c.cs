@@ -78,8 +78,9 @@ namespace EventCallBack
 					CSUtility.Support.Runner.RunnerManager.Instance.GatherDataValue(context, CSUtility.Support.IHelper.GuidTryParse("3422a12e-f173-4bd2-9970-cb63f84b77e3"), "输出", ((UISystem.WinBase)form_9378beee_477f_4825_a331_1c3fac27fddd).Visibility, typeof(UISystem.Visibility), false);
 				}
 			}
-			catch (System.Exception)
+			catch (System.Exception ex)
 			{
+				CCore.Log.FileLog.WriteLine("Class_8b60ebf3_64be_4ed6_acf2_9c69cc09378c.Invoke调用出错! " + ex.ToString(), true);
 			}
 		}
 	}
