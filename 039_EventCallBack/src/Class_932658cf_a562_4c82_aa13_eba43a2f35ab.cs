@@ -463,7 +463,7 @@ namespace EventCallBack
                     }
                 }
                 // A raw cast, as in the binding method. A null or non-WinBase result throws and
-                // falls into the silent catch at the end.
+                // falls into the catch at the end, which logs it.
                 _WinBase0 = ((UISystem.WinBase)_UIInterface0).FindControlInParentForm(_string02);
                 if (_WinBase0 == null)
                 {
@@ -660,8 +660,9 @@ namespace EventCallBack
                 // the same index.
                 CSUtility.Support.Logic.ForLoopMethod(_delegate_param0_1, _delegate01, _context01);
             }
-            catch (System.Exception)
+            catch (System.Exception exc)
 			{
+				CCore.Log.FileLog.WriteLine("Class_932658cf_a562_4c82_aa13_eba43a2f35ab.Invoke调用出错! " + exc.ToString(), true);
 			}
 		}
 	}
