@@ -64,7 +64,7 @@ namespace EventCallBack
             object value = CSUtility.Support.Runner.RunnerManager.Instance.GetDataValue(CSUtility.Support.IHelper.GuidTryParse(nodeId), name);
             // This cast unboxes, so the value held by the debugger must be exactly T. An int
             // stored where a float is asked for throws InvalidCastException, and the catch in
-            // Invoke then ends the handler quietly.
+            // Invoke then ends the handler and logs the error.
             return (T)value;
         }
 
@@ -371,8 +371,9 @@ namespace EventCallBack
                     Gather(context, "a8c6f4af-82f3-493c-b243-bcc822298c64", "返回值", ret, typeof(CCore.World.EffectActor), false);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_96695dc1_a9e0_43dd_9983_1cc1b1ac2ac6.Invoke调用出错! " + ex.ToString(), true);
             }
         }
     }
