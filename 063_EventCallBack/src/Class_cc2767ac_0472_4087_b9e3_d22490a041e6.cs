@@ -53,8 +53,9 @@ namespace EventCallBack
 
                 Client.UI.MainUIManager.Instance.OnFireSkillButtonDown(realsender_cc2767ac_0472_4087_b9e3_d22490a041e6, realInit_cc2767ac_0472_4087_b9e3_d22490a041e6, realContext_cc2767ac_0472_4087_b9e3_d22490a041e6);
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_cc2767ac_0472_4087_b9e3_d22490a041e6.Invoke调用出错! " + ex.ToString(), true);
             }
 
         }
