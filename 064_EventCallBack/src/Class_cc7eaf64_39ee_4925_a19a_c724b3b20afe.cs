@@ -68,6 +68,7 @@ namespace EventCallBack
 			}
 			catch (Exception ex)
 			{
+				CCore.Log.FileLog.WriteLine("Class_cc7eaf64_39ee_4925_a19a_c724b3b20afe.Invoke调用出错! " + ex.ToString(), true);
 			}
 		}
 		
