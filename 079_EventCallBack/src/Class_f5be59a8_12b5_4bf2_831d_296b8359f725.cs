@@ -60,8 +60,9 @@ namespace EventCallBack
                 MainUIManager.Instance.LeftScreenButtonDown(tempsender, tempe, tempcontext);
                 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_f5be59a8_12b5_4bf2_831d_296b8359f725.Invoke调用出错! " + ex.ToString(), true);
             } 
         }
 
