@@ -57,6 +57,7 @@ namespace EventCallBack
             }
             catch (Exception exception)
             {
+                CCore.Log.FileLog.WriteLine("Class_f6d30462_e36c_4f3e_8e1a_6718171c2237.Invoke调用出错! " + exception.ToString(), true);
             }
         }
     }
