@@ -59,8 +59,9 @@ namespace EventCallBack
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_f9e7e68b_f919_40eb_8a30_4a2aa97c71cc.Invoke调用出错! " + ex.ToString(), true);
             }
         }
     }
