@@ -47,7 +47,7 @@ namespace EventCallBack
                     {
                         CSUtility.Support.Runner.RunnerManager.Instance.Break(context, CSUtility.Support.IHelper.GuidTryParse( "fe30bdce-d805-433a-a9dc-fc00167f44f0" ), CSUtility.Support.IHelper.GuidTryParse( "a2c1a0db-da9d-465e-b0d6-7def80784b04" ));
                         // If a stored value has a different type, this cast throws, the catch
-                        // swallows it, and the minimap call is skipped.
+                        // logs it, and the minimap call is skipped.
                         ___sender = (UISystem.WinBase)CSUtility.Support.Runner.RunnerManager.Instance.GetDataValue(CSUtility.Support.IHelper.GuidTryParse( "a2c1a0db-da9d-465e-b0d6-7def80784b04" ), "sender");
                         ___e = (UISystem.Message.MouseEventArgs)CSUtility.Support.Runner.RunnerManager.Instance.GetDataValue(CSUtility.Support.IHelper.GuidTryParse( "a2c1a0db-da9d-465e-b0d6-7def80784b04" ), "e");
                         ___context = (CSUtility.Support.Fiber.EventContext)CSUtility.Support.Runner.RunnerManager.Instance.GetDataValue(CSUtility.Support.IHelper.GuidTryParse( "a2c1a0db-da9d-465e-b0d6-7def80784b04" ), "context");
@@ -57,6 +57,7 @@ namespace EventCallBack
             }
             catch ( System.Exception __ex__ )
             {
+                CCore.Log.FileLog.WriteLine("Class_fe30bdce_d805_433a_a9dc_fc00167f44f0.Invoke调用出错! " + __ex__.ToString(), true);
             }
 	    }
 	    public static UISystem.WinBase.FWinMouseMove EventCall = Invoke;
