@@ -134,8 +134,7 @@ CSUtility.Support.Runner.RunnerManager.Instance.Break(context, CSUtility.Support
 ExprParam_id10_ExprParam_686dc805_b7ff_420e_b98f_c3a96a15a280_controlName = (string)CSUtility.Support.Runner.RunnerManager.Instance.GetDataValue(CSUtility.Support.IHelper.GuidTryParse("686dc805-b7ff-420e-b98f-c3a96a15a280"), "controlName");
 }
 }
-// Unlike the callbacks, a null Parent here makes the empty catch at the end swallow the exception
-// without logging it.
+// As in the callbacks, a null Parent here throws, and the catch at the end logs the exception.
 ExprParam_id10_Output = sender.Parent.FindControlInParentForm(ExprParam_id10_ExprParam_686dc805_b7ff_420e_b98f_c3a96a15a280_controlName);
 // If the panel is missing, the click does nothing, and no message box is shown.
 if(ExprParam_id10_Output == null)
@@ -239,7 +238,10 @@ ExprParam_893d1c8c_f90e_4984_9ea2_943057326402_type = (VMessageBox.VMessageBoxTy
 VMessageBox.VMessageBox.Instance.Show(ExprParam_893d1c8c_f90e_4984_9ea2_943057326402_parent, ExprParam_893d1c8c_f90e_4984_9ea2_943057326402_title, ExprParam_893d1c8c_f90e_4984_9ea2_943057326402_info, ExprParam_893d1c8c_f90e_4984_9ea2_943057326402_type, (result)=> {Method_ok1b18b0af_7871_41bd_9e29_d452a196e5c7 (result, sender, behavior, context);}, (result)=> {Method_canclebe0b834e_0a48_4d66_b89a_4c0c644e2008 (result, sender, behavior, context);});
 }
 }
-catch(Exception){}
+catch(Exception ex)
+{
+CCore.Log.FileLog.WriteLine("Class_5e3358f9_71be_4ce4_a755_7f0cf714cc42.Invoke调用出错! " + ex.ToString(), true);
+}
 }
     }
 }
