@@ -1349,9 +1349,9 @@ namespace Client.Role
                     }
                     RoleData.RoleHP = num;
 
-                    // Both sides are this role's own FactionId, so with GameType 2 every HP change
-                    // updates the friend panel.
-                    if (this.RoleData.FactionId== RoleData.FactionId && GameType == 2)
+                    // With GameType 2, only roles of the chief's faction update the friend panel.
+                    var chiefRole = Client.Stage.MainStage.Instance.ClientChiefRole;
+                    if (chiefRole != null && chiefRole.RoleData.FactionId == RoleData.FactionId && GameType == 2)
                     {
                         MainUIManager.Instance.UpdateFriendValue(name, RoleData);
                     }
@@ -1518,9 +1518,12 @@ namespace Client.Role
         public void AddEffect(Guid effectId, float offsetX, float offsetY, float offsetZ,float scale = 1)
         {
             mTimeAddEffect.Begin();
-            // An empty effect id returns before End, so that counter stays open.
+            // An empty effect id ends the counter and returns.
             if (effectId == Guid.Empty)
+            {
+                mTimeAddEffect.End();
                 return;
+            }
 
             EffectVisualInit effectVisual = new EffectVisualInit();
             effectVisual.EffectTemplateID = effectId;
@@ -2099,7 +2102,7 @@ namespace Client.Role
 
             var matchInfo = Client.Stage.HallStage.Instance.MatchInfo;
             // HallPos is 1-based, so entry HallPos-1 is used.
-            if (matchInfo != null && matchInfo.Length >= pd.HallPos)
+            if (matchInfo != null && pd.HallPos >= 1 && matchInfo.Length >= pd.HallPos)
             {
                 Client.Stage.MatchingRoleInfo info = matchInfo[pd.HallPos - 1];
                 if (info != null)
