@@ -78,6 +78,8 @@ namespace Client.Skill
                 var pos = StartPos + MoveDir * percent * MoveDistance;
                 HostRole.Placement.SetLocation(ref pos);
             }
+            else if ((curTime - StartTime) / 1000.0f / Duration >= 1.0f)
+                return true;
 
             return false;
         }
