@@ -64,7 +64,7 @@ namespace Client_A.Phone
             set { mPhoneLanguage = value; }
         }
         /// <summary>
-        /// Maps the two-letter language to a locale tag; any language other than "en" or "cn" falls
+        /// Maps the two-letter language to a locale tag; any language other than "en", "cn" or "zh" falls
         /// back to "en_us".
         /// </summary>
         public string TruePhoneLanguage
@@ -76,6 +76,7 @@ namespace Client_A.Phone
                     case "en":
                         return "en_us";
                     case "cn":
+                    case "zh":
                         return "zh_cn";
                     default:
                         return "en_us";
