@@ -1190,6 +1190,12 @@ namespace GameData.Item
                     // This level from ItemCommon is replaced by the template's own level when
                     // ItemDonotRandomCreate is set.
                     mItemIntensifyLv = ItemCommon.Instance.GetIntensifyLevel(tpl.ItemQuality);
+                    mItemInsetGem_A = ushort.MaxValue;
+                    mItemInsetGem_B = ushort.MaxValue;
+                    mItemInsetGem_C = ushort.MaxValue;
+                    mItemInsetGem_D = ushort.MaxValue;
+                    mItemInsetGem_E = ushort.MaxValue;
+                    mItemInsetGem_F = ushort.MaxValue;
 
                     //固定属性
                     if (tpl.ItemDonotRandomCreate)
@@ -1360,7 +1366,7 @@ namespace GameData.Item
         public void EquipPunchingMax(byte max)
         {
             //puchingIndex（=0实孔id=65535 =1空心孔=0）
-            if (max >= 6) return;
+            if (max > 6) return;
             for (byte i = 0; i < max; i++)
             {
                 int randnum = ItemData.Rand.Next(0, 6);
@@ -1826,8 +1832,8 @@ namespace GameData.Item
             }
 
 
-            //再根据ItemRanAttributeMax随机若干条词缀
-            int randmaxnu = ItemCommon.Instance.GetRandomNumber(tpl.ItemRanAttributeMax, tpl.ItemQuality);
+            //再根据ItemExcellentMaxNum随机若干条词缀
+            int randmaxnu = ItemCommon.Instance.GetRandomNumber(tpl.ItemExcellentMaxNum, tpl.ItemQuality);
             if (randmaxnu == 0)
                 return;
             int randtotaloddstimse = 0;
