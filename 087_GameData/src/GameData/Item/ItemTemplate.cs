@@ -351,6 +351,9 @@ namespace GameData.Item
                 case ItemQuality.Common:
                     itemQualityName = "普通";
                     break;
+                case ItemQuality.Unknow:
+                    itemQualityName = "优秀";
+                    break;
                 case ItemQuality.Exquisite:
                     itemQualityName = "精良";
                     break;
@@ -360,8 +363,11 @@ namespace GameData.Item
                 case ItemQuality.Immortal:
                     itemQualityName = "不朽";
                     break;
-                case ItemQuality.Gods:
+                case ItemQuality.Unknow2:
                     itemQualityName = "传说";
+                    break;
+                case ItemQuality.Gods:
+                    itemQualityName = "神铸";
                     break;
                 case ItemQuality.Group:
                     itemQualityName = "套装";
@@ -2177,10 +2183,7 @@ namespace GameData.Item
             }
         }
         private List<IntIndexIdFarmeInt> mItemMaterial = new List<IntIndexIdFarmeInt>();
-        /// <summary>
-        /// Persisted under the same key "BuyCurrenceType" that BuyCurrenceType also uses.
-        /// </summary>
-        [DescriptionAttribute("合成物品需要消耗那种货币类型 Gold金币, PrivateGold绑定金币,Godgrace神恩,PrivateGodgrace绑定神恩,Ticket点券"), DisplayName("合成需求货币类型"), CategoryAttribute("物品合成"), CSUtility.Support.DataValue("BuyCurrenceType", true)]
+        [DescriptionAttribute("合成物品需要消耗那种货币类型 Gold金币, PrivateGold绑定金币,Godgrace神恩,PrivateGodgrace绑定神恩,Ticket点券"), DisplayName("合成需求货币类型"), CategoryAttribute("物品合成"), CSUtility.Support.DataValue("CurrenceType", true)]
         public CurrenceType CurrenceType
         {
             get
