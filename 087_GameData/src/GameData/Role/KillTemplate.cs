@@ -89,7 +89,7 @@ namespace GameData.Role
                 // written again.
                 IsDirty = (mName != value);
                 mName = value;
-                OnPropertyChanged("NickName");
+                OnPropertyChanged("Name");
             }
         }
 
