@@ -80,7 +80,7 @@ namespace GameData.Role
         public int KillMonsterCount
         {
             get { return mKillMonsterCount; }
-            set { mKillMonsterCount = value; SendPackage("mKillMonsterCount");}
+            set { mKillMonsterCount = value; SendPackage("KillMonsterCount");}
         }
 
         private int mHitMonDamage;
