@@ -48,6 +48,7 @@ namespace RPC_ExecuterNamespace
             Client.GameRPC recvObj = obj as Client.GameRPC;
             if (recvObj == null)
             {
+                ___PerfCounter.End();
                 return null;
             }
 
@@ -76,7 +77,10 @@ namespace RPC_ExecuterNamespace
             // IsValidCallTime judges pkg.RecvTime, and a false result drops the message before the
             // game sees it.
             if (RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.GameRPC:RPC_GetAskFriendMsg"))
+            {
+                ___PerfCounter.End();
                 return null;
+            }
 
             recvObj.RPC_GetAskFriendMsg( m_AsckType___1,m_com___2 );
             
@@ -111,6 +115,7 @@ namespace RPC_ExecuterNamespace
             Client.GameRPC recvObj = obj as Client.GameRPC;
             if (recvObj == null)
             {
+                ___PerfCounter.End();
                 return null;
             }
 
@@ -132,7 +137,10 @@ namespace RPC_ExecuterNamespace
                 RPCMethodAttr = Method.GetCustomAttributes(typeof(RPCMethodAttribute), true)[0] as RPCMethodAttribute;              
             }
             if (RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.GameRPC:RPC_UpdataFriend"))
+            {
+                ___PerfCounter.End();
                 return null;
+            }
 
             recvObj.RPC_UpdataFriend( m_type___1,m_com___2,m_AsckType___3 );
             
@@ -167,6 +175,7 @@ namespace RPC_ExecuterNamespace
             Client.GameRPC recvObj = obj as Client.GameRPC;
             if (recvObj == null)
             {
+                ___PerfCounter.End();
                 return null;
             }
 
@@ -185,7 +194,10 @@ namespace RPC_ExecuterNamespace
                 RPCMethodAttr = Method.GetCustomAttributes(typeof(RPCMethodAttribute), true)[0] as RPCMethodAttribute;              
             }
             if (RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.GameRPC:RPC_ReceiveTeamMsg"))
+            {
+                ___PerfCounter.End();
                 return null;
+            }
 
             recvObj.RPC_ReceiveTeamMsg( m_type___1,m_com___2 );
             
@@ -216,6 +228,7 @@ namespace RPC_ExecuterNamespace
             Client.GameRPC recvObj = obj as Client.GameRPC;
             if (recvObj == null)
             {
+                ___PerfCounter.End();
                 return null;
             }
 
@@ -243,7 +256,10 @@ namespace RPC_ExecuterNamespace
                 RPCMethodAttr = Method.GetCustomAttributes(typeof(RPCMethodAttribute), true)[0] as RPCMethodAttribute;              
             }
             if (RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.GameRPC:RPC_AddTalkMsg"))
+            {
+                ___PerfCounter.End();
                 return null;
+            }
 
             recvObj.RPC_AddTalkMsg( m_type___1,m_name___2,m_str___3,m_diyPtr___4 );
             

@@ -66,6 +66,7 @@ namespace RPC_ExecuterNamespace
             Client.GameRPC o = obj as Client.GameRPC;
             if (o == null)
             {
+                ___PerfCounter.End();
                 return null;
             }
             ulong SelfUserId;
@@ -95,6 +96,7 @@ namespace RPC_ExecuterNamespace
                 {
                     if (!connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.GameRPC:RPC_PlayerKillHint"))
                     {
+                        ___PerfCounter.End();
                         return null;
                     }
                 }
@@ -128,6 +130,7 @@ namespace RPC_ExecuterNamespace
             Client.GameRPC o = obj as Client.GameRPC;
             if (o == null)
             {
+                ___PerfCounter.End();
                 return null;
             }
             RPC.DataReader param;
@@ -147,6 +150,7 @@ namespace RPC_ExecuterNamespace
                 {
                     if (!connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.GameRPC:RPC_EnterMap"))
                     {
+                        ___PerfCounter.End();
                         return null;
                     }
                 }

@@ -51,6 +51,7 @@ namespace RPC_ExecuterNamespace
 			Client.Role.RoleActor recvObj = obj as Client.Role.RoleActor;
 			if (recvObj == null)
 			{
+				___PerfCounter.End();
 				return null;
 			}
 			
@@ -72,7 +73,10 @@ namespace RPC_ExecuterNamespace
 			// With a positive MinCallInterval, IsValidCallTime decides from pkg.RecvTime whether
 			// this package came too soon; if so the actor is left unchanged.
 			if (RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.Role.RoleActor:RPC_UpdateAttackTarge"))
+			{
+				___PerfCounter.End();
 				return null;
+			}
 
 			recvObj.RPC_UpdateAttackTarge( m_attackActorID___1 );
 			
@@ -105,6 +109,7 @@ namespace RPC_ExecuterNamespace
 			Client.Role.RoleActor recvObj = obj as Client.Role.RoleActor;
 			if (recvObj == null)
 			{
+				___PerfCounter.End();
 				return null;
 			}
 			
@@ -122,7 +127,10 @@ namespace RPC_ExecuterNamespace
 				RPCMethodAttr = Method.GetCustomAttributes(typeof(RPCMethodAttribute), true)[0] as RPCMethodAttribute;              
 			}
 			if (RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.Role.RoleActor:RPC_SetLocation"))
+			{
+				___PerfCounter.End();
 				return null;
+			}
 
 			recvObj.RPC_SetLocation( m_Loc___1 );
 			
@@ -155,6 +163,7 @@ namespace RPC_ExecuterNamespace
 			Client.Role.RoleActor recvObj = obj as Client.Role.RoleActor;
 			if (recvObj == null)
 			{
+				___PerfCounter.End();
 				return null;
 			}
 			
@@ -170,7 +179,10 @@ namespace RPC_ExecuterNamespace
 				RPCMethodAttr = Method.GetCustomAttributes(typeof(RPCMethodAttribute), true)[0] as RPCMethodAttribute;              
 			}
 			if (RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.Role.RoleActor:RPC_TargetToDeath"))
+			{
+				___PerfCounter.End();
 				return null;
+			}
 			
 			// A throttled death message is dropped silently; no retry or notice happens here.
 			recvObj.RPC_TargetToDeath( m_attackActorID___1 );
@@ -204,6 +216,7 @@ namespace RPC_ExecuterNamespace
 			Client.Role.RoleActor recvObj = obj as Client.Role.RoleActor;
 			if (recvObj == null)
 			{
+				___PerfCounter.End();
 				return null;
 			}
 			
@@ -217,7 +230,10 @@ namespace RPC_ExecuterNamespace
 				RPCMethodAttr = Method.GetCustomAttributes(typeof(RPCMethodAttribute), true)[0] as RPCMethodAttribute;              
 			}
 			if (RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.Role.RoleActor:PRC_RemoveRole"))
+			{
+				___PerfCounter.End();
 				return null;
+			}
 			
 			// Called with no arguments once the interval check passes.
 			recvObj.PRC_RemoveRole(  );
@@ -251,6 +267,7 @@ namespace RPC_ExecuterNamespace
 			Client.Role.RoleActor recvObj = obj as Client.Role.RoleActor;
 			if (recvObj == null)
 			{
+				___PerfCounter.End();
 				return null;
 			}
 			
@@ -267,7 +284,10 @@ namespace RPC_ExecuterNamespace
 				RPCMethodAttr = Method.GetCustomAttributes(typeof(RPCMethodAttribute), true)[0] as RPCMethodAttribute;              
 			}
 			if (RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.Role.RoleActor:RPC_EnterStealthMode"))
+			{
+				___PerfCounter.End();
 				return null;
+			}
 			
 			recvObj.RPC_EnterStealthMode( m_roleID___1 );
 			
@@ -299,6 +319,7 @@ namespace RPC_ExecuterNamespace
 			Client.Role.RoleActor recvObj = obj as Client.Role.RoleActor;
 			if (recvObj == null)
 			{
+				___PerfCounter.End();
 				return null;
 			}
 			uint m_roleID___1;
@@ -313,7 +334,10 @@ namespace RPC_ExecuterNamespace
 				RPCMethodAttr = Method.GetCustomAttributes(typeof(RPCMethodAttribute), true)[0] as RPCMethodAttribute;              
 			}
 			if (RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.Role.RoleActor:RPC_LeaveStealthMode"))
+			{
+				___PerfCounter.End();
 				return null;
+			}
 			
 			recvObj.RPC_LeaveStealthMode( m_roleID___1 );
 			
@@ -345,6 +369,7 @@ namespace RPC_ExecuterNamespace
 			Client.Role.RoleActor recvObj = obj as Client.Role.RoleActor;
 			if (recvObj == null)
 			{
+				___PerfCounter.End();
 				return null;
 			}
 			// A fresh BuffData per package, so each AddBuff call receives its own object.
@@ -361,7 +386,10 @@ namespace RPC_ExecuterNamespace
 				RPCMethodAttr = Method.GetCustomAttributes(typeof(RPCMethodAttribute), true)[0] as RPCMethodAttribute;              
 			}
 			if (RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.Role.RoleActor:AddBuff"))
+			{
+				___PerfCounter.End();
 				return null;
+			}
 
 			// BuffData is passed as a whole; what the actor keeps of it is up to AddBuff.
 			recvObj.AddBuff( buffData___1 );
@@ -395,6 +423,7 @@ namespace RPC_ExecuterNamespace
 			Client.Role.RoleActor recvObj = obj as Client.Role.RoleActor;
 			if (recvObj == null)
 			{
+				___PerfCounter.End();
 				return null;
 			}
 			ushort m_SkillID___1;
@@ -408,7 +437,10 @@ namespace RPC_ExecuterNamespace
 				RPCMethodAttr = Method.GetCustomAttributes(typeof(RPCMethodAttribute), true)[0] as RPCMethodAttribute;              
 			}
 			if (RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.Role.RoleActor:RPC_UpdateBeAttackEffect"))
+			{
+				___PerfCounter.End();
 				return null;
+			}
 			
 			// Passes the skill ID on only after the interval check has let the package through.
 			recvObj.RPC_UpdateBeAttackEffect( m_SkillID___1 );

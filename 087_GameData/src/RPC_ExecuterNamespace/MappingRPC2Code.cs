@@ -55,6 +55,7 @@ namespace RPC_ExecuterNamespace
             Client.Role.RoleActor rObj = obj as Client.Role.RoleActor;
             if(rObj == null)
             {
+                ___PerfCounter.End();
                 return null;
             }
             // Arguments are read in the order the sender packed them: a UInt64, then a Byte.
@@ -85,6 +86,7 @@ namespace RPC_ExecuterNamespace
             {
                 if (connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.Role.RoleActor:RPC_UpdateBuffHint") == false)
                 {
+                    ___PerfCounter.End();
                     return null;
                 }
             }
@@ -121,6 +123,7 @@ namespace RPC_ExecuterNamespace
             Client.Role.RoleActor rObj = obj as Client.Role.RoleActor;
             if(rObj == null)
             {
+                ___PerfCounter.End();
                 return null;
             }
             // BuffData is created empty and filled in place by pkg.Read, unlike the out-parameter
@@ -142,6 +145,7 @@ namespace RPC_ExecuterNamespace
             {
                 if (connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.Role.RoleActor:RPC_AddBuff") == false)
                 {
+                    ___PerfCounter.End();
                     return null;
                 }
             }
@@ -174,6 +178,7 @@ namespace RPC_ExecuterNamespace
             Client.Role.RoleActor rObj = obj as Client.Role.RoleActor;
             if(rObj == null)
             {
+                ___PerfCounter.End();
                 return null;
             }
             // A Single followed by a Byte. The slot is one byte wide, so it ranges from 0 to 255.
@@ -194,6 +199,7 @@ namespace RPC_ExecuterNamespace
             {
                 if (connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.Role.RoleActor:RPC_ShowBuildDecal") == false)
                 {
+                    ___PerfCounter.End();
                     return null;
                 }
             }
@@ -225,6 +231,7 @@ namespace RPC_ExecuterNamespace
             Client.Role.RoleActor rObj = obj as Client.Role.RoleActor;
             if(rObj == null)
             {
+                ___PerfCounter.End();
                 return null;
             }
             // No arguments are read, so this adds whatever read position the package already had
@@ -242,6 +249,7 @@ namespace RPC_ExecuterNamespace
             {
                 if (connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.Role.RoleActor:RPC_HideBuildDecal") == false)
                 {
+                    ___PerfCounter.End();
                     return null;
                 }
             }
@@ -276,6 +284,7 @@ namespace RPC_ExecuterNamespace
             Logic.Manager.ManagerRPC rObj = obj as Logic.Manager.ManagerRPC;
             if(rObj == null)
             {
+                ___PerfCounter.End();
                 return null;
             }
             // One string argument, handed to the handler unchanged.
@@ -294,6 +303,7 @@ namespace RPC_ExecuterNamespace
             {
                 if (connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Logic.Manager.ManagerRPC:RPC_SVNBackMsg") == false)
                 {
+                    ___PerfCounter.End();
                     return null;
                 }
             }
@@ -325,6 +335,7 @@ namespace RPC_ExecuterNamespace
             Logic.Manager.ManagerRPC rObj = obj as Logic.Manager.ManagerRPC;
             if(rObj == null)
             {
+                ___PerfCounter.End();
                 return null;
             }
             // Five arguments in fixed order: two Guids, an Int32, a Byte and a String. The handler
@@ -356,6 +367,7 @@ namespace RPC_ExecuterNamespace
             {
                 if (connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Logic.Manager.ManagerRPC:RPC_ServerChangeState") == false)
                 {
+                    ___PerfCounter.End();
                     return null;
                 }
             }
@@ -387,6 +399,7 @@ namespace RPC_ExecuterNamespace
             Logic.Manager.ManagerRPC rObj = obj as Logic.Manager.ManagerRPC;
             if(rObj == null)
             {
+                ___PerfCounter.End();
                 return null;
             }
             // A Guid followed by three Int32 values. The ip and port arrive as plain integers and
@@ -414,6 +427,7 @@ namespace RPC_ExecuterNamespace
             {
                 if (connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Logic.Manager.ManagerRPC:RPC_RegServerDisConnect") == false)
                 {
+                    ___PerfCounter.End();
                     return null;
                 }
             }
@@ -446,6 +460,7 @@ namespace RPC_ExecuterNamespace
             CCore.CommonRPC rObj = obj as CCore.CommonRPC;
             if(rObj == null)
             {
+                ___PerfCounter.End();
                 return null;
             }
             System.String _strMsg;
@@ -463,6 +478,7 @@ namespace RPC_ExecuterNamespace
             {
                 if (connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "CCore.CommonRPC:RPC_GetPerformanceData") == false)
                 {
+                    ___PerfCounter.End();
                     return null;
                 }
             }

@@ -32,6 +32,7 @@ namespace RPC_ExecuterNamespace
 			Client.Role.RoleActor recvObj = obj as Client.Role.RoleActor;
 			if (recvObj == null)
 			{
+				___PerfCounter.End();
 				return null;
 			}
 			string m_name___1;
@@ -47,7 +48,10 @@ namespace RPC_ExecuterNamespace
 				RPCMethodAttr = Method.GetCustomAttributes(typeof(RPCMethodAttribute), true)[0] as RPCMethodAttribute;
 			}
 			if (RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.Role.RoleActor:RPC_UpdateRoleValue"))
+			{
+				___PerfCounter.End();
 				return null;
+			}
 			
 			recvObj.RPC_UpdateRoleValue( m_name___1, m_value___2 );
 			
@@ -76,6 +80,7 @@ namespace RPC_ExecuterNamespace
 			Client.Role.RoleActor recvObj = obj as Client.Role.RoleActor;
 			if (recvObj == null)
 			{
+				___PerfCounter.End();
 				return null;
 			}
 			
@@ -87,7 +92,10 @@ namespace RPC_ExecuterNamespace
 				RPCMethodAttr = Method.GetCustomAttributes(typeof(RPCMethodAttribute), true)[0] as RPCMethodAttribute;
 			}
 			if (RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.Role.RoleActor:RPC_LevelUpEffect"))
+			{
+				___PerfCounter.End();
 				return null;
+			}
 			
 			recvObj.RPC_LevelUpEffect(  );
 			
@@ -116,6 +124,7 @@ namespace RPC_ExecuterNamespace
 			Client.Role.RoleActor recvObj = obj as Client.Role.RoleActor;
 			if (recvObj == null)
 			{
+				___PerfCounter.End();
 				return null;
 			}
 			uint m_targetSingleId___1;
@@ -129,7 +138,10 @@ namespace RPC_ExecuterNamespace
 				RPCMethodAttr = Method.GetCustomAttributes(typeof(RPCMethodAttribute), true)[0] as RPCMethodAttribute;
 			}
 			if (RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.Role.RoleActor:RPC_RoleCollision"))
+			{
+				___PerfCounter.End();
 				return null;
+			}
 			
 			recvObj.RPC_RoleCollision( m_targetSingleId___1 );
 			
@@ -158,6 +170,7 @@ namespace RPC_ExecuterNamespace
 			Client.Role.RoleActor recvObj = obj as Client.Role.RoleActor;
 			if (recvObj == null)
 			{
+				___PerfCounter.End();
 				return null;
 			}
 			string m_curState___1;
@@ -177,7 +190,10 @@ namespace RPC_ExecuterNamespace
 				RPCMethodAttr = Method.GetCustomAttributes(typeof(RPCMethodAttribute), true)[0] as RPCMethodAttribute;
 			}
 			if (RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.Role.RoleActor:RPC_FSMChangeState"))
+			{
+				___PerfCounter.End();
 				return null;
+			}
 			
 			recvObj.RPC_FSMChangeState( m_curState___1, m_newCurState___2, m_newtarState___3, m_parameter___4, fwd );
 			
@@ -206,6 +222,7 @@ namespace RPC_ExecuterNamespace
 			Client.Role.RoleActor recvObj = obj as Client.Role.RoleActor;
 			if (recvObj == null)
 			{
+				___PerfCounter.End();
 				return null;
 			}
 			short m_x___1;
@@ -221,7 +238,10 @@ namespace RPC_ExecuterNamespace
 				RPCMethodAttr = Method.GetCustomAttributes(typeof(RPCMethodAttribute), true)[0] as RPCMethodAttribute;
 			}
 			if (RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.Role.RoleActor:RPC_UpdatePosition"))
+			{
+				___PerfCounter.End();
 				return null;
+			}
 			
 			recvObj.RPC_UpdatePosition( m_x___1, m_z___2 );
 			
@@ -250,6 +270,7 @@ namespace RPC_ExecuterNamespace
 			Client.Role.RoleActor recvObj = obj as Client.Role.RoleActor;
 			if (recvObj == null)
 			{
+				___PerfCounter.End();
 				return null;
 			}
 			uint m_attackerid___1;
@@ -271,7 +292,10 @@ namespace RPC_ExecuterNamespace
 				RPCMethodAttr = Method.GetCustomAttributes(typeof(RPCMethodAttribute), true)[0] as RPCMethodAttribute;
 			}
 			if (RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.Role.RoleActor:RPC_UpdateCriticalValue"))
+			{
+				___PerfCounter.End();
 				return null;
+			}
 			
 			recvObj.RPC_UpdateCriticalValue( m_attackerid___1, m_targetId___2, m_skillid___3, m_value___4, m_hitType___5 );
 			
@@ -300,6 +324,7 @@ namespace RPC_ExecuterNamespace
 			Client.Role.RoleActor recvObj = obj as Client.Role.RoleActor;
 			if (recvObj == null)
 			{
+				___PerfCounter.End();
 				return null;
 			}
 			Logic.Skill.BuffData buffData___1 = new Logic.Skill.BuffData();
@@ -313,7 +338,10 @@ namespace RPC_ExecuterNamespace
 				RPCMethodAttr = Method.GetCustomAttributes(typeof(RPCMethodAttribute), true)[0] as RPCMethodAttribute;
 			}
 			if (RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.Role.RoleActor:RPC_RemoveBuff"))
+			{
+				___PerfCounter.End();
 				return null;
+			}
 			
 			recvObj.RPC_RemoveBuff( buffData___1 );
 			
@@ -342,6 +370,7 @@ namespace RPC_ExecuterNamespace
 			Client.Role.RoleActor recvObj = obj as Client.Role.RoleActor;
 			if (recvObj == null)
 			{
+				___PerfCounter.End();
 				return null;
 			}
 			System.Guid m_id___1;
@@ -357,7 +386,10 @@ namespace RPC_ExecuterNamespace
 				RPCMethodAttr = Method.GetCustomAttributes(typeof(RPCMethodAttribute), true)[0] as RPCMethodAttribute;
 			}
 			if (RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.Role.RoleActor:RPC_FreshBuff"))
+			{
+				___PerfCounter.End();
 				return null;
+			}
 			
 			recvObj.RPC_FreshBuff( m_id___1, m_time___2 );
 			

@@ -52,7 +52,10 @@ namespace RPC_ExecuterNamespace
 			// before anything is read from the package.
 			Client.GameRPC obj_cast = obj as Client.GameRPC;
             if(obj_cast == null)
+            {
+				___PerfCounter.End();
 				return null;
+            }
             RPC.DataReader Read_pData;
             // The payload arrives as one DataReader and is handed whole to the handler, so its
             // inner layout is not decoded in this executer.
@@ -74,7 +77,10 @@ namespace RPC_ExecuterNamespace
             // connection then judges pkg.RecvTime for this method under the given tag, and a false
             // result returns null without running the handler.
             if(RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.GameRPC:RPC_CreateMonster"))
+            {
+                ___PerfCounter.End();
                 return null;
+            }
             // Runs the game handler on the receiving object with the decoded payload.
             obj_cast.RPC_CreateMonster(Read_pData);
 			___PerfCounter.End();
@@ -101,7 +107,10 @@ namespace RPC_ExecuterNamespace
 			___PerfCounter.Begin();
 			Client.GameRPC obj_cast = obj as Client.GameRPC;
             if(obj_cast == null)
+            {
+				___PerfCounter.End();
 				return null;
+            }
             RPC.DataReader Read_pData;
             // Reads the player payload as one DataReader, so this executer has the same argument
             // shape as RPC_CreateMonster.
@@ -117,7 +126,10 @@ namespace RPC_ExecuterNamespace
             // The tag string is the same text the perf counter is named with, so the counter and
             // the interval check name this call the same way.
             if(RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.GameRPC:RPC_OtherPlayer"))
+            {
+                ___PerfCounter.End();
                 return null;
+            }
             obj_cast.RPC_OtherPlayer(Read_pData);
 			___PerfCounter.End();
 			return null;
@@ -145,7 +157,10 @@ namespace RPC_ExecuterNamespace
 			___PerfCounter.Begin();
 			Client.GameRPC obj_cast = obj as Client.GameRPC;
             if(obj_cast == null)
+            {
+				___PerfCounter.End();
 				return null;
+            }
             RPC.DataReader Read_pData;
             // The drop payload stays a single DataReader for the handler to consume.
             pkg.Read(out Read_pData);
@@ -160,7 +175,10 @@ namespace RPC_ExecuterNamespace
             // A dropped call skips only the handler. The traffic counters above have already been
             // updated.
             if(RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.GameRPC:RPC_CreateDropItem"))
+            {
+                ___PerfCounter.End();
                 return null;
+            }
             obj_cast.RPC_CreateDropItem(Read_pData);
 			___PerfCounter.End();
 			return null;
@@ -187,7 +205,10 @@ namespace RPC_ExecuterNamespace
 			___PerfCounter.Begin();
 			Client.GameRPC obj_cast = obj as Client.GameRPC;
             if(obj_cast == null)
+            {
+				___PerfCounter.End();
 				return null;
+            }
             // Arguments are read in the handler's parameter order: a Vector3 position, a float,
             // then a bool. Swapping two reads would decode each value from the wrong place in the
             // package.
@@ -209,7 +230,10 @@ namespace RPC_ExecuterNamespace
 				RPCMethodAttr = Attributes[0] as RPC.RPCMethodAttribute;
             }
             if(RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.GameRPC:RPC_AddTriggerEffect"))
+            {
+                ___PerfCounter.End();
                 return null;
+            }
             // Passes the three values in the same order they were read.
             obj_cast.RPC_AddTriggerEffect(Read_pos, Read_maxRa, Read_followObj);
 			___PerfCounter.End();
@@ -236,7 +260,10 @@ namespace RPC_ExecuterNamespace
 			___PerfCounter.Begin();
 			Client.GameRPC obj_cast = obj as Client.GameRPC;
             if(obj_cast == null)
+            {
+				___PerfCounter.End();
 				return null;
+            }
             String Read_strMsg;
             // The string read here is passed to RPC_Message without any checks or changes.
             pkg.Read(out Read_strMsg);
@@ -251,7 +278,10 @@ namespace RPC_ExecuterNamespace
             // Whether a message is throttled depends only on MinCallInterval in the handler's
             // RPCMethodAttribute. Nothing in this executer sets the interval.
             if(RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.GameRPC:RPC_Message"))
+            {
+                ___PerfCounter.End();
                 return null;
+            }
             obj_cast.RPC_Message(Read_strMsg);
 			___PerfCounter.End();
 			return null;
@@ -277,7 +307,10 @@ namespace RPC_ExecuterNamespace
 			___PerfCounter.Begin();
 			Client.GameRPC obj_cast = obj as Client.GameRPC;
             if(obj_cast == null)
+            {
+				___PerfCounter.End();
 				return null;
+            }
             RPC.DataReader Read_pData;
             // The role change payload is read whole and passed on.
             pkg.Read(out Read_pData);
@@ -290,7 +323,10 @@ namespace RPC_ExecuterNamespace
 				RPCMethodAttr = Attributes[0] as RPC.RPCMethodAttribute;
             }
             if(RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.GameRPC:RPC_HallRoleChange"))
+            {
+                ___PerfCounter.End();
                 return null;
+            }
             obj_cast.RPC_HallRoleChange(Read_pData);
 			___PerfCounter.End();
 			return null;
@@ -316,7 +352,10 @@ namespace RPC_ExecuterNamespace
 			___PerfCounter.Begin();
 			Client.GameRPC obj_cast = obj as Client.GameRPC;
             if(obj_cast == null)
+            {
+				___PerfCounter.End();
 				return null;
+            }
             // Reads an unsigned 32-bit instance id first, then a Vector3 position. RPC_Relife
             // receives them in that order.
             UInt32 Read_instId;
@@ -332,7 +371,10 @@ namespace RPC_ExecuterNamespace
 				RPCMethodAttr = Attributes[0] as RPC.RPCMethodAttribute;
             }
             if(RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.GameRPC:RPC_Relife"))
+            {
+                ___PerfCounter.End();
                 return null;
+            }
             // The id and position reach the handler only if the interval check passed.
             obj_cast.RPC_Relife(Read_instId, Read_pos);
 			___PerfCounter.End();
@@ -360,7 +402,10 @@ namespace RPC_ExecuterNamespace
 			___PerfCounter.Begin();
 			Client.GameRPC obj_cast = obj as Client.GameRPC;
             if(obj_cast == null)
+            {
+				___PerfCounter.End();
 				return null;
+            }
             // Two Vector3 values, start then end, each filled in place from its default.
             SlimDX.Vector3 ReadParam_start = default(SlimDX.Vector3);
             pkg.Read(ref ReadParam_start);
@@ -375,7 +420,10 @@ namespace RPC_ExecuterNamespace
 				RPCMethodAttr = Attributes[0] as RPC.RPCMethodAttribute;
             }
             if(RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.GameRPC:PRC_UpdateScenePoints"))
+            {
+                ___PerfCounter.End();
                 return null;
+            }
             // Hands start and end to PRC_UpdateScenePoints in the order they were read.
             obj_cast.PRC_UpdateScenePoints(ReadParam_start, ReadParam_end);
 			___PerfCounter.End();
@@ -403,7 +451,10 @@ namespace RPC_ExecuterNamespace
 			___PerfCounter.Begin();
 			Client.GameRPC obj_cast = obj as Client.GameRPC;
             if(obj_cast == null)
+            {
+				___PerfCounter.End();
 				return null;
+            }
             // Eight values are read in a fixed sequence: two Vector3 positions, an Int32 block, an
             // Int32 sight, a UInt32 roleQID, a UInt16 roleState, an Int32 roleFA and a byte
             // roleFlag. Each Read takes the next value of its type, so this sequence must match
@@ -434,7 +485,10 @@ namespace RPC_ExecuterNamespace
 				RPCMethodAttr = Attributes[0] as RPC.RPCMethodAttribute;
             }
             if(RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.GameRPC:PRC_UpdateRoleInMiniMap"))
+            {
+                ___PerfCounter.End();
                 return null;
+            }
             // All eight values are passed positionally. Adding or reordering a parameter on the
             // handler means changing the reads above in step.
             obj_cast.PRC_UpdateRoleInMiniMap(ReadParam_curPosition, ReadParam_toPosition, ReadParam_block, ReadParam_sight, ReadParam_roleQID, ReadParam_roleState, ReadParam_roleFA, ReadParam_roleFlag);
@@ -462,7 +516,10 @@ namespace RPC_ExecuterNamespace
 			___PerfCounter.Begin();
 			Client.GameRPC obj_cast = obj as Client.GameRPC;
             if(obj_cast == null)
+            {
+				___PerfCounter.End();
 				return null;
+            }
             // Two Int32 values, fightPoint then rtFightPoint, read in that order.
             Int32 ReadParam_fightPoint;
             pkg.Read(out ReadParam_fightPoint);
@@ -477,7 +534,10 @@ namespace RPC_ExecuterNamespace
 				RPCMethodAttr = Attributes[0] as RPC.RPCMethodAttribute;
             }
             if(RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.GameRPC:PRC_UpdateFightData"))
+            {
+                ___PerfCounter.End();
                 return null;
+            }
             // Both values reach the handler unchanged.
             obj_cast.PRC_UpdateFightData(ReadParam_fightPoint, ReadParam_rtFightPoint);
 			___PerfCounter.End();
@@ -505,7 +565,10 @@ namespace RPC_ExecuterNamespace
 			___PerfCounter.Begin();
 			Client.GameRPC obj_cast = obj as Client.GameRPC;
             if(obj_cast == null)
+            {
+				___PerfCounter.End();
 				return null;
+            }
             // Unlike the other executers, the argument is read into a PlayerData created here and
             // filled by pkg.Read, so each call hands the handler a fresh instance.
             GameData.Role.PlayerData Read_pPlayerData = new GameData.Role.PlayerData();
@@ -519,7 +582,10 @@ namespace RPC_ExecuterNamespace
 				RPCMethodAttr = Attributes[0] as RPC.RPCMethodAttribute;
             }
             if(RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.GameRPC:RPC_UpdatHeadHint"))
+            {
+                ___PerfCounter.End();
                 return null;
+            }
             // The newly filled PlayerData is the handler's only argument.
             obj_cast.RPC_UpdatHeadHint(Read_pPlayerData);
 			___PerfCounter.End();
@@ -546,7 +612,10 @@ namespace RPC_ExecuterNamespace
 			___PerfCounter.Begin();
 			Client.GameRPC obj_cast = obj as Client.GameRPC;
             if(obj_cast == null)
+            {
+				___PerfCounter.End();
 				return null;
+            }
             RPC.DataReader Read_pData;
             // The debug payload is forwarded as one DataReader without being decoded here.
             pkg.Read(out Read_pData);
@@ -560,7 +629,10 @@ namespace RPC_ExecuterNamespace
             }
             // Debug calls pass through the same interval check as gameplay calls.
             if(RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.GameRPC:RPC_Debug_OnServerBreakDataRecive"))
+            {
+                ___PerfCounter.End();
                 return null;
+            }
             obj_cast.RPC_Debug_OnServerBreakDataRecive(Read_pData);
 			___PerfCounter.End();
 			return null;
@@ -586,7 +658,10 @@ namespace RPC_ExecuterNamespace
 			___PerfCounter.Begin();
 			Client.GameRPC obj_cast = obj as Client.GameRPC;
             if(obj_cast == null)
+            {
+				___PerfCounter.End();
 				return null;
+            }
             // Reads two Guids by ref, tagID then outterGameSvrGuid, and then a DataReader. The
             // three values reach the handler in that order.
             Guid Read_tagID = default(Guid);
@@ -605,7 +680,10 @@ namespace RPC_ExecuterNamespace
 				RPCMethodAttr = Attributes[0] as RPC.RPCMethodAttribute;
             }
             if(RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.GameRPC:GM_StartPerfCounter"))
+            {
+                ___PerfCounter.End();
                 return null;
+            }
             // This executer's own ___PerfCounter still wraps this call, as it does for every
             // handler in this file.
             obj_cast.GM_StartPerfCounter(Read_tagID, Read_outterGameSvrGuid, Read_pData);
@@ -633,7 +711,10 @@ namespace RPC_ExecuterNamespace
 			___PerfCounter.Begin();
 			Client.GameRPC obj_cast = obj as Client.GameRPC;
             if(obj_cast == null)
+            {
+				___PerfCounter.End();
 				return null;
+            }
 			// Nothing is read before the counters are updated, so TotalReadSize takes CurPtr as
 			// the package stands.
 			TotalReadSize += pkg.CurPtr();
@@ -645,7 +726,10 @@ namespace RPC_ExecuterNamespace
 				RPCMethodAttr = Attributes[0] as RPC.RPCMethodAttribute;
             }
             if(RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.GameRPC:GM_StopPerfCounter"))
+            {
+                ___PerfCounter.End();
                 return null;
+            }
             // The handler is called without arguments once the interval check passes.
             obj_cast.GM_StopPerfCounter();
 			___PerfCounter.End();
@@ -672,7 +756,10 @@ namespace RPC_ExecuterNamespace
 			___PerfCounter.Begin();
 			Client.GameRPC obj_cast = obj as Client.GameRPC;
             if(obj_cast == null)
+            {
+				___PerfCounter.End();
 				return null;
+            }
             // Reads the Guid tag by ref first, then the DataReader. GM_ReportPerfCounter takes
             // them in that order.
             Guid Read_tagID = default(Guid);
@@ -690,7 +777,10 @@ namespace RPC_ExecuterNamespace
             // The interval check here works the same way as for the start and stop calls. Each of
             // the three uses its own cached attribute and its own tag string.
             if(RPCMethodAttr != null && RPCMethodAttr.MinCallInterval > 0 && !connect.IsValidCallTime(Method, RPCMethodAttr, pkg.RecvTime, "Client.GameRPC:GM_ReportPerfCounter"))
+            {
+                ___PerfCounter.End();
                 return null;
+            }
             // Passes the tag and payload to the handler, and the executer's counter then ends.
             obj_cast.GM_ReportPerfCounter(Read_tagID, Read_pData);
 			___PerfCounter.End();
