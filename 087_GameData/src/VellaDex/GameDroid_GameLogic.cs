@@ -165,8 +165,8 @@ namespace VellaDex
 
             try
             {
-                // A false return only shows a dialog and initialisation still continues; only an
-                // exception makes this return false.
+                // A false return shows a dialog and stops initialisation; an exception also makes
+                // this return false.
                 if (!Client.Game.Instance.Start(AppConfig.Instance, mGInit))
                 {
                     AlertDialog.Builder builder = new AlertDialog.Builder(pContext);
@@ -176,6 +176,7 @@ namespace VellaDex
 
                     });
                     builder.Show();
+                    return false;
                 }
             }
             catch (Exception ex)
