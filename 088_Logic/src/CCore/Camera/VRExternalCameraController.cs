@@ -184,7 +184,11 @@ namespace CCore.Camera
         {
             if (Engine.Instance.Client != null
                 && Engine.Instance.Client.MainWorld != null)
+            {
                 Engine.Instance.Client.MainWorld.RemoveActor(mCameraMeshActor, true);
+                if (mQuadMaskMeshActor != null)
+                    Engine.Instance.Client.MainWorld.RemoveActor(mQuadMaskMeshActor, true);
+            }
         }
 
         public void Initialize(int w, int h)
@@ -229,6 +233,7 @@ namespace CCore.Camera
             mQuadMaskMeshActor.Placement.SetScale(SlimDX.Vector3.UnitXYZ * 1000);
 
             mQuadMaskMeshActor.AddFlag(CSUtility.Component.ActorInitBase.EActorFlag.WithOutSceneManager);
+            QuadMaskColor = mQuadMaskColor;
         }
 
         Guid mCameraMeshTemplateId = IFileConfig.CameraMesh;
@@ -336,13 +341,14 @@ namespace CCore.Camera
             if (cameraAttackedDevice == null)
                 return;
 
-            // When disabled, the camera model is removed from the world and hidden, and the camera
-            // pose is not updated.
+            // When disabled, the camera model and the mask quad are removed from the world, the
+            // model is hidden, and the camera pose is not updated.
             if (Enable == false)
             {
                 if (Engine.Instance.Client.MainWorld != null)
                 {
                     Engine.Instance.Client.MainWorld.RemoveActor(mCameraMeshActor, false);
+                    Engine.Instance.Client.MainWorld.RemoveActor(mQuadMaskMeshActor, false);
                 }
                 SetCameraMeshVisible(false);
                 return;
