@@ -80,7 +80,7 @@ namespace CCore.Game
 			for(int i=0; i<data.Length; i++)
 			{
 				pw.Write(dataName[i]);
-				var t = data[i].GetType();
+				var t = data[i] == null ? null : data[i].GetType();
 				if(t == typeof(sbyte))
 				{
 					pw.Write((byte)enDataRPCType.SByte);
@@ -135,6 +135,15 @@ namespace CCore.Game
 				{
 					pw.Write((byte)enDataRPCType.String);
 					pw.Write((String)data[i]);
+				}
+				else if(t == null)
+				{
+					pw.Write((byte)enDataRPCType.Unknow);
+				}
+				else
+				{
+					pw.Write((byte)enDataRPCType.String);
+					pw.Write(data[i].ToString());
 				}
 			}
 		}
