@@ -156,6 +156,7 @@ namespace CCore.Mesh
                         {
                             findPaths.Add(strPath);
                         }
+                        fileInfo = mResourcesDictionary[relativePath];
                     }
                     mResourcesDictionary[relativePath] = fileInfo;
                 }
