@@ -228,8 +228,12 @@ namespace CCore.Scene.QTreeScene
             NavgationArg Arg = (NavgationArg)argGCHandle.Target;
 
             IntPtr actorPtr = DllImportAPI.vSceneObjectBase_GetCSActor(obj);
+            if (actorPtr == IntPtr.Zero)
+                return true;
             var actorHandle = (GCHandle)actorPtr;
             var act = actorHandle.Target as Actor;
+            if (act == null)
+                return true;
             if (act.Visual != null)
             {
                 var mesh = act.Visual as CCore.Mesh.Mesh;
@@ -329,26 +333,41 @@ namespace CCore.Scene.QTreeScene
             var visitorArg = (QTreeShadowVisitorArg)argGCHandle.Target;
             var ptrCS = CCore.DllImportAPI.vSceneObjectBase_GetCSActor(sceneObj);
             if (ptrCS == IntPtr.Zero)
+            {
+                BeforeShadowCommitPipe.End();
                 return;
+            }
 
             var handle = (GCHandle)ptrCS;
             var act = handle.Target as CCore.World.Actor;
             if (act == null)
+            {
+                BeforeShadowCommitPipe.End();
                 return;
+            }
 
             if (visitorArg.OwnerWorld != null && visitorArg.OwnerWorld.ActorOneFrameOneRender)
             {
                 if (act.LastRenderShadowFrame == CCore.Engine.Instance.CurRenderFrame)
+                {
+                    BeforeShadowCommitPipe.End();
                     return;
+                }
             }
             act.LastRenderShadowFrame = CCore.Engine.Instance.CurRenderFrame;
 
             var flag = CCore.Scene.SceneGraph._CanCastShadow(act);
             if (flag == false)
+            {
+                BeforeShadowCommitPipe.End();
                 return;
+            }
 
             if (visitorArg.ShadowLight.IsCastedShadow(act) == true)
+            {
+                BeforeShadowCommitPipe.End();
                 return;
+            }
 
             BeforeShadowCommitPipe.End();
 
@@ -683,11 +702,14 @@ namespace CCore.Scene.QTreeScene
                 TickActorOtherTimer.Begin();
                 if(bCppSceneObjectTick)
                 {
-                    foreach (var i in mNeedUpdateTransInfoActors)
+                    lock (mNeedUpdateTransInfoActors)
                     {
-                        UpdateActorTransInfo(i.Value);
+                        foreach (var i in mNeedUpdateTransInfoActors)
+                        {
+                            UpdateActorTransInfo(i.Value);
+                        }
+                        mNeedUpdateTransInfoActors.Clear();
                     }
-                    mNeedUpdateTransInfoActors.Clear();
                 }
                 TickActorOtherTimer.End();
             }
