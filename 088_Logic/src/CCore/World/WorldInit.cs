@@ -75,6 +75,19 @@ namespace CCore.World
             set 
             {
                 mTerrainInfo = value;
+                if (mTerrainInfo != null)
+                {
+                    MapSizeX = mTerrainInfo.MapSizeMeterX;
+                    MapSizeZ = mTerrainInfo.MapSizeMeterZ;
+                    mTerrainInfo.OnUpdateMapSizeX = delegate(float size)
+                    {
+                        MapSizeX = size;
+                    };
+                    mTerrainInfo.OnUpdateMapSizeZ = delegate(float size)
+                    {
+                        MapSizeZ = size;
+                    };
+                }
                 IsDirty = true;
                 OnPropertyChanged("TerrainInfo");
             }
