@@ -26,13 +26,15 @@ namespace CSUtility.Crypt
             try
             {
                 //声明一个 RSA
-                var rsaProvider = new System.Security.Cryptography.RSACryptoServiceProvider();
-                //载入公钥
-                rsaProvider.FromXmlString(xmlPublicKey);
-                // UTF-16 takes two bytes per character. With a 1024-bit key, PKCS#1 v1.5 allows
-                // 117 bytes, so at most 58 characters fit.
-                var bytesToEncrypt = new System.Text.UnicodeEncoding().GetBytes(strEncryptString);
-                return rsaProvider.Encrypt(bytesToEncrypt, false);
+                using (var rsaProvider = new System.Security.Cryptography.RSACryptoServiceProvider())
+                {
+                    //载入公钥
+                    rsaProvider.FromXmlString(xmlPublicKey);
+                    // UTF-16 takes two bytes per character. With a 1024-bit key, PKCS#1 v1.5 allows
+                    // 117 bytes, so at most 58 characters fit.
+                    var bytesToEncrypt = new System.Text.UnicodeEncoding().GetBytes(strEncryptString);
+                    return rsaProvider.Encrypt(bytesToEncrypt, false);
+                }
             }
             catch (Exception e)
             {
@@ -51,13 +53,15 @@ namespace CSUtility.Crypt
             try
             {
                 //声明一个 RSA
-                var rsaProvider = new System.Security.Cryptography.RSACryptoServiceProvider();
-                //载入私钥
-                rsaProvider.FromXmlString(xmlPrivateKey);
-                // Passing false selects PKCS#1 v1.5 padding to match Encrypt_RSA; the bytes are
-                // then read as UTF-16 to undo its encoding.
-                var result = rsaProvider.Decrypt(decryptArray, false);
-                return new System.Text.UnicodeEncoding().GetString(result);
+                using (var rsaProvider = new System.Security.Cryptography.RSACryptoServiceProvider())
+                {
+                    //载入私钥
+                    rsaProvider.FromXmlString(xmlPrivateKey);
+                    // Passing false selects PKCS#1 v1.5 padding to match Encrypt_RSA; the bytes are
+                    // then read as UTF-16 to undo its encoding.
+                    var result = rsaProvider.Decrypt(decryptArray, false);
+                    return new System.Text.UnicodeEncoding().GetString(result);
+                }
             }
             catch (Exception e)
             {
