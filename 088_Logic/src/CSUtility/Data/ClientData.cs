@@ -156,13 +156,13 @@ namespace CSUtility.Data
         }
 
         /// <summary>
-        /// Both counters keep their parity, so after a reset the next IDs are 10002 for a player
+        /// Both counters keep their parity, so after a reset the next IDs are 100002 for a player
         /// and 100003 for a computer.
         /// </summary>
         public void Reset()
         {
             GuestComputerID = 100001;
-            GuestPlayerID = 10000;
+            GuestPlayerID = 100000;
         }
     }
 }
