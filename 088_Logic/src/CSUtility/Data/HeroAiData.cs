@@ -173,8 +173,8 @@ namespace CSUtility.Data
 
             this.HeroAiCallBack = src.HeroAiCallBack;
             this.Desc = src.Desc;
-            this.NecessaryCondition = src.NecessaryCondition;
-            this.FullCondition = src.FullCondition;
+            this.NecessaryCondition = (List<HeroAiCondition>)Copyable.CopyValue(src.NecessaryCondition);
+            this.FullCondition = (List<HeroAiCondition>)Copyable.CopyValue(src.FullCondition);
 
             return true;
         }
@@ -200,7 +200,8 @@ namespace CSUtility.Data
             { 
                 mItemId = value;
                 ItemTemplate = HeroAiItemTemplate.GetTemplate(value);
-                Desc = ItemTemplate.Desc;
+                if (ItemTemplate != null)
+                    Desc = ItemTemplate.Desc;
             }
         }
 
@@ -327,7 +328,7 @@ namespace CSUtility.Data
             this.IsDirty = src.IsDirty;
 
             this.Describition = src.Describition;
-            this.HeroAiItemList = src.HeroAiItemList;
+            this.HeroAiItemList = src.HeroAiItemList == null ? null : new List<HeroAiItem>(src.HeroAiItemList);
             return true;
         }
 
