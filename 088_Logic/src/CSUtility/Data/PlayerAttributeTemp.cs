@@ -291,7 +291,7 @@ namespace CSUtility.Data
         [EditorBindName("物理穿透")]
         [DBBindField("PhysicalPen", false, 50)]
         [AllowMember("PlayerData.物理穿透", enCSType.Common, "物理穿透")]
-        [DataValue("PhysicalHurtReduce", true)]
+        [DataValue("PhysicalPen", true)]
         [System.ComponentModel.DisplayName("物理伤害减免")]
         public int PhysicalPen
         {
@@ -750,7 +750,7 @@ namespace CSUtility.Data
         /// <summary>
         /// 法术伤害减免
         /// </summary>
-        [AllowMember("PlayerData.物理伤害减免", enCSType.Common, "物理伤害减免")]
+        [AllowMember("PlayerData.法术伤害减免", enCSType.Common, "法术伤害减免")]
         [CSUtility.Event.Attribute.AllowMember("PlayerData.法术伤害减免", enCSType.Common, "物理伤害减免")]
         [DataValue("MagicHurtReduce", true)]
         [System.ComponentModel.DisplayName("法术伤害减免")]
@@ -764,7 +764,7 @@ namespace CSUtility.Data
         /// <summary>
         /// 法术伤害减免百分比
         /// </summary>
-        [AllowMember("PlayerData.物理伤害减免百分比", enCSType.Common, "物理伤害减免百分比")]
+        [AllowMember("PlayerData.法术伤害减免百分比", enCSType.Common, "法术伤害减免百分比")]
         [CSUtility.Event.Attribute.AllowMember("PlayerData.法术伤害减免百分比", enCSType.Common, "物理伤害减免百分比")]
         [DataValue("MagicHurtReduceRate", true)]
         [System.ComponentModel.DisplayName("法术伤害减免百分比")]
