@@ -751,7 +751,7 @@ namespace CSUtility.Data
         /// 法术伤害减免
         /// </summary>
         [AllowMember("PlayerData.法术伤害减免", enCSType.Common, "法术伤害减免")]
-        [CSUtility.Event.Attribute.AllowMember("PlayerData.法术伤害减免", enCSType.Common, "物理伤害减免")]
+        [CSUtility.Event.Attribute.AllowMember("PlayerData.法术伤害减免", enCSType.Common, "法术伤害减免")]
         [DataValue("MagicHurtReduce", true)]
         [System.ComponentModel.DisplayName("法术伤害减免")]
         public float MagicHurtReduce
@@ -765,7 +765,7 @@ namespace CSUtility.Data
         /// 法术伤害减免百分比
         /// </summary>
         [AllowMember("PlayerData.法术伤害减免百分比", enCSType.Common, "法术伤害减免百分比")]
-        [CSUtility.Event.Attribute.AllowMember("PlayerData.法术伤害减免百分比", enCSType.Common, "物理伤害减免百分比")]
+        [CSUtility.Event.Attribute.AllowMember("PlayerData.法术伤害减免百分比", enCSType.Common, "法术伤害减免百分比")]
         [DataValue("MagicHurtReduceRate", true)]
         [System.ComponentModel.DisplayName("法术伤害减免百分比")]
         public float MagicHurtReduceRate

@@ -71,7 +71,7 @@ namespace CSUtility.Data
             get { return mRoleHP; }
             set
             {
-                if (value > RoleMaxHp)
+                if (RoleMaxHp > 0 && value > RoleMaxHp)
                 {
                     value = RoleMaxHp;
                 }
@@ -87,7 +87,7 @@ namespace CSUtility.Data
             get { return mRoleMP; }
             set
             {
-                if (value > MaxRoleMp)
+                if (MaxRoleMp > 0 && value > MaxRoleMp)
                 {
                     value = MaxRoleMp;
                 }
@@ -428,8 +428,8 @@ namespace CSUtility.Data
             set { mMagicDefend = value; }
         }
         float mMagicHurtReduce;
-        [global::CSUtility.AISystem.Attribute.AllowMember("PlayerData.物理伤害减免", CSUtility.Helper.enCSType.Common, "物理伤害减免")]
-        [global::CSUtility.Event.Attribute.AllowMember("PlayerData.法术伤害减免", CSUtility.Helper.enCSType.Common, "物理伤害减免")]
+        [global::CSUtility.AISystem.Attribute.AllowMember("PlayerData.法术伤害减免", CSUtility.Helper.enCSType.Common, "法术伤害减免")]
+        [global::CSUtility.Event.Attribute.AllowMember("PlayerData.法术伤害减免", CSUtility.Helper.enCSType.Common, "法术伤害减免")]
         [DBBindField("MagicHurtReduce", false)]
         [EditorBindName("法术伤害减免")]
         public float MagicHurtReduce
@@ -639,9 +639,9 @@ namespace CSUtility.Data
         }
         float mMagicHurtReduceRate;
         [EditorBindName("法术伤害减免百分比")]
-        [global::CSUtility.AISystem.Attribute.AllowMember("PlayerData.物理伤害减免百分比", CSUtility.Helper.enCSType.Common, "物理伤害减免百分比")]
+        [global::CSUtility.AISystem.Attribute.AllowMember("PlayerData.法术伤害减免百分比", CSUtility.Helper.enCSType.Common, "法术伤害减免百分比")]
         [DBBindField("MagicHurtReduceRate", false)]
-        [global::CSUtility.Event.Attribute.AllowMember("PlayerData.法术伤害减免百分比", CSUtility.Helper.enCSType.Common, "物理伤害减免百分比")]
+        [global::CSUtility.Event.Attribute.AllowMember("PlayerData.法术伤害减免百分比", CSUtility.Helper.enCSType.Common, "法术伤害减免百分比")]
         public float MagicHurtReduceRate
         {
             get { return mMagicHurtReduceRate; }
