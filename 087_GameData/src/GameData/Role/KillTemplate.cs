@@ -2,7 +2,7 @@
  * Holds one kill-announcement table entry keyed by a UInt16 id and fetched through the
  * DataTemplateManager singleton for KillTemplate. The kill, death and tower values are plain
  * stored fields with no notification. Only Version, Name and IsDirty raise PropertyChanged.
- * Setting Name recomputes IsDirty, and every IsDirty assignment also calls the
+ * Setting a changed Name sets IsDirty, and every IsDirty assignment also calls the
  * Editor_OnPropertyChanged hook. An editor attached to that hook therefore hears about name edits,
  * but not about changes to the table values.
  */
@@ -84,10 +84,10 @@ namespace GameData.Role
             set
             {
                 // The comparison has to run before mName is overwritten; done afterwards it would
-                // always find the two values equal. IsDirty is assigned on every call, so its
-                // setter fires PropertyChanged and the editor hook even when the same name is
-                // written again.
-                IsDirty = (mName != value);
+                // always find the two values equal. A changed name sets IsDirty; the same name
+                // written again keeps any earlier dirty state. IsDirty is assigned on every call,
+                // so its setter fires PropertyChanged and the editor hook even then.
+                IsDirty = IsDirty || (mName != value);
                 mName = value;
                 OnPropertyChanged("Name");
             }

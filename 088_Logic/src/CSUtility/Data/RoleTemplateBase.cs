@@ -1,7 +1,7 @@
 /*
  * Holds one role template's settings, mostly as plain properties. Each is tagged with DataValue so
  * it can be saved and loaded by key, and editor attributes give it a category and display name.
- * Only Version, IsDirty and NickName raise PropertyChanged. NickName also recomputes IsDirty, and
+ * Only Version, IsDirty and NickName raise PropertyChanged. A changed NickName also sets IsDirty, and
  * that setter then calls the Editor_OnPropertyChanged delegate. The three script Guid properties
  * resolve their EventCallBack through EventCallBackManager every time they are assigned. CopyFrom
  * pulls every persisted setting through these setters, while GetActionNamePair and
@@ -48,7 +48,7 @@ namespace CSUtility.Data
         private string mNickName = "";
         /// <summary>
         /// Name holds no state of its own. Writing it runs the NickName setter, so it raises the
-        /// NickName change and recomputes IsDirty.
+        /// NickName change and sets IsDirty when the name changes.
         /// </summary>
         [Browsable(false)]
         public string Name
@@ -102,15 +102,14 @@ namespace CSUtility.Data
         public string NickName
         {
             get { return mNickName; }
-            // Keeps the old name so the dirty flag can be derived from this single write.
+            // Keeps the old name so a real change can mark the template dirty.
             set
             {
                 var before = mNickName;
                 mNickName = value;
                 this.OnPropertyChanged("NickName");
-                // IsDirty reflects only the latest NickName assignment. For example, writing "A"
-                // over "A" sets it to false even if an earlier edit had set it to true.
-                this.IsDirty = (before != mNickName);
+                // A changed name sets IsDirty. Writing "A" over "A" keeps any earlier dirty state.
+                this.IsDirty = this.IsDirty || (before != mNickName);
             }
         }
         private float mHalfHeight = 0.0f;
@@ -380,9 +379,8 @@ namespace CSUtility.Data
             var template = srcData as RoleTemplateBase;
             this.Id = template.Id;
             // Name and NickName both write mNickName. After Name copies the name, the later
-            // NickName write sees no change and sets IsDirty to false, so the IsDirty value copied
-            // on the line after this one does not survive. Every copy therefore ends clean and
-            // calls Editor_OnPropertyChanged three times.
+            // NickName write sees no change and keeps the IsDirty value copied on the line after
+            // this one. Every copy calls Editor_OnPropertyChanged three times.
             this.Name = template.Name;
             this.Version = template.Version;
             this.IsDirty = template.IsDirty;
