@@ -34,7 +34,7 @@ namespace CSUtility.Map
         }
         /// <summary>
         /// Ids still absent after a rebuild are recorded here; GetMapPath then returns an empty
-        /// string for them without rescanning. Nothing here ever removes an entry.
+        /// string for them without rescanning. Setting the id or rebuilding removes the entry.
         /// </summary>
         Dictionary<Guid, Guid> mLostMapIds = new Dictionary<Guid, Guid>();
 
@@ -52,6 +52,7 @@ namespace CSUtility.Map
                 name = IFileManager.Instance._GetRelativePathFromAbsPath(name);
             }
             SetResourceDictionaryValue(id, name.ToLower(), true);
+            mLostMapIds.Remove(id);
         }
 
         public string GetMapPath(Guid id)
@@ -111,6 +112,7 @@ namespace CSUtility.Map
             {
                 mResourcesDictionary.Clear();
                 RepetitionFiles.Clear();
+                mLostMapIds.Clear();
 
                 var dirs = Directory.GetDirectories(IFileManager.Instance.Root + IFileConfig.DefaultResourceDirectory, "*", SearchOption.AllDirectories);
                 foreach (var i in dirs)
