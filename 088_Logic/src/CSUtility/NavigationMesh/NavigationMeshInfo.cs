@@ -49,7 +49,9 @@ namespace CSUtility.NavigationMesh
         }
         public override bool Equals(object obj)
         {
-            var otherInfo = (NavigationMeshInfo)obj;
+            var otherInfo = obj as NavigationMeshInfo;
+            if (ReferenceEquals(otherInfo, null))
+                return false;
 
             if (mRasterizationCellSize == otherInfo.mRasterizationCellSize
                 && mRasterizationCellHeight == otherInfo.mRasterizationCellHeight
@@ -74,6 +76,8 @@ namespace CSUtility.NavigationMesh
 
         public bool Equals(NavigationMeshInfo navInfo)
         {
+            if (ReferenceEquals(navInfo, null))
+                return false;
             return mRasterizationCellSize == navInfo.mRasterizationCellSize
                 && mRasterizationCellHeight == navInfo.mRasterizationCellHeight
                 && mAgentHeight == navInfo.mAgentHeight
@@ -113,11 +117,11 @@ namespace CSUtility.NavigationMesh
         
         public static bool operator ==(NavigationMeshInfo value1, NavigationMeshInfo value2)
         {
-            return value1.Equals(value2);
+            return ReferenceEquals(value1, value2) || (!ReferenceEquals(value1, null) && !ReferenceEquals(value2, null) && value1.Equals(value2));
         }
         public static bool operator !=(NavigationMeshInfo value1, NavigationMeshInfo value2)
         {
-            return !value1.Equals(value2);
+            return !(value1 == value2);
         }
         public override int GetHashCode()
         {
