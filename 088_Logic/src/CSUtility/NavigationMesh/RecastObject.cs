@@ -19,7 +19,7 @@ namespace CSUtility.NavigationMesh
         {
             if (RecastObject != IntPtr.Zero)
             {
-                DllImportAPI.DeleteNavMeshCache(mRecastObject);
+                DllImportAPI.ReleaseNavMeshObject(mRecastObject);
                 mRecastObject = RecastObject;
             }
         }
@@ -75,6 +75,8 @@ namespace CSUtility.NavigationMesh
                 nextNode = DllImportAPI.NavMeshGetNextNode(nextNode);
 
             }
+            if (result.Count == 0)
+                return RECAST_STATUS.NULL_PARAM;
             return RECAST_STATUS.success;
         }
         public uint AddDynamicObstacle(float x, float y, float z, float radius, float height)
@@ -94,6 +96,7 @@ namespace CSUtility.NavigationMesh
                 if(DllImportAPI.NavMeshRemoveDynamicObstacle(mRecastObject, obstacleIndex) == 0)
                 {
                     dynamicObstacles.Remove(obstacleIndex);
+                    return RECAST_STATUS.success;
                 }
             }
             return RECAST_STATUS.NULL_PARAM;
