@@ -10,6 +10,7 @@ namespace CSUtility
     public class ParamManager
     {
         static ConcurentObjManager<string, Object> mParamDic = new ConcurentObjManager<string, object>();
+        private static readonly object mArrayLock = new object();
         [CSUtility.Event.Attribute.AllowMember("参数.参数是否存在", enCSType.Common, "判断指定名称的参数是否存在", 0)]
         [CSUtility.AISystem.Attribute.AllowMember("参数.参数是否存在", enCSType.Common, "判断指定名称的参数是否存在", 0)]
         public static bool ExistParam(string key)
@@ -596,6 +597,7 @@ namespace CSUtility
         {
             try
             {
+                lock (mArrayLock)
                 if (mParamDic.FindObj(key) == null)
                 {
                     var al = new global::System.Collections.ArrayList();
