@@ -264,7 +264,7 @@ namespace CSUtility.Performance
 
             dw = new RPC.DataWriter();
             dw.Write(Names.Length);
-            for (byte i = 0; i < Names.Length; i++)
+            for (int i = 0; i < Names.Length; i++)
             {
                 var pc = PerfCounter.GetPerfCounter(Names[i], false);
                 if (pc == null)
