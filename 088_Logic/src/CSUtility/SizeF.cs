@@ -11,7 +11,7 @@ namespace CSUtility.Support
     #region SizeF
     public struct SizeF
     {
-        [CSUtility.AISystem.Attribute.AllowMember("Size.Width", enCSType.Common, "宽", 0)]
+        [CSUtility.AISystem.Attribute.AllowMember("SizeF.Width", enCSType.Common, "宽", 0)]
         [CSUtility.Event.Attribute.AllowMember("SizeF.Width", CSUtility.Helper.enCSType.Common, "宽", 0)]
         // 宽
         public float Width { get; set; }
