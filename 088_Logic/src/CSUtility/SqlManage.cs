@@ -334,7 +334,7 @@ namespace CSUtility
                          type = typeof(Guid);
                          break;
                      }
-                 case "Variant":
+                 case "variant":
                      {
                          type = typeof(object);
                          break;
