@@ -117,7 +117,7 @@ namespace CSUtility.Support
                 mRemoveList.Clear();
                 mAddList.Clear();
             }
-            lock (mObjects)
+            lock (this)
             {
                 mObjects.Clear();
             }
@@ -255,9 +255,8 @@ namespace CSUtility.Support
                     }
                 }
             }
-            // The committed items are walked under a lock on the list object rather than on the
-            // instance.
-            lock (mObjects)
+            // The committed items are walked under the same lock on the instance.
+            lock (this)
             {
 				// Erased committed items are collected and removed after the walk, because
 				// changing a List during foreach throws InvalidOperationException.
@@ -268,8 +267,12 @@ namespace CSUtility.Support
                     switch (result)
                     {
                         case EForEachResult.FER_Stop:
-                            // Stopping here returns before the collected erasures are applied, so
-                            // those items stay in the list.
+                            // Stopping here still applies the erasures collected so far.
+                            foreach (var rem in removeObjects)
+                            {
+                                mObjects.Remove(rem);
+                                mRemoveList.Remove(rem);
+                            }
                             return false;
                         case EForEachResult.FER_Erase:
 							removeObjects.Add(item);
@@ -282,6 +285,7 @@ namespace CSUtility.Support
 				foreach (var item in removeObjects)
 				{
 					mObjects.Remove(item);
+					mRemoveList.Remove(item);
 				}
             }
             return true;
