@@ -22,7 +22,7 @@ namespace CSUtility.Support
             {
                 // Wraps into [MinX, MaxX): with MinX 0, MaxX 10 and xValue 23, this gives 23 % 10
                 // + 0 = 3.
-                tempValue = (tempValue % (MaxX - MinX)) + MinX;
+                tempValue = ((tempValue - MinX) % (MaxX - MinX) + (MaxX - MinX)) % (MaxX - MinX) + MinX;
             }
             else if (xValue < MinX || xValue > MaxX)
             {
@@ -32,7 +32,7 @@ namespace CSUtility.Support
 
             // Scales into the curve's X span: a value of 3 in 0..10 with a curve X span of 0..2
             // gives 0.6.
-            double newX = (tempValue - MinX) / (MaxX - MinX) * (MaxBezierX - MinBezierX);
+            double newX = (tempValue - MinX) / (MaxX - MinX) * (MaxBezierX - MinBezierX) + MinBezierX;
             var fv = ValueOnBezier(bezierPtList, newX);
 
             // Only Y is used; it is normalised against the curve's Y range, then stretched into
