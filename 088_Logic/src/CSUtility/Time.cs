@@ -8,8 +8,9 @@ namespace CSUtility.Support
     {
         public static long HighPrecision_GetTickCount()
         {
-            long freq = System.Diagnostics.Stopwatch.Frequency / 1000000;
-            return System.Diagnostics.Stopwatch.GetTimestamp() / freq;
+            long freq = System.Diagnostics.Stopwatch.Frequency;
+            long ts = System.Diagnostics.Stopwatch.GetTimestamp();
+            return ts / freq * 1000000 + ts % freq * 1000000 / freq;
         }
         public static long GetTickCount()
         {
