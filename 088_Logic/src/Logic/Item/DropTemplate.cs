@@ -134,6 +134,7 @@ namespace Logic.Item
             set
             {
                 mDropItems = value;
+                TotalDropValue = mNoDropValue;
                 foreach (var drop in mDropItems)
                 {
                     TotalDropValue += drop.DropValue;
@@ -151,6 +152,7 @@ namespace Logic.Item
             set
             {
                 mWarriorDropItems = value;
+                WarriorTotalDropValue = 0;
                 foreach (var drop in WarriorDropItems)
                 {
                     WarriorTotalDropValue += drop.DropValue;
@@ -167,6 +169,7 @@ namespace Logic.Item
             set
             {
                 mMagicDropItems = value;
+                MagicTotalDropValue = 0;
                 foreach (var drop in mMagicDropItems)
                 {
                     MagicTotalDropValue += drop.DropValue;
@@ -183,6 +186,7 @@ namespace Logic.Item
             set
             {
                 mHunderDropItems = value;
+                HunderTotalDropValue = 0;
                 foreach (var drop in mHunderDropItems)
                 {
                     HunderTotalDropValue += drop.DropValue;
@@ -191,7 +195,7 @@ namespace Logic.Item
         }
         private List<DropElement> mHunderDropItems = new List<DropElement>();
 
-        public int TotalDropValue = 0;
+        public int TotalDropValue = 100;
         public int WarriorTotalDropValue = 0;
         public int MagicTotalDropValue = 0;
         public int HunderTotalDropValue = 0;
@@ -203,7 +207,7 @@ namespace Logic.Item
             get { return mNoDropValue; }
             set
             {
-                TotalDropValue += value;
+                TotalDropValue += value - mNoDropValue;
                 mNoDropValue = value;
             }
         }
