@@ -211,6 +211,12 @@ namespace Logic.Item
                 if (tem.ItemType != EItemType.Other && tem.ItemType != EItemType.Money && tem.ItemType != EItemType.Garbage && tem.ItemType != EItemType.BOXmap && tem.ItemType != EItemType.GM && tem.ItemType != EItemType.Point && tem.ItemType != EItemType.TaskItem && tem.ItemType != EItemType.IBItem && tem.ItemType != EItemType.Gem && tem.ItemType != EItemType.Resource && tem.ItemType != EItemType.Material && tem.ItemType != EItemType.stuff && tem.ItemType != EItemType.Box && tem.ItemType != EItemType.Package)
                 {
                     this.mItemIntensifyLv = ItemCommon.Instance.GetIntensifyLevel(tem.ItemQuality);
+                    this.mItemInsetGem_A = 65535;
+                    this.mItemInsetGem_B = 65535;
+                    this.mItemInsetGem_C = 65535;
+                    this.mItemInsetGem_D = 65535;
+                    this.mItemInsetGem_E = 65535;
+                    this.mItemInsetGem_F = 65535;
                     this.EquipPunchingMax(this.ItemInitEmbedMax);//初始化孔洞数量
 
                     this.EquipPunching(this.ItemEmbed);//初始化孔洞数量    
@@ -314,7 +320,7 @@ namespace Logic.Item
         //初始化孔对应宝石
         public void EquipPunchingMax(byte max)
         {
-            if (max >= 6)
+            if (max > 6)
             {
                 return;
             }
