@@ -812,7 +812,7 @@ namespace Logic.Item
         /// </summary>
         [CategoryAttribute("物品合成")]
         [DescriptionAttribute("合成物品需要消耗那种货币类型 Gold金币, PrivateGold绑定金币,Godgrace神恩,PrivateGodgrace绑定神恩,Ticket点券")]
-        [DataValue("BuyCurrenceType", true)]
+        [DataValue("CurrenceType", true)]
         [DisplayName("合成需求货币类型")]
         public CurrenceType CurrenceType
         {
