@@ -637,7 +637,7 @@ namespace Logic.Player
             Version = src.Version;
             IsDirty = src.IsDirty;
             //职业基础属性
-            OwnSkill = src.OwnSkill;
+            OwnSkill = src.OwnSkill == null ? null : new List<UInt16>(src.OwnSkill);
             Camp = src.Camp;
             //裸妆显示
             ChestTempId = src.ChestTempId;
@@ -678,8 +678,8 @@ namespace Logic.Player
             RuneIdFemale1 = src.RuneIdFemale1;
             SkillIdFemale2 = src.SkillIdFemale2;
             RuneIdFemale2 = src.RuneIdFemale2;
-            StartEquipsId = src.StartEquipsId;
-            CreateRoleEquipsId = src.CreateRoleEquipsId;
+            StartEquipsId = src.StartEquipsId == null ? null : new List<UInt16>(src.StartEquipsId);
+            CreateRoleEquipsId = src.CreateRoleEquipsId == null ? null : new List<UInt16>(src.CreateRoleEquipsId);
             StartBagSize = src.StartBagSize;
             StartDepotSize = src.StartDepotSize;
             BornLocationX = src.BornLocationX;
