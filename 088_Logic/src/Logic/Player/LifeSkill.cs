@@ -592,7 +592,7 @@ namespace Logic.Player
 
         public Byte GetRandomLevel(Byte skilllevel)
         {
-            ushort SumReduceValue = 0;
+            int SumReduceValue = 0;
             if (skilllevel == 0)
             {
                 return 0;
@@ -608,8 +608,8 @@ namespace Logic.Player
             }
             var rad = mRandom.Next(SumReduceValue);
 
-            ushort DiffValue = 0;
-            ushort AfterReduceValue = 0;
+            int DiffValue = 0;
+            int AfterReduceValue = 0;
             for (ushort i = 0; i <= skilllevel; i++)
             {
                 AfterReduceValue += RankDiffReduceRate[i];
@@ -672,7 +672,7 @@ namespace Logic.Player
         public List<ushort> GetLevelCompoundItems(Byte skilllevel)
         {
             List<ushort> retlist = new List<ushort>();
-            for (Byte i = 0; i <= skilllevel; i++)
+            for (int i = 0; i <= skilllevel; i++)
             {
                 if (LevelItems.Count > i)
                 {
