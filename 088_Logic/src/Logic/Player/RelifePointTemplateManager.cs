@@ -7,7 +7,7 @@ namespace Logic.Player
 {
     public class RelifePointTemplateManager
     {
-        RelifePointTemplate[] mPoints = new RelifePointTemplate[65535];
+        RelifePointTemplate[] mPoints = new RelifePointTemplate[UInt16.MaxValue + 1];
         static RelifePointTemplateManager smInstance = new RelifePointTemplateManager();
         public static RelifePointTemplateManager Instance { get { return smInstance; } }
 
@@ -42,7 +42,7 @@ namespace Logic.Player
 
         public void LoadAllTemplate()
         {
-            mPoints = new RelifePointTemplate[65535];
+            mPoints = new RelifePointTemplate[UInt16.MaxValue + 1];
 
             string[] Ids = System.IO.Directory.GetFiles(IFileManager.Instance.Root + IFileConfig.DefaultRelifePointTemplateDirectory + "/");
             foreach (string fullName in Ids)
