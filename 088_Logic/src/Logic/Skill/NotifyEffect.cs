@@ -26,15 +26,14 @@ namespace Logic.Skill
         public override bool CopyFrom(ICopyable srcData)
         {
             // CopyFrom copies the template fields and the three data properties. The socket list
-            // is assigned by reference, so the copy and the source share one list, and changes to
-            // its items show in both.
+            // and its items are copied, so changing the sockets of one does not change the other.
             var _src = srcData as NotifyEffect;
             Id = _src.Id;
             Name = _src.Name;
             Version = _src.Version;
             IsDirty = _src.IsDirty;
              NotifyName = _src.NotifyName;
-             SocketEffects = _src.SocketEffects;
+             SocketEffects = (List<SocketEffect>)Copyable.CopyValue(_src.SocketEffects);
              ShakeName = _src.ShakeName;
             return true;
         }
