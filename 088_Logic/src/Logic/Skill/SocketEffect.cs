@@ -34,8 +34,8 @@ namespace Logic.Skill
          {
              var _src = srcData as SocketEffect;
              SocketName = _src.SocketName;
-             // The effect list is shared with the source, not duplicated.
-             Effects = _src.Effects;
+             // The effect list is duplicated, so the copy has its own list.
+             Effects = _src.Effects == null ? null : new List<SkillTemplate.Effect>(_src.Effects);
              BeAttackSoundId = _src.BeAttackSoundId;
              // Assigning through the property rather than the field runs the callee lookup again,
              // so the copy gets its own BeAttackCB.
