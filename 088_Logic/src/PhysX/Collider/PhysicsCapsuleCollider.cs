@@ -112,6 +112,7 @@ namespace PhysX.Collider
             if (!DllImportAPI.vPhysXShape_CreateCapsule(PhysicsManager.Instance.PhysicsDevice, mInnerShape, Radius, HalfHeight, ColliderMaterial.MaterialPtr))
             {
                 CSUtility.DllImportAPI.VIUnknown_Release(mInnerShape);
+                mInnerShape = IntPtr.Zero;
                 return false;
             }
 
@@ -151,8 +152,8 @@ namespace PhysX.Collider
                     return null;
 
                 meshPart.CreateMeshAndLoadMaterialInstance(new CCore.Mesh.MeshInitPart(), tempPtr);
-                stageMeshInit.MeshInitParts.Add(meshInitPart);
                 tempMesh.Initialize(stageMeshInit, mVisualActor);
+                tempMesh.MeshParts.Add(meshPart);
                 // Gives every part of the mesh a hit proxy made from the actor id, so editor
                 // picking resolves back to this actor.
                 tempMesh.SetHitProxyAll(CCore.Graphics.HitProxyMap.Instance.GenHitProxy(mVisualActor.Id));
@@ -209,7 +210,7 @@ namespace PhysX.Collider
                 var oldMesh = VisualActor.Visual as CCore.Mesh.Mesh;
                 VisualActor.Visual = tempMesh;
 
-                oldMesh.Cleanup();
+                oldMesh?.Cleanup();
             }
         }
 

@@ -93,6 +93,7 @@ namespace PhysX.Collider
             if (!DllImportAPI.vPhysXShape_CreatePlane(PhysicsManager.Instance.PhysicsDevice, mInnerShape, this.ColliderMaterial.MaterialPtr))
             {
                 CSUtility.DllImportAPI.VIUnknown_Release(mInnerShape);
+                mInnerShape = IntPtr.Zero;
                 return false;
             }
 
