@@ -84,12 +84,12 @@ namespace PhysX.Collider
             {
                 return null;
             }
-            capsulePart.CreateMeshAndLoadMaterialInstance(new CCore.Mesh.MeshInitPart(), meshPrimitives);
+            capsulePart.CreateMeshAndLoadMaterialInstance(testMeshInitPart, meshPrimitives);
 
             var meshInit = new MeshInit();
 
-            meshInit.MeshInitParts.Add(testMeshInitPart);
             meshColl.Initialize(meshInit, mVisualActor);
+            meshColl.MeshParts.Add(capsulePart);
             meshColl.SetHitProxyAll(HitProxyMap.Instance.GenHitProxy(mVisualActor.Id));
 
             MaterialMgr materialMgr = new MaterialMgr();
