@@ -39,12 +39,12 @@ namespace PhysX.Collider
         }
 
         /// <summary>
-        /// Assigns the field directly, so Scale is not updated from the radius when a record is
+        /// Sets Radius through the property, so Scale is derived from the radius when a record is
         /// built this way.
         /// </summary>
         public PhysicsSphereColliderData(float radius, Vector3 location, Quaternion rotate)
         {
-            mRadius = radius;
+            Radius = radius;
             RelaLocation = location;
             QuaRelaRotate = rotate;
             this.GeometryType = PhysicsColliderType.Sphere;
@@ -112,7 +112,7 @@ namespace PhysX.Collider
 
         /// <summary>
         /// Sets Radius through the property after the location and rotation, so Scale is derived
-        /// from the radius here, unlike the data record's constructor.
+        /// from the radius here, as in the data record's constructor.
         /// </summary>
         internal PhysicsSphereCollider(float radius, Vector3 localPos, Quaternion localQRotate, PhysicsColliderMaterial material)
         {
@@ -142,6 +142,7 @@ namespace PhysX.Collider
             if (!DllImportAPI.vPhysXShape_CreateSphere(PhysicsManager.Instance.PhysicsDevice, mInnerShape, Radius, ColliderMaterial.MaterialPtr))
             {
                 CSUtility.DllImportAPI.VIUnknown_Release(mInnerShape);
+                mInnerShape = IntPtr.Zero;
                 return false;
             }
 
