@@ -35,6 +35,8 @@ namespace PhysX.Joint
         public static PhysicsJoint CreatePhysicsJointWithData(PhysicsJointData jointData, PhysicsRigidBody actor0, PhysicsRigidBody actor1)
 		{
 			PhysicsJoint joint = null;
+			if (actor0 == null || actor1 == null)
+				return null;
             switch (jointData.JointType)
             {
                 case JointType.FixedJoint:
