@@ -77,6 +77,7 @@ namespace PhysX
             if (material == null && Program.TryValidResourceName)
             {
                 this.RebuildResourceDictionary();
+                fileName = GetFileDictionaryValue(materialID);
                 material = PhysicsBodyMaterial.Load(fileName);
                 if (material == null)
                 {
