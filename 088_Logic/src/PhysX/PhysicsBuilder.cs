@@ -46,14 +46,20 @@ namespace PhysX
             bool singleBody = false;
             // The cast yields null when the visual is not a mesh.
             var mesh = actor.Visual as CCore.Mesh.Mesh;
+            if (mesh == null)
+            {
+                return;
+            }
             foreach (var meshPart in mesh.MeshParts)
             {
                 var data = meshPart.PhysicsObjectData;
-                // An empty body list returns from the whole method, so later mesh parts are never
-                // built.
-                if (data.BodyDataList.Count==0)
+                singleBody = false;
+                var partBodies = new List<PhysicsRigidBody>();
+                // A missing or empty body list skips this part, and the loop moves on to the next
+                // part.
+                if (data == null || data.BodyDataList.Count==0)
                 {
-                    return;
+                    continue;
                 }
                 foreach (var bodyData in data.BodyDataList)
                 {
@@ -73,6 +79,7 @@ namespace PhysX
                         rigidBody.SetTransform(pos, rot);
                         rigidBody.BoneOwner = actor;
                         RigidBodyList.Add(rigidBody);
+                        partBodies.Add(rigidBody);
                         
                         // A one-body part becomes the mesh's physics component instead of a
                         // ragdoll.
@@ -84,12 +91,11 @@ namespace PhysX
                         }
                     }
                 }
-                // singleBody is never reset, so once any part had one body, no later part builds a
-                // ragdoll. RigidBodyList also keeps bodies from earlier parts, and the ragdoll
-                // receives all of them.
+                // singleBody is reset for each part, and the ragdoll receives only this part's
+                // bodies.
                 if (!singleBody)
                 {
-                    PhysicsRagdoll.CreateRagdoll(RigidBodyList,data.JointDataList,mesh);
+                    PhysicsRagdoll.CreateRagdoll(partBodies,data.JointDataList,mesh);
                 }
             }
         }
@@ -113,7 +119,9 @@ namespace PhysX
                 if (meshPart.PhysicsObjectData != null)
                 {
                     var data = meshPart.PhysicsObjectData;
-                    // Unlike Build, an empty part is skipped here and the loop moves on to the
+                    singleBody = false;
+                    var partBodies = new List<PhysicsRigidBody>();
+                    // As in Build, an empty part is skipped here and the loop moves on to the
                     // next part.
                     if (data.BodyDataList.Count==0)
                     {
@@ -140,6 +148,7 @@ namespace PhysX
                             rigidBody.SetTransform(pos, rot);
                             rigidBody.BoneOwner = actor;
                             RigidBodyList.Add(rigidBody);
+                            partBodies.Add(rigidBody);
                             if (data.BodyDataList.Count == 1)
                             {
                                 singleBody = true;
@@ -152,7 +161,7 @@ namespace PhysX
                     {
                         // Each multi-body part overwrites this field, so only the last ragdoll
                         // stays referenced for RemoveFromScene.
-                        ragdoll = PhysicsRagdoll.CreateRagdoll(RigidBodyList, data.JointDataList, mesh);
+                        ragdoll = PhysicsRagdoll.CreateRagdoll(partBodies, data.JointDataList, mesh);
                     }
                 }
             }
@@ -177,7 +186,7 @@ namespace PhysX
                 scene.Remove(rigidBody);
             }
             // Clearing the list means later transform or Cleanup calls no longer reach these
-            // bodies, and their own Cleanup is not called here.
+            // bodies; scene.Remove has already cleaned each one up.
             RigidBodyList.Clear();
             // The ragdoll reference is kept after removal, so Cleanup can still release it.
             if (ragdoll!=null)
