@@ -267,6 +267,7 @@ namespace PhysX
             // Writes the field rather than the property, so SetScale is not called again from
             // inside its own change event.
             mScale = scale;
+            mColliderMatrix = SlimDX.Matrix.Transformation(mScale, mQuaRelaRotate, mRelaLocation);
             OnPropertyChanged("Scale");
         }
 
@@ -279,7 +280,12 @@ namespace PhysX
             var temp = HostBodyData.Rotate;
             temp.Invert();
             mQuaRelaRotate = rot * temp;
+            SlimDX.Vector3 vecTemp = SlimDX.Vector3.Zero;
+            mQuaRelaRotate.GetYawPitchRoll(out vecTemp.Y, out vecTemp.X, out vecTemp.Z);
+            mVecRotate = vecTemp * angleToRad;
+            mColliderMatrix = SlimDX.Matrix.Transformation(mScale, mQuaRelaRotate, mRelaLocation);
             OnPropertyChanged("QuaRelaRotate");
+            OnPropertyChanged("VecRotate");
         }
 
         protected void Placement_OnLocationChanged(CSUtility.Component.IPlacement placement, ref Vector3 loc)
@@ -289,6 +295,7 @@ namespace PhysX
             // The relative location is the world location minus the host location. For example, a
             // world location of (5,0,0) on a host at (3,0,0) gives (2,0,0).
             mRelaLocation = loc - HostBodyData.Location;
+            mColliderMatrix = SlimDX.Matrix.Transformation(mScale, mQuaRelaRotate, mRelaLocation);
             OnPropertyChanged("RelaLocation");
         }
 
