@@ -86,7 +86,8 @@ namespace PhysX
             }
 
             material = PhysicsColliderMaterial.CreatePhysicsColliderMaterial(staticFriction, dynamicFriction, restitution);
-            mMaterials.Add(mtl, material);
+            if (material != null)
+                mMaterials.Add(mtl, material);
 
             return material;
         }
