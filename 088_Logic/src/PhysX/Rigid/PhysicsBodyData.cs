@@ -155,7 +155,17 @@ namespace PhysX.Rigid
             this.PhysicsBodyType =srcPhysicsBodyData.PhysicsBodyType;
             this.LimitMove =srcPhysicsBodyData.LimitMove;
             this.LimitRotate =srcPhysicsBodyData.LimitRotate;
-            this.PhysicsColliderList =srcPhysicsBodyData.PhysicsColliderList;
+            this.PhysicsColliderList = srcPhysicsBodyData.PhysicsColliderList == null ? null : new List<PhysicsColliderData>();
+            if (srcPhysicsBodyData.PhysicsColliderList != null)
+            {
+                // Each collider is copied into a new record of its own type, hosted by this body.
+                foreach (var srcColliderData in srcPhysicsBodyData.PhysicsColliderList)
+                {
+                    var colliderData = (PhysicsColliderData)Activator.CreateInstance(srcColliderData.GetType());
+                    colliderData.CopyFrom(srcColliderData);
+                    AddColliderData(colliderData);
+                }
+            }
             this.PhysicsMaterialID = srcPhysicsBodyData.PhysicsMaterialID;
             return true;
         }
