@@ -150,7 +150,7 @@ namespace PhysX.Rigid
 
         public unsafe PhysicsCollider CreateCapsuleCollider(float radius, CapsuleAxis axis, float halfHeight, Vector3 localPos, Quaternion localQRotate, PhysicsColliderMaterial material)
         {
-            PhysicsCapsuleCollider capsuleCollider = new PhysicsCapsuleCollider(radius, CapsuleAxis.X, halfHeight, localPos, localQRotate, material);
+            PhysicsCapsuleCollider capsuleCollider = new PhysicsCapsuleCollider(radius, axis, halfHeight, localPos, localQRotate, material);
             capsuleCollider.InnerShape = DllImportAPI.vPhysXActor_CreateShape_Capsule(mPhysicsBodyInner,
                 PhysicsManager.Instance.PhysicsDevice, radius, halfHeight, &localPos, &localQRotate, material.MaterialPtr);
             if (capsuleCollider.InnerShape != IntPtr.Zero)
