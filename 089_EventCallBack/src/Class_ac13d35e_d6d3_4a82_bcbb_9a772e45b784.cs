@@ -161,7 +161,7 @@ namespace EventCallBack
             UISystem.WinBase winbase_control = null;
             bool isCollapsed;
             bool boolean_condition;
-            // The empty catch below drops every error from this method without logging. It does
+            // The catch below logs every error from this method and does not pass it on. It does
             // not cover the callbacks, because they run later.
             try
             {
@@ -175,8 +175,8 @@ namespace EventCallBack
                         string_controlName = (System.String)CSUtility.Support.Runner.RunnerManager.Instance.GetDataValue(CSUtility.Support.IHelper.GuidTryParse("8c95cca6-7182-4819-bf8c-0dbe3c535026"), "controlName");
                     }
                 }
-                // The cast and a null parent throw here. The empty catch below then swallows that
-                // with no trace.
+                // The cast and a null parent throw here. The catch below then logs that and does
+                // not pass it on.
                 winbase_control = ((UISystem.WinBase)sender.Parent).FindControlInParentForm(string_controlName);
                 // A missing panel ends the click silently, and no box is shown.
                 if (winbase_control == null)
@@ -305,8 +305,9 @@ namespace EventCallBack
                     );
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_ac13d35e_d6d3_4a82_bcbb_9a772e45b784.Invoke调用出错! " + ex.ToString(), true);
             }
         }
     }
