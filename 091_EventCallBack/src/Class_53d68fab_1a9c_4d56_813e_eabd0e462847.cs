@@ -406,6 +406,7 @@ namespace EventCallBack
             }
             catch (System.Exception ___except)
             {
+                CCore.Log.FileLog.WriteLine("Class_53d68fab_1a9c_4d56_813e_eabd0e462847.Invoke调用出错! " + ___except.ToString(), true);
             }
         }
     }
