@@ -5,8 +5,8 @@
  * branch fetches the Friend form again. Every step runs inside the same debug pattern: when fiber
  * debugging is enabled and the context can break, values are recorded, and if that step's static
  * BreakEnable flag is set, execution pauses and the step's inputs are read back. A debugger can
- * therefore change names, indexes, conditions and parents mid-run. Any exception ends the handler
- * quietly through the empty catch.
+ * therefore change names, indexes, conditions and parents mid-run. Any exception is logged and
+ * ends the handler through the catch.
  */
 using System;
 using CSUtility;
@@ -43,7 +43,7 @@ namespace EventCallBack
             string Class_e19cc7d6_22d4_47a3_90b5_db432861b883__formName = "";
             string Class_e19cc7d6_22d4_47a3_90b5_db432861b883__instanceName = "";
             UISystem.UIInterface Class_e19cc7d6_22d4_47a3_90b5_db432861b883__返回值;
-            // The empty catch swallows every exception, so a failure partway leaves earlier
+            // The catch logs every exception, so a failure partway leaves earlier
             // effects in place, for example a Friend form that was already shown but never given a
             // parent.
             try
@@ -82,7 +82,7 @@ namespace EventCallBack
                 Class_e19cc7d6_22d4_47a3_90b5_db432861b883__返回值 = refOut_Class_e19cc7d6_22d4_47a3_90b5_db432861b883__返回值;
                 #endregion 方法调用块
                 // The cast to WinForm is needed to reach Visibility; a null lookup ends the
-                // handler, and an object that is not a WinForm would throw and be swallowed by the
+                // handler, and an object that is not a WinForm would throw and be logged by the
                 // catch.
                 if (((UISystem.WinForm)Class_e19cc7d6_22d4_47a3_90b5_db432861b883__返回值) == null)
                 {
@@ -308,8 +308,9 @@ namespace EventCallBack
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_04b59302_6679_43b0_9d82_f577c7971fbd.Invoke调用出错! " + ex.ToString(), true);
             }
         }
 

@@ -95,8 +95,9 @@ namespace EventCallBack
             }
             ((UISystem.WinBase)mnode_563082b8_230a_4178_b47f_6465b9879aea).SetParent(mnode_048f9bf4_1c13_4ab4_a6c9_b71b553f23d4);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_071574ab_7528_419b_b838_3821f6172cd7.Invoke调用出错! " + ex.ToString(), true);
             }
             // Returns normally whether or not the form was attached.
             return ;

@@ -53,6 +53,7 @@ namespace EventCallBack
             }
             catch (System.Exception e)
             {
+                CCore.Log.FileLog.WriteLine("Class_07eaf69b_b3eb_42d3_9b58_f4255beb206b.Invoke调用出错! " + e.ToString(), true);
             }
         }
     }

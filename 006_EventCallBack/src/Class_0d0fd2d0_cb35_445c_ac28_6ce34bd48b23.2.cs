@@ -47,8 +47,9 @@ namespace EventCallBack
                 }
                 ((UISystem.WinBase)var_ret).SetParent(var_RetValue);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_0d0fd2d0_cb35_445c_ac28_6ce34bd48b23.Invoke调用出错! " + ex.ToString(), true);
             }
         }
     }

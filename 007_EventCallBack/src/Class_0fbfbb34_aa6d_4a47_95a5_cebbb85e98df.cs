@@ -1096,8 +1096,9 @@ namespace EventCallBack
                 #endif
                 ((CCore.World.MeshActor)host).PlayAnimation(var_8894a27444384447a25e67c1970faa0e, var_bcc6f8e1a6f84d2b81fcf40b404947c4);
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_0fbfbb34_aa6d_4a47_95a5_cebbb85e98df.Invoke调用出错! " + ex.ToString(), true);
             }
         }
         public Class_0fbfbb34_aa6d_4a47_95a5_cebbb85e98df() { }

@@ -68,7 +68,7 @@ namespace EventCallBack {
 			}
 			catch(System.Exception ex)
 			{
-
+				CCore.Log.FileLog.WriteLine("Class_18ac9dd7_8d8a_46cc_9aec_430f99c49531.Invoke调用出错! " + ex.ToString(), true);
 			}
 			finally
 			{

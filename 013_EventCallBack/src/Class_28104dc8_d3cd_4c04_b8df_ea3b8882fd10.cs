@@ -47,7 +47,7 @@ namespace EventCallBack
 					{
 						CSUtility.Support.Runner.RunnerManager.Instance.Break(context ,CSUtility.Support.IHelper.GuidTryParse("28104dc8-d3cd-4c04-b8df-ea3b8882fd10") ,CSUtility.Support.IHelper.GuidTryParse("e981cc8a-fde4-47a8-b2cb-b0b72dce26a8"));
 						// The unboxing cast throws if the returned value is not a Visibility, and
-						// the empty catch then ends the handler.
+						// the catch then logs it and ends the handler.
 						visibility = (UISystem.Visibility)CSUtility.Support.Runner.RunnerManager.Instance.GetDataValue(CSUtility.Support.IHelper.GuidTryParse("e981cc8a-fde4-47a8-b2cb-b0b72dce26a8") , "输入");
 					}
 				}
@@ -65,7 +65,7 @@ namespace EventCallBack
 					}
 				}
 				// A null sender throws here, and a null root throws at the call below; either way
-				// the empty catch ends the handler with nothing changed.
+				// the catch logs it and ends the handler with nothing changed.
 				root = sender.GetRoot(rootType);
 				if (CSUtility.Program.EnableFiberDebug && context != null && context.CanBreak)
 				{
@@ -103,8 +103,9 @@ namespace EventCallBack
 				}
 			}
 			
-			catch(System.Exception)
+			catch(System.Exception ex)
 			{
+				CCore.Log.FileLog.WriteLine("Class_28104dc8_d3cd_4c04_b8df_ea3b8882fd10.Invoke调用出错! " + ex.ToString(), true);
 			}
         }
         /// <summary>

@@ -2,8 +2,8 @@
  * Sets the triggering actor's client state to the fixed string "Death", and is exposed through the
  * static EventCall delegate. When debugging is enabled and the context allows breaking, the value
  * is first reported to RunnerManager under a fixed id. If the break flag is also set, the run
- * stops and then rereads that value. Any exception is swallowed, including a failed cast of the
- * actor to RoleActor.
+ * stops and then rereads that value. Any exception is logged and ends the handler, including a
+ * failed cast of the actor to RoleActor.
  */
 using System;
 using CSUtility;
@@ -40,6 +40,7 @@ namespace EventCallBack
             }
             catch (System.Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_2d619e92_c1c0_439d_8f6e_4b19a706146a.Invoke调用出错! " + ex.ToString(), true);
             }
         }
         public static FOnEnter EventCall = Invoke;

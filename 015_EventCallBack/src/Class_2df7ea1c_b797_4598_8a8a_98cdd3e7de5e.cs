@@ -1,6 +1,7 @@
 /*
  * Runs on a map trigger's creation event: reads the level list from level configuration entry 0,
- * may pause in the fiber debugger, then walks the list; any exception ends the handler silently.
+ * may pause in the fiber debugger, then walks the list; any exception is logged and ends the
+ * handler.
  */
 namespace EventCallBack
 {
@@ -30,6 +31,7 @@ namespace EventCallBack
 			}
 			catch (System.Exception ex)
 			{
+				CCore.Log.FileLog.WriteLine("Class_2df7ea1c_b797_4598_8a8a_98cdd3e7de5e.Invoke调用出错! " + ex.ToString(), true);
 			}
 		}
 	}

@@ -155,7 +155,7 @@ namespace EventCallBack
             }
             catch(Exception e)
             {
-                
+                CCore.Log.FileLog.WriteLine("Class_2ea0d594_bfc0_4738_8c25_a5febe19a84f.Invoke调用出错! " + e.ToString(), true);
             }
         }
         /// <summary>

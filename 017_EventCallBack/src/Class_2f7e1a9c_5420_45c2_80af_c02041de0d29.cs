@@ -44,8 +44,8 @@ namespace EventCallBack
                         var_bc2f0c40_5af0_48f7_9ffd_3fe574645881 = (System.Object)CSUtility.Support.Runner.RunnerManager.Instance.GetDataValue(CSUtility.Support.IHelper.GuidTryParse("bc2f0c40-5af0-48f7-9ffd-3fe574645881"), "输入");
                     }
                 }
-                // A Source that is not an Image makes this cast throw, which the empty catch
-                // absorbs, so nothing changes.
+                // A Source that is not an Image makes this cast throw, which the catch
+                // logs, so nothing changes.
                 if((UISystem.Image)e.Source == null )
                     return;
                     
@@ -57,8 +57,9 @@ namespace EventCallBack
                     CSUtility.Support.Runner.RunnerManager.Instance.GatherDataValue(context, CSUtility.Support.IHelper.GuidTryParse("bc2f0c40-5af0-48f7-9ffd-3fe574645881"), "输出", ((UISystem.Image)e.Source).State, typeof(UISystem.WinState ), false);
                 }
                }
-            catch(System.Exception)
+            catch(System.Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_2f7e1a9c_5420_45c2_80af_c02041de0d29.Invoke调用出错! " + ex.ToString(), true);
             }
         }
     }

@@ -5,7 +5,7 @@ namespace EventCallBack
     {
         /// <summary>
         /// Handler for a skill's leave-stay-attack event; always returns 0, even when a step
-        /// throws, because the catch below is empty.
+        /// throws, because the catch below only logs the exception.
         /// </summary>
         static public int Invoke( CSUtility.AISystem.IStateHost attacker, Logic.Skill.SkillData skilldata, CSUtility.Support.Fiber.EventContext context )
         {
@@ -51,7 +51,9 @@ namespace EventCallBack
             }
 				Client.UI.MainUIManager.Instance.HideChantUI(attacker2, skilldata2);
 
-		   } catch{}
+		   } catch (System.Exception ex){
+		   	CCore.Log.FileLog.WriteLine("Class_4bbb9087_9618_47c7_bbf0_fac6e9fd9398.Invoke调用出错! " + ex.ToString(), true);
+		   }
 			return 0;
         }
 

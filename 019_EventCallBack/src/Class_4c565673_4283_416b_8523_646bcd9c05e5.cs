@@ -49,8 +49,9 @@ namespace EventCallBack
                     RunnerManager.Instance.GatherDataValue(context, CSUtility.Support.IHelper.GuidTryParse("82c8f852-e95b-414e-8d4d-9f13f77f0c51"), "输出", Client.Stage.HallStage.Instance.MapInfoId, typeof(System.Int32), false);
                 }
             }
-            catch(System.Exception)
+            catch(System.Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_4c565673_4283_416b_8523_646bcd9c05e5.Invoke调用出错! " + ex.ToString(), true);
             }
         }
     }

@@ -22,13 +22,14 @@ namespace EventCallBack
                 {
                     CSUtility.Support.Runner.RunnerManager.Instance.Break(context,IHelper.GuidTryParse("4cd9e072-7790-4563-833a-2cf911a76c3c"),IHelper.GuidTryParse("5d43b7a9-f78a-4c8c-ae96-3e62bb07ecdd"));
                 }
-                // A direct cast: a non-RoleActor throws, and the empty catch swallows that like
+                // A direct cast: a non-RoleActor throws, and the catch logs that like
                 // any other failure.
                 var ___p0 = ((Client.Role.RoleActor)processData.Actor);
                 ___p0.FindStealthRoleInTrigger();
             }
-            catch(System.Exception)
+            catch(System.Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_4cd9e072_7790_4563_833a_2cf911a76c3c.Invoke调用出错! " + ex.ToString(), true);
             }
         }
         public static FOnEnter EventCall = new FOnEnter(Invoke);

@@ -37,8 +37,8 @@ public static void Invoke(UISystem.WinBase sender, CCore.MsgProc.BehaviorParamet
 		string tUserCtrlName = "";
 		string tParentFormName = "";
 		UISystem.UIInterface parentFormName = null;
-		// The catch discards every exception, so a failed cast, lookup or RPC ends the click
-		// silently and leaves the form open.
+		// The catch logs every exception, so a failed cast, lookup or RPC ends the click
+		// and leaves the form open.
 		try {
 			// The form is found by the name Register with an empty instance name, and both strings
 			// can be replaced at the first breakpoint before GetUIForm uses them.
@@ -203,7 +203,8 @@ public static void Invoke(UISystem.WinBase sender, CCore.MsgProc.BehaviorParamet
 				return;
 			}
 			((UISystem.WinForm)parentFormName).Close(index);
- 		} catch (System.Exception) {
+ 		} catch (System.Exception ex) {
+ 		    CCore.Log.FileLog.WriteLine("Class_56d395f5_f594_44ee_b1a7_a2fbd49e2c17.Invoke调用出错! " + ex.ToString(), true);
  		}
 	}
 

@@ -47,7 +47,7 @@ namespace EventCallBack
 			// lookup result.
 			UIInterface q_l0_uif = null;
 			// Any exception thrown in the body, such as from a cast to WinBase or WinForm, is
-			// caught below and discarded, so the click ends without an error reaching the caller.
+			// caught below and logged, so the click ends without an error reaching the caller.
 			try
 			{
 				
@@ -382,6 +382,7 @@ namespace EventCallBack
 			}
 			catch(Exception ex__)
 			{
+				CCore.Log.FileLog.WriteLine("Class_5d0ebe07_6ff8_4d69_9224_f352152a3294.Invoke调用出错! " + ex__.ToString(), true);
 			}
 		}
 		#region SubSheet

@@ -116,8 +116,9 @@ namespace EventCallBack
                     ((UISystem.WinForm)var_form).Show();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_608d445d_be09_45fa_920d_a5cf56c4238c.Invoke调用出错! " + ex.ToString(), true);
             }
         }
     }

@@ -32,7 +32,7 @@ namespace EventCallBack
            RoleData role = null;
 try
             {
-  // If host is null or is not a CCore RoleActor, this line throws, the catch swallows the error
+  // If host is null or is not a CCore RoleActor, this line throws, the catch logs the error
   // and GameOver is never called.
   role = ((CCore.World.Role.RoleActor)host).RoleData;
 if (Program.EnableFiberDebug)
@@ -56,6 +56,7 @@ if (Program.EnableFiberDebug)
             }
             catch (Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_6cc0ffd9_0837_491e_b013_d9065442db5c.Invoke调用出错! " + ex.ToString(), true);
             }
         }
 

@@ -1,7 +1,8 @@
 /*
  * Sets the hall stage's map id from a local value that starts at 5 when the button is clicked.
  * When fiber debugging is on and the context can break, it reports the value, may pause, then
- * reads back a possibly edited value before assigning it. Any exception is caught and dropped.
+ * reads back a possibly edited value before assigning it. Any exception is logged and ends the
+ * handler.
  */
 using System;
 using System.Runtime.CompilerServices;
@@ -41,6 +42,7 @@ if(BreakEnable_dd18a3cf_60c6_41b7_bf6d_3e5fab41984d){
             }
             catch (System.Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_6cd8549c_b366_48e2_addd_65f3291d8559.Invoke调用出错! " + ex.ToString(), true);
             }
         }
     }

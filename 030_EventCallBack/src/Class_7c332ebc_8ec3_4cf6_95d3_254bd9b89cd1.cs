@@ -3,7 +3,7 @@
  * given, using a fixed name and interval. EventCall wraps Invoke as the delegate the trigger
  * system calls. The static break flag, global fiber debugging and a context that allows breaking
  * together decide whether a debugger may pause and replace the three values before the timer is
- * added. Any exception is swallowed, so a failure adds no timer and reports nothing.
+ * added. Any exception is logged and ends the handler, so a failure adds no timer.
  */
 using System;
 using CSUtility;
@@ -49,8 +49,9 @@ namespace EventCallBack
                 }
                 trigger.AddProcessDataLogicTimer(name_c, interval_b, processdata_a);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_7c332ebc_8ec3_4cf6_95d3_254bd9b89cd1.Invoke调用出错! " + ex.ToString(), true);
             }
         }
     }

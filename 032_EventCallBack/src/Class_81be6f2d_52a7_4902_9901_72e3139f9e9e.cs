@@ -48,8 +48,9 @@ namespace EventCallBack
                 UISystem.UIAnimation.UIAnimationManager.Instance.PlayAnimation(animationName_0);
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_81be6f2d_52a7_4902_9901_72e3139f9e9e.Invoke调用出错! " + ex.ToString(), true);
             }
         }
     }

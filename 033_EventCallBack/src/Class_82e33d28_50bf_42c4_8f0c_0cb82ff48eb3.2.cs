@@ -85,8 +85,9 @@ namespace EventCallBack
                 }
                 ((UISystem.WinBase)var_battleUI).SetParent(var_parent);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_82e33d28_50bf_42c4_8f0c_0cb82ff48eb3.Invoke调用出错! " + ex.ToString(), true);
             }
         }
     }

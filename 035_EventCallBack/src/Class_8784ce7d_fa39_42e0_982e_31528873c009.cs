@@ -33,8 +33,9 @@ namespace EventCallBack
         			CSUtility.Support.Runner.RunnerManager.Instance.GatherDataValue(context, CSUtility.Support.IHelper.GuidTryParse("b8ea2547-5de8-42a4-b38b-ac9f9a30ab98"), "输出", (sender as UISystem.Joysticks.Joysticks).JoysticksNormalState.UVAnim, typeof(UISystem.UVAnim), false);
         		}
         	}
-        	catch(Exception)
+        	catch(Exception ex)
         	{
+        	    CCore.Log.FileLog.WriteLine("Class_8784ce7d_fa39_42e0_982e_31528873c009.Invoke调用出错! " + ex.ToString(), true);
         	}
         }
         public static UISystem.WinBase.FWinMouseButtonUp EventCall = Invoke;

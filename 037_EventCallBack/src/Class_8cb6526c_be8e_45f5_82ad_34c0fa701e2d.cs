@@ -56,7 +56,7 @@ namespace EventCallBack
                         CSUtility.Support.Runner.RunnerManager.Instance.Break(context, IHelper.GuidTryParse("8cb6526c-be8e-45f5-82ad-34c0fa701e2d"), IHelper.GuidTryParse("8ed26868-0720-4cfd-a7fb-382b798cdfc1"));
                         
                         // If a stored value has another type, the cast throws, the catch below
-                        // swallows it, and ExitRoleSelect is not called.
+                        // logs it, and ExitRoleSelect is not called.
                         mytempsender = (UISystem.WinBase)CSUtility.Support.Runner.RunnerManager.Instance.GetDataValue(IHelper.GuidTryParse("8ed26868-0720-4cfd-a7fb-382b798cdfc1"), "sender");
                         mytempbeh = (CCore.MsgProc.BehaviorParameter)CSUtility.Support.Runner.RunnerManager.Instance.GetDataValue(IHelper.GuidTryParse("8ed26868-0720-4cfd-a7fb-382b798cdfc1"), "init");
                         mytempcontext = (CSUtility.Support.Fiber.EventContext)CSUtility.Support.Runner.RunnerManager.Instance.GetDataValue(IHelper.GuidTryParse("8ed26868-0720-4cfd-a7fb-382b798cdfc1"), "context");
@@ -67,9 +67,9 @@ namespace EventCallBack
 
 
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
-
+                CCore.Log.FileLog.WriteLine("Class_8cb6526c_be8e_45f5_82ad_34c0fa701e2d.Invoke调用出错! " + ex.ToString(), true);
             }
             
         }

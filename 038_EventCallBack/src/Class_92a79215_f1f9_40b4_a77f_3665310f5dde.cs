@@ -16,7 +16,7 @@ namespace EventCallBack
             UISystem.WinBase sender_param = null;
 
             // Any exception from the debug calls or from BattleEndReturnHall is caught and
-            // discarded, so the caller of the delegate never sees a failure.
+            // logged, so the caller of the delegate never sees a failure.
             try
             {
                 sender_param = sender;
@@ -48,8 +48,9 @@ namespace EventCallBack
 
                 Client.Stage.MainStage.BattleEndReturnHall(sender_param, e_param, context_param);
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_92a79215_f1f9_40b4_a77f_3665310f5dde.Invoke调用出错! " + ex.ToString(), true);
             }
         }
         public static UISystem.WinBase.FWinMouseButtonUp EventCall = new UISystem.WinBase.FWinMouseButtonUp(Invoke);

@@ -43,7 +43,7 @@ namespace EventCallBack
 
 		/// <summary>
 		/// Intensity is assigned only after every earlier step succeeds. An exception from any call
-		/// is caught and discarded, so the light keeps its previous intensity for that tick.
+		/// is caught and logged, so the light keeps its previous intensity for that tick.
 		/// </summary>
 		public static void Invoke(CCore.Light.Light light, CSUtility.Support.Fiber.EventContext context)
 		{
@@ -98,8 +98,9 @@ namespace EventCallBack
 					CSUtility.Support.Runner.RunnerManager.Instance.GatherDataValue(context, CSUtility.Support.IHelper.GuidTryParse("7483e86f-1cee-4978-9906-86372574f1dc"), "输出", light.Intensity, typeof(System.Double), false);
 				}
 			}
-			catch (System.Exception)
+			catch (System.Exception ex)
 			{
+				CCore.Log.FileLog.WriteLine("Class_95e33170_9322_4115_8577_ccd7e8c9e516.Invoke调用出错! " + ex.ToString(), true);
 			}
 		}
 	}

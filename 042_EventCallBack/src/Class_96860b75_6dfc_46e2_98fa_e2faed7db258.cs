@@ -4,8 +4,8 @@
  * defaults to Visible. Each value is first held in a local. When fiber debugging is on and the
  * context can break, the value is reported to RunnerManager under a node GUID and label. If that
  * node's BreakEnable flag is set, execution pauses through Break and the local is reloaded from
- * GetDataValue, so a value set in the debugger replaces the default. Any exception ends the
- * handler silently.
+ * GetDataValue, so a value set in the debugger replaces the default. Any exception is logged
+ * and ends the handler.
  */
 using System;
 using CSUtility;
@@ -33,7 +33,7 @@ namespace EventCallBack
 
         /// <summary>
         /// sender must be non-null because GetRoot is called on it; a null sender raises an
-        /// exception that the empty catch below discards.
+        /// exception that the catch below logs.
         /// </summary>
         public static void Invoke(UISystem.WinBase sender,UISystem.Message.MouseEventArgs e, CSUtility.Support.Fiber.EventContext context)
         {
@@ -97,7 +97,7 @@ namespace EventCallBack
                         }
                     }
                     // The root is cast to WinBase; a root of any other type throws
-                    // InvalidCastException, which is swallowed below.
+                    // InvalidCastException, which is logged below.
                     var tempVar4 = ((WinBase)var_temp417).FindControlInParentForm(var_tempControlName);
                     var_tempControl = tempVar4;
                     // A missing control ends the handler before its return value is reported, so
@@ -113,8 +113,9 @@ namespace EventCallBack
                         RunnerManager.Instance.GatherDataValue(context, IHelper.GuidTryParse("e0c24c46-76bc-410a-af3d-27549439d8a4"), "输出", var_tempControl.Visibility as Object, typeof(UISystem.Visibility), false);
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_96860b75_6dfc_46e2_98fa_e2faed7db258.Invoke调用出错! " + ex.ToString(), true);
             }
         }
     }

@@ -63,8 +63,9 @@ namespace EventCallBack
                 }
                 ((UISystem.WinBase)var_ret).SetParent(var_RetValue);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_988465de_7a04_494c_8024_57ab5ec8e1b2.Invoke调用出错! " + ex.ToString(), true);
             }
         }
     }

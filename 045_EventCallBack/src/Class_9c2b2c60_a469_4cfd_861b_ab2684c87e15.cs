@@ -85,8 +85,9 @@ namespace EventCallBack
                 }
                 ((CCore.World.MeshActor)CCore.Engine.Instance.Client.MainWorld.FindActor(CSUtility.Support.IHelper.GuidTryParse("c2d17c8f-5d5d-4030-942c-4c1985ab8e10"))).SetMaterialFloatValue((int)meshPartIndex2, (int)materialIndex2, (string)valueName2, (float)time2);
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_9c2b2c60_a469_4cfd_861b_ab2684c87e15.Invoke调用出错! " + ex.ToString(), true);
             }
         }
         /// <summary>

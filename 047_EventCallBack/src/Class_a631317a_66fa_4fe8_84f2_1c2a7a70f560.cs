@@ -74,6 +74,7 @@ namespace EventCallBack {
                 // the second pause is what the chant display receives.
                 Client.UI.MainUIManager.Instance.PlayChantUI(__vars_RoleActor_d07b243b_b1bd_4f01_8f7b_da4062086c32, __vars_Logic_Skill_SkillData_d07b243b_b1bd_4f01_8f7b_da4062086c32);
             } catch ( Exception __exp)  {
+                CCore.Log.FileLog.WriteLine("Class_a631317a_66fa_4fe8_84f2_1c2a7a70f560.Invoke调用出错! " + __exp.ToString(), true);
             }
             // Reached both on success and after a caught exception, so callers always get 0.
             return 0;

@@ -97,8 +97,9 @@ namespace EventCallBack
 			}
 			#endregion
 			}
-            	catch(Exception)
+            	catch(Exception ex)
             	{
+            	    CCore.Log.FileLog.WriteLine("Class_a7049b68_19e5_453a_9044_7b0adac3a56c.Invoke调用出错! " + ex.ToString(), true);
             	}
 
 		}	

@@ -16,7 +16,8 @@ namespace EventCallBack
 
         public static void Invoke(CSUtility.Map.Trigger.TriggerProcessData processData, CSUtility.Map.Trigger.TriggerData trigger, CSUtility.Support.Fiber.EventContext context)
         {
-            // Any exception, including a failed cast of the actor to RoleActor, is swallowed here.
+            // Any exception, including a failed cast of the actor to RoleActor, is logged here and
+            // ends the handler.
             try
             {
                 if(CSUtility.Program.EnableFiberDebug && context != null && context.CanBreak && 
@@ -28,7 +29,7 @@ namespace EventCallBack
             }
             catch(System.Exception e)
             {
-                
+                CCore.Log.FileLog.WriteLine("Class_b137dab0_ee4d_4b70_8e5d_8653f3df851d.Invoke调用出错! " + e.ToString(), true);
             }
         }
     }

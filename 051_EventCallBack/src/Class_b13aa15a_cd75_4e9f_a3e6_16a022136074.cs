@@ -3,7 +3,7 @@
  * main interface manager's Move call. When fiber debugging is on and the context allows breaking,
  * it first records the three inputs under one node id. If that node's break flag is also set, it
  * pauses and then reloads the inputs from the recorded store, so any edited values reach Move. Any
- * exception is swallowed, so a failure never reaches the caller.
+ * exception is logged and ends the handler, so a failure never reaches the caller.
  */
 namespace EventCallBack
 {
@@ -46,8 +46,9 @@ namespace EventCallBack
                 }
                 Client.UI.MainUIManager.Instance.Move(__paramcontrol, __paramdir, __currentEventContext);
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_b13aa15a_cd75_4e9f_a3e6_16a022136074.Invoke调用出错! " + ex.ToString(), true);
             }
         }
 		/// <summary>

@@ -46,8 +46,9 @@ namespace EventCallBack
                 // take effect.
                 Client.UI.MainUIManager.Instance.OnFireSummonerSkillButtonDown(LOCAL_sender, LOCAL_init, LOCAL_context);
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_b20250b8_153f_4ab6_bf08_12a9d340ac18.Invoke调用出错! " + ex.ToString(), true);
             }
         }
     

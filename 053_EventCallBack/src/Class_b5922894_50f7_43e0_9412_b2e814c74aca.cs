@@ -33,7 +33,7 @@ namespace EventCallBack
 						 CSUtility.Support.Runner.RunnerManager.Instance.Break(context, CSUtility.Support.IHelper.GuidTryParse("b5922894-50f7-43e0-9412-b2e814c74aca"), CSUtility.Support.IHelper.GuidTryParse("75923d0d-4d29-4d86-98ed-903bbb7e4ad6"));
 						// The three reads use the same GUID key and names that the gather calls
 						// used. If a returned value has the wrong type, the cast throws, the catch
-						// absorbs it, and LeftScreenMove is never called.
+						// logs it, and LeftScreenMove is never called.
 						sender = (UISystem.WinBase)CSUtility.Support.Runner.RunnerManager.Instance.GetDataValue(CSUtility.Support.IHelper.GuidTryParse("75923d0d-4d29-4d86-98ed-903bbb7e4ad6"), "sender");
 						e = (UISystem.Message.MouseEventArgs)CSUtility.Support.Runner.RunnerManager.Instance.GetDataValue(CSUtility.Support.IHelper.GuidTryParse("75923d0d-4d29-4d86-98ed-903bbb7e4ad6"), "e");
 						context = (CSUtility.Support.Fiber.EventContext)CSUtility.Support.Runner.RunnerManager.Instance.GetDataValue(CSUtility.Support.IHelper.GuidTryParse("75923d0d-4d29-4d86-98ed-903bbb7e4ad6"), "context");
@@ -45,7 +45,8 @@ namespace EventCallBack
 			}
             catch(System.Exception ex)
 			{
-			}
+                CCore.Log.FileLog.WriteLine("Class_b5922894_50f7_43e0_9412_b2e814c74aca.Invoke调用出错! " + ex.ToString(), true);
+            }
 		}
 		
 		/// <summary>

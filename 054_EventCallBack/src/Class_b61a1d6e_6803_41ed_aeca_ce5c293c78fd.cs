@@ -81,6 +81,7 @@ namespace EventCallBack
 			}
 			catch(System.Exception np)
 			{
+				CCore.Log.FileLog.WriteLine("Class_b61a1d6e_6803_41ed_aeca_ce5c293c78fd.Invoke调用出错! " + np.ToString(), true);
 			}
 		}
 	}

@@ -68,6 +68,7 @@ namespace EventCallBack
             }
             catch(Exception _exp)
             {
+                CCore.Log.FileLog.WriteLine("Class_b64292ca_16d3_499f_a3a4_1d4138a5c425.Invoke调用出错! " + _exp.ToString(), true);
             }
         }
         /// <summary>

@@ -1191,8 +1191,9 @@ namespace EventCallBack
 				}
 
 			}
-			catch(Exception)
+			catch(Exception ex)
 			{
+				CCore.Log.FileLog.WriteLine("Class_bfcdd4c9_56b4_4259_9945_b378dc4e2edb.Invoke调用出错! " + ex.ToString(), true);
 			}
 		}
 

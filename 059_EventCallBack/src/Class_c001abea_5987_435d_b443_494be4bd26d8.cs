@@ -30,7 +30,7 @@ namespace EventCallBack
                     if(BreakEnable_c523df84_0c60_4940_b1de_30a68dc18da6)
                     {
                         CSUtility.Support.Runner.RunnerManager.Instance.Break(context, CSUtility.Support.IHelper.GuidTryParse("c001abea-5987-435d-b443-494be4bd26d8"), CSUtility.Support.IHelper.GuidTryParse("c523df84-0c60-4940-b1de-30a68dc18da6"));
-                        // If an edited value has the wrong type, the cast throws, the catch drops
+                        // If an edited value has the wrong type, the cast throws, the catch logs
                         // it, and the minimap is not updated.
                         Arg_sender = ((UISystem.WinBase)(CSUtility.Support.Runner.RunnerManager.Instance.GetDataValue(CSUtility.Support.IHelper.GuidTryParse("c523df84-0c60-4940-b1de-30a68dc18da6"), "sender")));
                         Arg_e = ((UISystem.Message.MouseEventArgs)(CSUtility.Support.Runner.RunnerManager.Instance.GetDataValue(CSUtility.Support.IHelper.GuidTryParse("c523df84-0c60-4940-b1de-30a68dc18da6"), "e")));
@@ -40,8 +40,9 @@ namespace EventCallBack
                 // Uses the locals, not the parameters, so values changed at a break take effect.
                 Client.UI.MiniMapManagerUI.Instance.ViewMiniMapWithWorldUp(Arg_sender, Arg_e, FiberContext);
             }
-            catch(System.Exception)
+            catch(System.Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_c001abea_5987_435d_b443_494be4bd26d8.Invoke调用出错! " + ex.ToString(), true);
             }
         }
         public static UISystem.WinBase.FWinMouseButtonUp EventCall = new UISystem.WinBase.FWinMouseButtonUp(Invoke);

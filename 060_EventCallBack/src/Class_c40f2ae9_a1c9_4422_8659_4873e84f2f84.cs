@@ -290,8 +290,9 @@ namespace EventCallBack
             }
             ((CCore.Game.Game)Client.Game.Instance).SetCurrentStage(stage, force);
          }
-         catch(Exception)
+         catch(Exception ex)
          {
+             CCore.Log.FileLog.WriteLine("Class_c40f2ae9_a1c9_4422_8659_4873e84f2f84.Invoke调用出错! " + ex.ToString(), true);
          }
       }
    }

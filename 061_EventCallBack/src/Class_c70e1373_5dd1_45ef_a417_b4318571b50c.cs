@@ -69,7 +69,7 @@ namespace EventCallBack
                     }
                 }
                 // If this returns null or an object that is not a WinBase, the later cast or
-                // SetParent throws, and the empty catch ends the call with no effect.
+                // SetParent throws, and the catch logs it and ends the call with no effect.
                 var_ret = CCore.Support.ReflectionManager.Instance.GetUIForm(var_formName, var_instanceName);
                 if (CSUtility.Program.EnableFiberDebug && context != null && context.CanBreak)
                 {
@@ -93,6 +93,7 @@ namespace EventCallBack
             }
             catch (System.Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_c70e1373_5dd1_45ef_a417_b4318571b50c.Invoke调用出错! " + ex.ToString(), true);
             }
         }
     }

@@ -942,7 +942,7 @@ namespace EventCallBack
         /// <summary>
         /// Contact handler. It acts only when the host is named "vr_lightsaber" and "start" is 0.
         /// It then marks the round as started, zeroes the ramp counter and registers both timers.
-        /// Exceptions are swallowed without logging.
+        /// Exceptions are logged and end the handler.
         /// </summary>
         public static void Invoke(CCore.World.Actor host, CCore.World.Actor target, CSUtility.Support.Fiber.EventContext context)
         {
@@ -962,7 +962,7 @@ namespace EventCallBack
                 string getStartKey = "";
                 int startValue = 0;
                 // The name is checked on the host, not the target. A null host, or one that is not
-                // an ActorBase, throws and is silently ignored by the empty catch.
+                // an ActorBase, throws and is logged by the catch, which ends the handler.
                 bool isSaber = (((CSUtility.Component.ActorBase)host).ActorName == "vr_lightsaber");
                 if (CSUtility.Program.EnableFiberDebug && context != null && context.CanBreak)
                 {
@@ -1115,8 +1115,9 @@ namespace EventCallBack
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_c95c4ba9_4b30_4a4d_805f_34c4a007d2eb.Invoke调用出错! " + ex.ToString(), true);
             }
         }
     }

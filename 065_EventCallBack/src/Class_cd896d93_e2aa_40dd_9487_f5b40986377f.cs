@@ -43,6 +43,7 @@ namespace EventCallBack
             }
             catch(System.Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_cd896d93_e2aa_40dd_9487_f5b40986377f.Invoke调用出错! " + ex.ToString(), true);
             }
         }
 

@@ -4,7 +4,7 @@
  * name and instance name. When fiber debugging is on and the context can break, each step reports
  * its values to the RunnerManager. If that node's BreakEnable flag is set, the step pauses and
  * reads the values back, so a debugger can replace them before they are used. Any exception is
- * caught and dropped.
+ * logged and ends the handler.
  */
 #pragma warning disable
 using System;
@@ -76,8 +76,9 @@ namespace EventCallBack
 				}
 				#endregion
 			}
-			catch (System.Exception)
+			catch (System.Exception ex)
 			{
+				CCore.Log.FileLog.WriteLine("Class_da921560_d8bc_4e82_a6c5_e2f71dd62ddf.Invoke调用出错! " + ex.ToString(), true);
 			}
 		}
 		/// <summary>

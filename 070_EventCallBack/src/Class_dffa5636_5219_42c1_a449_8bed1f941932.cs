@@ -2,7 +2,7 @@
  * Plays the striking skill effect's sound on the main stage for the struck actor. Invoke copies
  * both arguments into locals. When fiber debugging is on and the context can break, it reports
  * them to RunnerManager and may pause there and reload them before the sound plays. Any exception
- * is swallowed.
+ * is logged and ends the handler.
  */
 using System;
 using CSUtility;
@@ -53,8 +53,9 @@ namespace EventCallBack
                 Client.Stage.MainStage.SoundPlay(actor_p ,socketEffect_p );
                 
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_dffa5636_5219_42c1_a449_8bed1f941932.Invoke调用出错! " + ex.ToString(), true);
             }
             // Returns 0 on success and failure alike.
             return 0;

@@ -138,8 +138,9 @@ namespace EventCallBack
                 }
                 Client.Bag.store.Instance.SuggestItem2Buy();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_e226bd9f_ed1f_447d_9528_7c82bead0bc0.Invoke调用出错! " + ex.ToString(), true);
             }
         }
     }

@@ -57,6 +57,7 @@ namespace EventCallBack
             }
             catch(System.Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_eb7d5f5a_e8d9_41bd_a28a_28c00d5def28.Invoke调用出错! " + ex.ToString(), true);
             }
         }
     }

@@ -38,12 +38,13 @@ namespace EventCallBack
 						iDEContext_context = (CSUtility.Support.Fiber.EventContext)CSUtility.Support.Runner.RunnerManager.Instance.GetDataValue(CSUtility.Support.IHelper.GuidTryParse("06a08f7b-bfa2-448a-acb6-f2529e7ed0b0"), "context");
 					}
 				}
-				// Any exception here or in the debug steps is caught and discarded, so the
+				// Any exception here or in the debug steps is caught and logged, so the
 				// button's caller never sees it.
 				Client.UI.MainUIManager.Instance.OnFireSkillButtonUp(iDEContext_sender, iDEContext_init, iDEContext_context);
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_efe99240_3091_434d_b0fd_f40b2ec868c5.Invoke调用出错! " + ex.ToString(), true);
             }
 #pragma warning restore CS1030
         }

@@ -5,7 +5,7 @@
  * only when fiber debugging is on and the context allows breaking. When a step's BreakEnable flag
  * is also set, the handler breaks there and then reloads that step's inputs from the
  * RunnerManager, so edited values replace the constants. All steps run in a fixed order inside one
- * try block, and any exception silently ends the handler.
+ * try block, and any exception is logged and ends the handler.
  */
 using System;
 using UISystem;
@@ -69,8 +69,8 @@ namespace EventCallBack
             UISystem.UIInterface parentFormResult = null;
             #endregion
 
-            // A failure at any step keeps the changes already made and skips the remaining steps
-            // with no report.
+            // A failure at any step is logged, keeps the changes already made and skips the
+            // remaining steps.
             try
             {
                 #region 调用方法[Get方法]
@@ -137,7 +137,7 @@ namespace EventCallBack
                     }
                 }
                 // The next statement casts form to WinBase and sets its Parent; a null form throws
-                // there, the catch swallows it, and neither the control lookup nor the width
+                // there, the catch logs it, and neither the control lookup nor the width
                 // change happens.
                 form = CCore.Support.ReflectionManager.Instance.GetUIForm(formName, instanceName);
                 if (CSUtility.Program.EnableFiberDebug && context != null && context.CanBreak)
@@ -204,8 +204,9 @@ namespace EventCallBack
                 }
                 #endregion
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_f161c3be_2723_4b07_8273_921deac56808.Invoke调用出错! " + ex.ToString(), true);
             }
         } }
 }

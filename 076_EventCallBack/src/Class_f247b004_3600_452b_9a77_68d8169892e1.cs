@@ -39,7 +39,7 @@ namespace EventCallBack
         public static void Invoke(TriggerProcessData processData, TriggerData trigger, EventContext context)
         {
             // All six actions share this one try. An exception in any step skips every later step
-            // and is discarded by the empty catch, so the caller always sees a normal return.
+            // and is logged by the catch, so the caller always sees a normal return.
             try
 	        {
 	            // Each material action uses its own four locals: part index, material index,
@@ -99,8 +99,8 @@ namespace EventCallBack
 	                CSUtility.Support.Runner.RunnerManager.Instance.Break(context, IHelper.GuidTryParse("f247b004-3600-452b-9a77-68d8169892e1"), IHelper.GuidTryParse("2880d94d-f8eb-4423-b5a4-801c058ee595"));
 	                // The four values are read back after the pause so that edits made while
 	                // paused take effect. Each unboxing cast needs the stored value to still have
-	                // its gathered type; otherwise InvalidCastException ends the sequence through
-	                // the empty catch.
+	                // its gathered type; otherwise InvalidCastException is logged and ends the
+	                // sequence through the catch.
 	                VarLocal_120 = (int)CSUtility.Support.Runner.RunnerManager.Instance.GetDataValue(IHelper.GuidTryParse("2880d94d-f8eb-4423-b5a4-801c058ee595"), "meshPartIndex");
 	                VarLocal_121 = (int)CSUtility.Support.Runner.RunnerManager.Instance.GetDataValue(IHelper.GuidTryParse("2880d94d-f8eb-4423-b5a4-801c058ee595"), "materialIndex");
 	                VarLocal_119 = (string)CSUtility.Support.Runner.RunnerManager.Instance.GetDataValue(IHelper.GuidTryParse("2880d94d-f8eb-4423-b5a4-801c058ee595"), "valueName");
@@ -248,7 +248,9 @@ namespace EventCallBack
 	// completed without throwing.
 	ParamManager.SetParam_Int32(VarLocal_101, VarLocal_100);
 	}
-catch{}finally{}
+catch (System.Exception ex){
+    CCore.Log.FileLog.WriteLine("Class_f247b004_3600_452b_9a77_68d8169892e1.Invoke调用出错! " + ex.ToString(), true);
+}finally{}
 		}
         /// <summary>
         /// There is one flag per action, named by that action's GUID. All start false, so nothing

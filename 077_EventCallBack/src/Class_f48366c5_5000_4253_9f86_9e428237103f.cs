@@ -17,8 +17,8 @@ namespace EventCallBack
     {
         public static void Invoke(UISystem.WinBase sender , UISystem.Message.MouseEventArgs e , CSUtility.Support.Fiber.EventContext context)
         {
-        // Any exception in the body is caught and ignored, so a step that throws ends the handler
-        // quietly with earlier assignments kept.
+        // Any exception in the body is caught and logged, so a step that throws ends the handler
+        // with earlier assignments kept.
         try
         {
             
@@ -77,9 +77,9 @@ namespace EventCallBack
 			CSUtility.Support.Runner.RunnerManager.Instance.GatherDataValue(context, IHelper.GuidTryParse("5af94208-47f7-4711-b316-2c8b53cb75eb"), "输出" , (sender as UISystem.Joysticks.Joysticks).JoysticksNormalState.UVAnim , typeof(UISystem.UVAnim) , false);
 		}
 	}
-	catch(Exception)
+	catch(Exception ex)
 	{
-		
+		CCore.Log.FileLog.WriteLine("Class_f48366c5_5000_4253_9f86_9e428237103f.Invoke调用出错! " + ex.ToString(), true);
 	}
 	}
 	/// <summary>

@@ -3,7 +3,7 @@
  * InitRoleSelectStage. Each step is followed by a debug block keyed by a node GUID. When
  * EnableFiberDebug is on and the context can break, that block records the step's values with
  * RunnerManager. If the node's BreakEnable flag is also set, it pauses and reads the values back,
- * so edits made while paused replace the locals. Any exception ends the callback silently.
+ * so edits made while paused replace the locals. Any exception is logged and ends the callback.
  */
 using System;
 using CCore.Support;
@@ -20,7 +20,7 @@ namespace EventCallBack
         /// <summary>
         /// Matches FStageEnterCB so EventCall can wrap it. If stage is not a
         /// Client.Stage.RoleSelect, the final cast yields null, the call throws, and the catch
-        /// swallows it.
+        /// logs it.
         /// </summary>
         public static void Invoke(CCore.Game.Game game, CCore.Game.IStage stage, CSUtility.Support.Fiber.EventContext context)
         {
@@ -108,9 +108,9 @@ namespace EventCallBack
 				(stage as Client.Stage.RoleSelect).InitRoleSelectStage(局部变量_uiform, 局部变量_ui_uiform);
 	
             }
-            catch(Exception)
+            catch(Exception ex)
             {
-                
+                CCore.Log.FileLog.WriteLine("Class_f4954a91_2338_4584_a894_214030c5ea51.Invoke调用出错! " + ex.ToString(), true);
             }
         }
 

@@ -47,8 +47,9 @@ namespace EventCallBack
                 }
                 ((UISystem.WinBase)var_ret).SetParent(var_RetValue);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_fea534eb_b955_4240_9d8e_fdfe22fffc37.Invoke调用出错! " + ex.ToString(), true);
             }
         }
     }

@@ -26,8 +26,8 @@ namespace EventCallBack {
 			string instanceName_64a1c01d_a60b_4e8a_9890_19e824e80f50 = "";
 			string formName_64a1c01d_a60b_4e8a_9890_19e824e80f50 = "";
 			UISystem.UIInterface formInstance_64a1c01d_a60b_4e8a_9890_19e824e80f50 = null;
-			// The catch below discards any exception, so a missing form, a failed cast or an
-			// animation error ends the click silently with nothing played.
+			// The catch below logs any exception, so a missing form, a failed cast or an
+			// animation error ends the click with nothing played.
 			try {
 				formName_64a1c01d_a60b_4e8a_9890_19e824e80f50 = "minimap2";
 				instanceName_64a1c01d_a60b_4e8a_9890_19e824e80f50 = "";
@@ -118,8 +118,9 @@ namespace EventCallBack {
 					UISystem.UIAnimation.UIAnimationManager.Instance.PlayAnimation(animationName_8c41b5ed_5d66_4761_b894_f3f1daf6dd3e);
 				}
 			}
-			 catch (Exception) {
-			}
+			 catch (Exception ex) {
+			 	CCore.Log.FileLog.WriteLine("Class_578d702b_f89d_46ca_8725_a18a1f4d3f22.Invoke调用出错! " + ex.ToString(), true);
+			 }
 		}
 		/// <summary>
 		/// Created when the class is initialized, this FWinToggleButtonClick delegate wraps Invoke

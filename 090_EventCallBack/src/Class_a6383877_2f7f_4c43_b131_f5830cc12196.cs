@@ -274,7 +274,8 @@ namespace EventCallBack
 				}
 			}
 			catch(System.Exception e) 
-			{ 
+			{
+				CCore.Log.FileLog.WriteLine("Class_a6383877_2f7f_4c43_b131_f5830cc12196.Invoke调用出错! " + e.ToString(), true);
 			}
 		}
 	}

@@ -111,8 +111,8 @@ new CSUtility.Support.BezierPointBase(new SlimDX.Vector2(269.6467f , 0.7066345f)
 			double _local_5c72d7f5_43b8_4d3b_bb8c_edb001c9a0281spc65rlvlc8nwddcaa = 0.0f;
 			double _local_17886977_a5f9_4bb0_b5b7_a0405bfa13f36u4vamk9kjhp0kottufy = 0.0f;
 			long _local_ee4867af_27bb_41a5_8eb8_68c013d9d62abgkixup6yscurkndyg70 = 0;
-			// Any exception from a step ends the call silently. The steps after it are skipped for
-			// that tick, so for example Ambient keeps its previous value.
+			// Any exception from a step is logged and ends the call. The steps after it are skipped
+			// for that tick, so for example Ambient keeps its previous value.
 			try
 			{ 
 
@@ -201,8 +201,9 @@ if (CSUtility.Program.EnableFiberDebug && context!=null && context.CanBreak)
                 CSUtility.Support.Runner.RunnerManager.Instance.GatherDataValue(context, CSUtility.Support.IHelper.GuidTryParse("3ae965ba-6548-431c-b649-a5648c3c7d09"), "输出", light.Ambient, typeof(CSUtility.Support.Color), false);
             }
 			}
-			catch(System.Exception )
+			catch(System.Exception ex)
 			{
+				CCore.Log.FileLog.WriteLine("Class_a1e534c7_6a89_4e6b_9e23_570f2e3511b6.Invoke调用出错! " + ex.ToString(), true);
 			}
 		}
 	}

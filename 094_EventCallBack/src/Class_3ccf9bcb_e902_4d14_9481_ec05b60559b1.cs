@@ -20,7 +20,7 @@ using CCore.World;
         public static FOnContact EventCall = Invoke;
         /// <summary>
         /// Host is the held object and target the touched actor. A null target throws on the name
-        /// check, which the catch then absorbs.
+        /// check, which the catch then logs.
         /// </summary>
         public static void Invoke(CCore.World.Actor host, CCore.World.Actor target, CSUtility.Support.Fiber.EventContext context)
         {
@@ -72,7 +72,7 @@ using CCore.World;
                 if (i)
                 {
                     // The cast assumes the host is a MeshActor; any other host throws here, the
-                    // catch swallows it, and nothing is shaken, played or removed.
+                    // catch logs it, and nothing is shaken, played or removed.
                     lightsaberActor = (CCore.World.MeshActor)host;
                     // Both values go to ShakeVrController unchanged.
                     shakeTime = 600;
@@ -159,8 +159,9 @@ using CCore.World;
                     }
                 }
             }
-            catch(System.Exception)
+            catch(System.Exception ex)
             {
+                CCore.Log.FileLog.WriteLine("Class_3ccf9bcb_e902_4d14_9481_ec05b60559b1.Invoke调用出错! " + ex.ToString(), true);
             }
         }
         /// <summary>
