@@ -92,6 +92,23 @@ namespace Game.Tests
             Assert.Equal(Visibility.Hidden, feed.Visibility);
         }
 
+        // A chief's data without a seat in the match (HallPos 0) still makes the chief; no seat takes it.
+        [Fact]
+        public void AChiefWithoutAHallSeatStillEnters()
+        {
+            HallStage.Instance.MatchInfo = new MatchingRoleInfo[HallStage.TotalNum];
+            HallStage.Instance.MatchInfo[0] = new MatchingRoleInfo { InfoData = new CSUtility.Data.MacthingInfo() };
+            var param = new DataWriter();
+            param.Write((uint)8);
+            param.Write(new GameData.Role.PlayerData { RoleId = Guid.NewGuid(), TemplateId = 1005, HallPos = 0 }, true);
+            param.Write(AppConfig.Instance.DefaultMapId);
+            GameRPC.Instance.RPC_EnterMap(new DataReader(param.Ptr));
+            Assert.NotNull(MainStage.Instance.ClientChiefRole);
+            Assert.Null(HallStage.Instance.MatchInfo[0].Role);
+            MainStage.Instance.ClientChiefRole = null;
+            HallStage.Instance.MatchInfo = null;
+        }
+
         [Fact]
         public void StatsPanelListsTheChiefAndCloses()
         {

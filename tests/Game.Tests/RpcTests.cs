@@ -121,6 +121,17 @@ namespace Game.Tests
             return writer.Ptr;
         }
 
+        // A player's data crosses with its fields by name, RoleHP before RoleMaxHp: the HP stays what was sent.
+        [Fact]
+        public void PlayerDataKeepsItsHpAcrossTheWire()
+        {
+            var param = new DataWriter();
+            param.Write(new GameData.Role.PlayerData { RoleMaxHp = 500, RoleHP = 450 }, true);
+            var copy = new GameData.Role.PlayerData();
+            new DataReader(param.Ptr).Read(copy, true);
+            Assert.Equal(450, copy.RoleHP);
+        }
+
         [Fact]
         public void ItemDataReadsBackEqual()
         {
