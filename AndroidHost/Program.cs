@@ -1,6 +1,6 @@
 /*
  * The start: plays the Android activity's part for the game, and no more. It builds the stand-in
- * Context (its assets are 087_GameData/Assets, copied beside the program) and a SurfaceView of a
+ * Context (its assets are Client/Assets, copied beside the program) and a SurfaceView of a
  * fixed size, calls GameManager.GetAndroidGame().InitGame, then GameTick every AppConfig.Interval
  * ms on this thread. Between two frames it takes one host event from standard input, a line each:
  *   down X Y, move X Y, up X Y   a finger's touch, queued as the activity queues them

@@ -1,4 +1,4 @@
-// Stands in for the Java library com.valnotix.agent (the jar that 095_ComValnotixAgent binds), on
+// Stands in for the Java library com.valnotix.agent (the jar that ComValnotixAgent binds), on
 // the stand-in Java side: ValnotixAgentConfig, one config of settings with a static String[]
 // permissions, and its Builder(Context), whose with* calls store their values and whose build()
 // puts them into the one config and returns it.
