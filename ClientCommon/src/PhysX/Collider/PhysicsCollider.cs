@@ -1,134 +1,65 @@
 /*
- * Defines the plane shape in two forms: a data record that holds only placement, and a collider
- * that can build a native plane shape. Neither produces a debug actor, so planes have no editor
- * visual. Each CopyFrom copies the shared base settings field by field. Only the collider copies
- * the native shape handle and the material.
+ * The base of the colliders a rigid body holds: the collider data's placement and naming plus
+ * the native shape, its material and the data record the collider was built from. Each shape
+ * kind builds its own native shape and debug actor; this base has no geometry of its own.
  */
 using System;
+using System.ComponentModel;
 using SlimDX;
-using System.Xml.Serialization;
 using CSUtility.Support;
 
 namespace PhysX.Collider
 {
-    /// <summary>
-    /// Data record for a plane; it stores location and rotation and no size, because the native
-    /// plane call takes no dimensions.
-    /// </summary>
-    public class PhysicsPlaneColliderData : PhysicsColliderData
+    public class PhysicsCollider : PhysicsColliderData
     {
-        public PhysicsPlaneColliderData()
+        protected IntPtr mInnerShape = IntPtr.Zero;
+        [Browsable(false)]
+        public IntPtr InnerShape
         {
-            this.GeometryType = PhysicsColliderType.Plane;
+            get { return mInnerShape; }
+            set { mInnerShape = value; }
         }
 
-        public PhysicsPlaneColliderData(Vector3 location, Quaternion rotate)
-        {
-            RelaLocation = location;
-            QuaRelaRotate = rotate;
-            this.GeometryType = PhysicsColliderType.Plane;
-        }
+        [Browsable(false)]
+        public PhysicsColliderMaterial ColliderMaterial { get; set; }
 
         /// <summary>
-        /// Always returns null, so callers must handle plane data having no debug actor.
+        /// The data record this collider was built from, or null.
         /// </summary>
-        public override CCore.World.Actor CreateDataDebugActor(Matrix transform, CCore.Mesh.Mesh mesh = null)
+        [Browsable(false)]
+        public PhysicsColliderData ColliderData { get; set; }
+
+        /// <summary>
+        /// Builds the native shape into mInnerShape; false when the shape kind has none to build.
+        /// </summary>
+        public virtual bool CreateInnerShape()
+        {
+            return false;
+        }
+
+        public virtual CCore.World.Actor CreateColliderActor(Matrix transform, CCore.Mesh.Mesh mesh = null)
         {
             return null;
         }
 
         /// <summary>
-        /// Copies placement and naming from another plane data record. HostRigidBody is copied into
-        /// only when this record already has one.
+        /// Refreshes the debug actor after a size change; nothing to refresh here.
         /// </summary>
-        [AutoCode_CopyFrom]
-        public override bool CopyFrom(ICopyable srcData)
+        protected virtual void GeometryData_MatrixChanged()
         {
-            var src = srcData as PhysicsPlaneColliderData;
-            HostRigidBody?.CopyFrom(src.HostRigidBody);
-            this.Name = src.Name;
-            FilePath = src.FilePath;
-            ColliderMatrix = src.ColliderMatrix;
-            RelaLocation = src.RelaLocation;
-            QuaRelaRotate = src.QuaRelaRotate;
-            Scale = src.Scale;
-            GeometryType = src.GeometryType;
-
-            return true;
-        }
-    }
-
-    /// <summary>
-    /// Plane collider that creates its native shape from the material alone, with position and
-    /// rotation kept in the base placement fields.
-    /// </summary>
-    public class PhysicsPlaneCollider : PhysicsCollider
-    {
-        public PhysicsPlaneCollider()
-        {
-            this.Name = "PlaneCollider";
-            this.GeometryType = PhysicsColliderType.Plane;
-        }
-
-        internal PhysicsPlaneCollider(Vector3 localPos, Quaternion localQRotate, PhysicsColliderMaterial material)
-        {
-            this.Name = "PlaneCollider";
-            this.GeometryType = PhysicsColliderType.Plane;
-            RelaLocation = localPos;
-            QuaRelaRotate = localQRotate;
-            this.ColliderMaterial = material;
         }
 
         /// <summary>
-        /// Allocates a native shape and turns it into a plane using ColliderMaterial. The handle is
-        /// released and false returned when the plane cannot be created. ColliderMaterial must be
-        /// set first, since it is read without a null check.
+        /// Releases the native shape and lets go of the debug actor.
         /// </summary>
-        public override bool CreateInnerShape()
+        public override void Cleanup()
         {
-            mInnerShape = DllImportAPI.vPhysXShape_New();
-            if (mInnerShape == IntPtr.Zero)
-                return false;
-
-            if (!DllImportAPI.vPhysXShape_CreatePlane(PhysicsManager.Instance.PhysicsDevice, mInnerShape, this.ColliderMaterial.MaterialPtr))
+            if (mInnerShape != IntPtr.Zero)
             {
                 CSUtility.DllImportAPI.VIUnknown_Release(mInnerShape);
                 mInnerShape = IntPtr.Zero;
-                return false;
             }
-
-            return true;
-        }
-
-        /// <summary>
-        /// Always returns null, so planes get no editor visual.
-        /// </summary>
-        public override CCore.World.Actor CreateColliderActor(Matrix transform, CCore.Mesh.Mesh mesh = null)
-        {
-            return null;
-        }
-
-        /// <summary>
-        /// Shares the source's native shape handle rather than creating a new one. The remaining
-        /// settings are copied as plain assignments.
-        /// </summary>
-        [AutoCode_CopyFrom]
-        public override bool CopyFrom(ICopyable srcData)
-        {
-            var src = srcData as PhysicsPlaneCollider;
-            InnerShape = src.InnerShape;
-            HostRigidBody?.CopyFrom(src.HostRigidBody);
-            this.Name = src.Name;
-            FilePath = src.FilePath;
-            ColliderMatrix = src.ColliderMatrix;
-            RelaLocation = src.RelaLocation;
-            QuaRelaRotate = src.QuaRelaRotate;
-            Scale = src.Scale;
-            ColliderMaterial = src.ColliderMaterial;
-            GeometryType = src.GeometryType;
-            ColliderData?.CopyFrom(src.ColliderData);
-
-            return true;
+            mVisualActor = null;
         }
     }
 }
