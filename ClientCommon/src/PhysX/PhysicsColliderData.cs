@@ -96,10 +96,10 @@ namespace PhysX
 
         /// <summary>
         /// Equals 2π/360, about 0.01745, and multiplies a degree value into radians: 90 becomes
-        /// about 1.5708. angleToRad is the inverse, about 57.2958.
+        /// about 1.5708. radianToDegree is the inverse, about 57.2958.
         /// </summary>
-        protected float radToAngle = (float)(2 * CSUtility.Support.Math.PI / 360);
-        protected float angleToRad = (float)(360 / (2 * CSUtility.Support.Math.PI));
+        protected float degreeToRadian = (float)(2 * CSUtility.Support.Math.PI / 360);
+        protected float radianToDegree = (float)(360 / (2 * CSUtility.Support.Math.PI));
         protected SlimDX.Vector3 mVecRotate;
         [DisplayName("旋转")]
         [DoNotCopy()]
@@ -113,7 +113,7 @@ namespace PhysX
                 // The vector holds degrees with Y as yaw, X as pitch and Z as roll. Going through
                 // the QuaRelaRotate setter updates the helper actor and the matrix, and recomputes
                 // mVecRotate from the quaternion.
-                QuaRelaRotate = SlimDX.Quaternion.RotationYawPitchRoll(mVecRotate.Y * radToAngle, mVecRotate.X * radToAngle, mVecRotate.Z * radToAngle);
+                QuaRelaRotate = SlimDX.Quaternion.RotationYawPitchRoll(mVecRotate.Y * degreeToRadian, mVecRotate.X * degreeToRadian, mVecRotate.Z * degreeToRadian);
             }
         }
 
@@ -129,7 +129,7 @@ namespace PhysX
                 mQuaRelaRotate.GetYawPitchRoll(out vecTemp.Y, out vecTemp.X, out vecTemp.Z);
                 // Converts radians back to degrees, so editing the quaternion directly still shows
                 // matching angles.
-                mVecRotate = vecTemp * angleToRad;
+                mVecRotate = vecTemp * radianToDegree;
                 if (mVisualActor != null)
                     mVisualActor.Placement.SetRotation(mQuaRelaRotate * HostBodyData.Rotate, false);
                 mColliderMatrix = SlimDX.Matrix.Transformation(Scale, QuaRelaRotate, RelaLocation);
@@ -282,7 +282,7 @@ namespace PhysX
             mQuaRelaRotate = rot * temp;
             SlimDX.Vector3 vecTemp = SlimDX.Vector3.Zero;
             mQuaRelaRotate.GetYawPitchRoll(out vecTemp.Y, out vecTemp.X, out vecTemp.Z);
-            mVecRotate = vecTemp * angleToRad;
+            mVecRotate = vecTemp * radianToDegree;
             mColliderMatrix = SlimDX.Matrix.Transformation(mScale, mQuaRelaRotate, mRelaLocation);
             OnPropertyChanged("QuaRelaRotate");
             OnPropertyChanged("VecRotate");
