@@ -351,7 +351,7 @@ namespace GameData.Item
                 case ItemQuality.Common:
                     itemQualityName = "普通";
                     break;
-                case ItemQuality.Unknow:
+                case ItemQuality.Preferably:
                     itemQualityName = "优秀";
                     break;
                 case ItemQuality.Exquisite:
@@ -363,7 +363,7 @@ namespace GameData.Item
                 case ItemQuality.Immortal:
                     itemQualityName = "不朽";
                     break;
-                case ItemQuality.Unknow2:
+                case ItemQuality.Legend:
                     itemQualityName = "传说";
                     break;
                 case ItemQuality.Gods:

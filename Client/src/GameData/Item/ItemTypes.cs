@@ -19,11 +19,11 @@ namespace GameData.Item
     public enum ItemQuality
     {
         Common,
-        Unknow,
+        Preferably,
         Exquisite,
         Excellent,
         Immortal,
-        Unknow2,
+        Legend,
         Gods,
         Group,
         Garbage

@@ -1,16 +1,16 @@
 namespace Logic.Item
 {
 	/// <summary>
-	/// Implicit values from 0, so Unknow and Unknow2 take up the values 1 and 5.
+	/// Implicit values from 0, so Preferably and Legend take up the values 1 and 5.
 	/// </summary>
 	public enum ItemQuality
 	{
 		Common,
-		Unknow,
+		Preferably,
 		Exquisite,
 		Excellent,
 		Immortal,
-		Unknow2,
+		Legend,
 		Gods,
 		Group,
 		Garbage
