@@ -77,7 +77,7 @@ namespace CCore.World
 
         public UInt16 GameType
         {
-            get { return mActorInit != null ? (UInt16)mActorInit.GameType : (UInt16)0; }
+            get { return mActorInit != null ? mActorInit.GameType : (UInt16)0; }
         }
         public enActorSceneFlag SceneFlag
         {

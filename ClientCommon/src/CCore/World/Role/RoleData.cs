@@ -67,7 +67,7 @@ namespace CCore.World.Role
         public void Initialize(RoleDataBase data, bool remote)
         {
             Data = data;
-            RoleTemplate = data != null ? data.Template as RoleTemplateBase : null;
+            RoleTemplate = data != null ? data.Template : null;
             if (data is PlayerDataBase)
                 RoleType = remote ? EClientRoleType.RemoteRole : EClientRoleType.MySelfRole;
             else if (data is SummonDataBase)
