@@ -367,14 +367,12 @@ namespace UISystem
         /// </summary>
         public virtual void OnMouseFocus()
         {
-            var pt = Device.Mouse.Instance.Position;
-            RaiseEvent(nameof(WinMouseEnter), pt, new RoutedEventArgs() { Source = this }, null);
+            RaiseEvent(nameof(WinMouseEnter), Device.Mouse.Instance.Position, new RoutedEventArgs() { Source = this }, null);
         }
 
         public virtual void OnMouseUnFocus()
         {
-            var pt = Device.Mouse.Instance.Position;
-            RaiseEvent(nameof(WinMouseLeave), pt, new RoutedEventArgs() { Source = this }, null);
+            RaiseEvent(nameof(WinMouseLeave), Device.Mouse.Instance.Position, new RoutedEventArgs() { Source = this }, null);
         }
 
         /// <summary>

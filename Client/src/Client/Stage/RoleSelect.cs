@@ -109,8 +109,7 @@ namespace Client.Stage
                     text.Text = "";
                     continue;
                 }
-                var name = info.Accountinfo != null ? info.Accountinfo.NickName : info.Name;
-                text.Text = name;
+                text.Text = info.Accountinfo != null ? info.Accountinfo.NickName : info.Name;
             }
         }
     }

@@ -46,8 +46,7 @@ namespace CCore.MsgProc
                 int finger = touch.BehaviorId;
                 if (finger < 0 || finger >= mDownControls.Length)
                     return null;
-                var pt = touch.Location;
-                var target = Touch.Instance.GetCapFinger(finger) ?? mRoot.HitTest(pt);
+                var target = Touch.Instance.GetCapFinger(finger) ?? mRoot.HitTest(touch.Location);
                 if (touch is Behavior.TouchDown)
                 {
                     if (target == null)

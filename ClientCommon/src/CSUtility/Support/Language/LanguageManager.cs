@@ -36,8 +36,7 @@ namespace CSUtility.Support.Language
         /// </summary>
         public string Translate(UInt64 id, string defaultText = "")
         {
-            var text = mTexts[id];
-            return text ?? defaultText;
+            return mTexts[id] ?? defaultText;
         }
     }
 }
