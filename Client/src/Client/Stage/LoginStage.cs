@@ -526,8 +526,7 @@ namespace Client.Stage
                 mLoginLoadingProgressBat.State.UVAnim.MaterialObject.SetFloat("LoginLoading", radio);
                 if (UI_LoadingProgressText != null)
                 {
-                    string progress = ((int)(radio * 100)).ToString();
-                    UI_LoadingProgressText.Text = progress + "%";
+                    UI_LoadingProgressText.Text = (int)(radio * 100) + "%";
                 }
             }
             else
