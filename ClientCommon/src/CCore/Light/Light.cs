@@ -18,7 +18,7 @@ namespace CCore.Light
     public class LightInit : Component.VisualInit
     {
         public double Intensity { get; set; } = 1;
-        public CSUtility.Support.Color Ambient { get; set; } = CSUtility.Support.Color.FromArgb(255, 255, 255, 255);
+        public CSUtility.Support.Color Ambient { get; set; } = CSUtility.Support.Color.White;
         public ELightShadowType ShadowType { get; set; } = ELightShadowType.None;
         public Guid OnTickId { get; set; }
     }
@@ -29,7 +29,7 @@ namespace CCore.Light
 
         public IntPtr Inner { get; private set; }
         public double Intensity { get; set; } = 1;
-        public CSUtility.Support.Color Ambient { get; set; } = CSUtility.Support.Color.FromArgb(255, 255, 255, 255);
+        public CSUtility.Support.Color Ambient { get; set; } = CSUtility.Support.Color.White;
         public ELightShadowType ShadowType { get; set; } = ELightShadowType.None;
         public float EditorShadowCoverSize { get; set; } = 100;
         public float GameShadowCoverSize { get; set; } = 50;
