@@ -344,12 +344,12 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The battle HUD's ping, once a second: 1 (ServerSideProcessPlayerOpRet.Successful).
+        /// The battle HUD's ping, once a second: Successful (ServerSideProcessPlayerOpRet).
         /// </summary>
         [RPCMethod(0, false, false)]
         public PackageWriter RPC_Ping()
         {
-            return ServerRoot.Result(1);
+            return ServerRoot.Result((sbyte)Client.UI.ServerSideProcessPlayerOpRet.Successful);
         }
 
         /// <summary>
