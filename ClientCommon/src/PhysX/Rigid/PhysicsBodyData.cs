@@ -155,9 +155,11 @@ namespace PhysX.Rigid
             this.PhysicsBodyType =srcPhysicsBodyData.PhysicsBodyType;
             this.LimitMove =srcPhysicsBodyData.LimitMove;
             this.LimitRotate =srcPhysicsBodyData.LimitRotate;
-            this.PhysicsColliderList = srcPhysicsBodyData.PhysicsColliderList == null ? null : new List<PhysicsColliderData>();
-            if (srcPhysicsBodyData.PhysicsColliderList != null)
+            if (srcPhysicsBodyData.PhysicsColliderList == null)
+                this.PhysicsColliderList = null;
+            else
             {
+                this.PhysicsColliderList = new List<PhysicsColliderData>();
                 // Each collider is copied into a new record of its own type, hosted by this body.
                 foreach (var srcColliderData in srcPhysicsBodyData.PhysicsColliderList)
                 {
