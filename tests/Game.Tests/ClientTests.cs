@@ -117,6 +117,8 @@ namespace Game.Tests
             RPCNetworkMgr.AddExecuterIndxer(0x7E57C702, 10);
             RPCNetworkMgr.AddExecuterIndxer(GameServer.GateServer.TryMatchingHallHash, 16);
             RPCNetworkMgr.AddExecuterIndxer(GameServer.GateServer.ChangeMatchingHallStateHash, 10);
+            RPCNetworkMgr.AddExecuterIndxer(GameServer.GateServer.ClientTryLoginHash, 1);
+            RPCNetworkMgr.AddExecuterIndxer(GameServer.DataServer.RegAccountHash, 37);
             // the test form folder, with the hall's forms
             SharedState.UseForms("1v1", "HeroHead", "MatchingSuccess");
         }
@@ -204,6 +206,30 @@ namespace Game.Tests
             UserInfo.Instance.Clear();
             CSUtility.Support.IConfigurator.FillProperty(saved, saved.FullPathName);
             Assert.Equal(("", ""), (saved.UserDefaultName, saved.UserDefaultPassword));
+        }
+
+        [Fact]
+        public void EachInstallsGuestHasItsOwnPasswordKeptThroughALogout()
+        {
+            using var state = new SharedState();
+            mServer.Root = new GameServer.ServerRoot();
+            var passwords = new System.Collections.Generic.List<string>();
+            foreach (var device in new[] { "guestone", "guesttwo" })
+            {
+                // a new install on another device
+                UserInfo.Instance.GuestPassword = "";
+                CCore.Phone.pridarelPhone.Instance.PhoneDeviceID = device;
+                LoginStage.Instance.createGuestAccount();
+                TickUntil(() => LoginStage.Instance.SerialUser == device);
+                passwords.Add(GameServer.ServerRoot.Accounts[device].Password);
+            }
+            Assert.NotEqual(passwords[0], passwords[1]);
+            UserInfo.Instance.Clear();
+            LoginStage.Instance.createGuestAccount();
+            TickUntil(() => LoginStage.Instance.SerialUser == "guesttwo");
+            Assert.Equal("guesttwo", LoginStage.Instance.SerialUser);
+            GameServer.ServerRoot.Accounts.Remove("guestone");
+            GameServer.ServerRoot.Accounts.Remove("guesttwo");
         }
 
         [Fact]

@@ -30,6 +30,7 @@ namespace Game.Tests
 
         public void Dispose()
         {
+            Client.UserInfo.Instance.GuestPassword = "";
             Client.UserInfo.Instance.Clear();
             if (mUser != null)
                 File.WriteAllBytes(UserFile, mUser);

@@ -1,7 +1,8 @@
 /*
- * The login settings kept between runs: the last account name and password, its nick name and
- * whether it came from a Google sign-in. LoginStage fills it from FullPathName on enter and saves
- * it there; GameRPC updates it when a login succeeds.
+ * The login settings kept between runs: the last account name and password, its nick name,
+ * whether it came from a Google sign-in and the guest account's password, which logout keeps.
+ * LoginStage fills it from FullPathName on enter and saves it there; GameRPC updates it when a
+ * login succeeds.
  */
 using CSUtility.Support;
 
@@ -31,6 +32,8 @@ namespace Client
         public string UserNickName { get; set; } = "";
         [DataValue("IsGooleInfo", false)]
         public bool IsGooleInfo { get; set; }
+        [DataValue("GuestPassword", false)]
+        public string GuestPassword { get; set; } = "";
 
         public void Save()
         {

@@ -251,8 +251,13 @@ namespace Client.Stage
                 deviceID = random.Next(1000000000, int.MaxValue).ToString();
             }
             deviceID = deviceID.Replace("-", "");//防止苹果手机携带非数字型字符
-            string tempPassword = "1234";
-            GameRPC.Instance.CreateAccount(deviceID, tempPassword, "","", "");
+            // Each install has its own guest password, kept through a logout.
+            if (string.IsNullOrEmpty(UserInfo.Instance.GuestPassword))
+            {
+                UserInfo.Instance.GuestPassword = Guid.NewGuid().ToString("N");
+                UserInfo.Instance.Save();
+            }
+            GameRPC.Instance.CreateAccount(deviceID, UserInfo.Instance.GuestPassword, "","", "");
             
         }
 
