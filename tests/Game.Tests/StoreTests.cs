@@ -120,6 +120,31 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AStoreItemTouchedAfterABagItemPutsTheBagSlotBack()
+        {
+            mStore.BuyItem(101);
+            TickUntil(() => mStore.mBag.ItemCount() == 1);
+            var slot = (Button)mStore.mWinForm.FindControl("Bag0");
+            slot.OnClick(null);
+            ((WinForm)CCore.Support.ReflectionManager.Instance.GetUIForm("StoreItemUnit", "StoreItemUnit0")).OnMouseDown(new UISystem.Message.MouseEventArgs());
+
+            Assert.Equal(mStore.mBag.BagItem[0].ItemData.Template.ItemIcon, slot.NormalStateUVAnimId);
+            Assert.Equal(Visibility.Hidden, mStore.mWinForm.FindControl("bagbg0").Visibility);
+        }
+
+        [Fact]
+        public void ABuyOutsideTheSuggestedChainKeepsItsSteps()
+        {
+            // hero 1005's chain is 101, 102, 103; 201 is not in it
+            mStore.BuyItem(201);
+            TickUntil(() => mStore.mBag.ItemCount() == 1 && MainStage.Instance.ClientChiefRole.RoleData.PlayerData.RoleGold != ServerRoot.StartGold);
+            mStore.SuggestItem2Buy();
+
+            var suggest = ((WinForm)CCore.Support.ReflectionManager.Instance.GetUIForm("Combat", "")).FindControl("SuggestItem0");
+            Assert.Equal((Visibility.Visible, (object)(ushort)101), (suggest.Visibility, suggest.Tag));
+        }
+
+        [Fact]
         public void BuyTheGoldDoesNotCoverIsRefused()
         {
             mStore.BuyItem(103);

@@ -388,13 +388,13 @@ namespace Client.Bag
         }
 
         /// <summary>
-        /// Store selection. The flag is set before the old selection is restored, so a bag button
-        /// selected earlier is treated as a store Image and keeps its highlight.
+        /// Store selection. The old selection is restored while the flag still describes it, and
+        /// the flag is set afterwards.
         /// </summary>
         public void GetItemInfo(WinBase sender, MouseEventArgs e, EventContext context)
         {
-            bIsSelectedInStore = true;
             RecoverSelectedItemForm();
+            bIsSelectedInStore = true;
             //获取物品
             Image item = sender.FindControl("ItemIcon") as Image;
             ItemTemplate temp = ItemTemplate.GetItemTemp((ushort)item.Tag);
@@ -1013,8 +1013,8 @@ namespace Client.Bag
                 }
             }
             // The first match sets how much to subtract. If the bought item is not in the chain,
-            // int.MaxValue wipes every remaining step.
-            int updateCount = int.MaxValue;
+            // nothing is subtracted and the steps stay.
+            int updateCount = 0;
             for (int i = 0; i < CurSuggestItemPrice.Count; i++)
             {
                 if (data.Template.Id == mItemList1[i])
@@ -1159,9 +1159,9 @@ namespace Client.Bag
                         childEquipmentUIForm.Parent = ItemPriceGrid;
 
                         GameData.Item.ItemSyntheticItem childTemplate = FindItemSynthetics(tempEquipmentID);
-                        // This returns from the whole method, not just this child. Later siblings
-                        // are not drawn once one part has no recipe entry.
-                        if (childTemplate == null || childTemplate.ItemSynthetics == null) { return; }
+                        // A part with no recipe entry has no row below it; the later siblings are
+                        // still drawn.
+                        if (childTemplate == null || childTemplate.ItemSynthetics == null) { continue; }
                         List<ushort> childArrSythicItem = childTemplate.ItemSynthetics;
                         int mCount3 = childArrSythicItem.Count;
                         if (mCount3 > 0)
@@ -1169,10 +1169,9 @@ namespace Client.Bag
                             for (int j = 0; j < mCount3; j++)
                             {
                                 int k2 = j + 1;
-                                // Grandchild forms are fetched by index j alone. Two children with
-                                // parts of their own get the same grandchild forms, and the later
-                                // child's grandchildren replace the earlier ones.
-                                WinForm childEquipmentUIForm2 = ReflectionManager.Instance.GetUIForm("EquipmentNavi", "StoreItemSelectDad" + k2) as WinForm;
+                                // Grandchild forms are fetched by the child's and their own index, so
+                                // each child keeps its own grandchildren.
+                                WinForm childEquipmentUIForm2 = ReflectionManager.Instance.GetUIForm("EquipmentNavi", "StoreItemSelectDad" + k + "_" + k2) as WinForm;
                                 //存储所以物品加过的Ui界面
                                 mListForm2.Add(childEquipmentUIForm2);
                                 float equipmentUIPos = GetPostionX3(k2, mCount3, childEquipmentUIForm);
