@@ -398,7 +398,8 @@ namespace Client.Stage
         {
             UIMatchTimeGrid.Visibility = UISystem.Visibility.Hidden;
             UIMatch5v5.HitTestVisible = true;
-            UIMatch1v1.HitTestVisible = true;
+            if (UIMatch1v1 != null)
+                UIMatch1v1.HitTestVisible = true;
             UIMatchSingle.HitTestVisible = true;
             if (UIMatchbut != null)
             {
@@ -424,7 +425,8 @@ namespace Client.Stage
             }
             UIMatch5v5.HitTestVisible = false;
             UIMatchSingle.HitTestVisible = false;
-            UIMatch1v1.HitTestVisible = false;
+            if (UIMatch1v1 != null)
+                UIMatch1v1.HitTestVisible = false;
             UIMatch5v5.Opacity = 0.3f;
             UIMatchSingle.Opacity = 0.3f;
             if (UIMatch1v1 != null)

@@ -359,6 +359,10 @@ namespace Client.UI
                             else
                             {
                                 form = CCore.Support.ReflectionManager.Instance.GetUIForm("KillInfoHero", "KillInfoHero_Assists_" + i) as WinForm;
+                                if (form == null)
+                                {
+                                    break;
+                                }
                                 AssistsHeroForm.Add(form);
                             }
                             // Reattached every time because Reset detaches all assist portraits.

@@ -694,7 +694,7 @@ namespace Client.UI
             {
                 // Indices past the list are dropped. Removing shifts the next entry into slot i,
                 // and the loop then moves past it, so that entry waits one tick.
-                if (mSkillUIDataCls.Count < mScaleEffects[i])
+                if (mSkillUIDataCls.Count <= mScaleEffects[i])
                 {
                     mScaleEffects.Remove(mScaleEffects[i]);
                     continue;

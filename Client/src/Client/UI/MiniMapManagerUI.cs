@@ -105,8 +105,8 @@ namespace Client.UI
                         {
                             CCore.Graphics.Texture texture = new CCore.Graphics.Texture();
                             // The texture is loaded only when the template names a round header
-                            // image, but role is read here before the null check that follows.
-                            if (role.HeaderImageRoundTexture != string.Empty)
+                            // image; a role template of another type leaves the head as it is.
+                            if (role != null && role.HeaderImageRoundTexture != string.Empty)
                             {
                                 texture.LoadTexture(role.HeaderImageRoundTexture);
                                 if (HeadImage != null && role != null)
@@ -394,9 +394,10 @@ namespace Client.UI
                 role.RoleData.RoleType == CCore.World.Role.EClientRoleType.MySelfRole)
             {
                 // When the pond is empty and a new form cannot be created, this returns null, and
-                // the following line would then dereference null.
+                // the role is not added.
                 form = GetWinPondUnit((int)EMiniMapType.E_Player);
-                form.Form.TopMost = true;
+                if (form != null)
+                    form.Form.TopMost = true;
             }
             else if (role.RoleData.RoleType == CCore.World.Role.EClientRoleType.Monster)
             {
