@@ -1,7 +1,7 @@
 /*
  * The chief's own move: entered into the map as the server's RPC_EnterMap does (hero 1005 of the
  * assets), the joystick's callback (051) starts its walk and the world's tick carries it one step
- * on, where it stands again.
+ * on, where it stands again; the map's scene goes with the world's cleanup.
  */
 using Client;
 using Client.Role;
@@ -27,10 +27,8 @@ namespace Game.Tests
             public override CCore.Game.GameInit GameInit { get; } = new Client.GameInit { ScaleUIWidthViewTarget = true };
         }
 
-        [Fact]
-        public void JoystickWalksTheChiefOneStepThroughTheWorldTick()
+        static RoleActor EnterTheMap()
         {
-            using var state = new SharedState();
             CCore.Game.Game.smInstance = new BattleGame();
             CSUtility.Data.RoleTemplateInitFactory.Instance = new GameData.InitFactory.RoleTemplateInitFactory();
             CCore.World.WorldInitFactory.Instance = new Client.World.WorldInitFactory();
@@ -39,7 +37,34 @@ namespace Game.Tests
             param.Write(new GameData.Role.PlayerData { TemplateId = 1005 }, true);
             param.Write(AppConfig.Instance.DefaultMapId);
             GameRPC.Instance.RPC_EnterMap(new DataReader(param.Ptr));
-            var chief = MainStage.Instance.ClientChiefRole;
+            return MainStage.Instance.ClientChiefRole;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static System.WeakReference EnterTheMapsScene()
+        {
+            EnterTheMap();
+            return new System.WeakReference(CCore.Client.MainWorldInstance.SceneGraph);
+        }
+
+        [Fact]
+        public void TheMapsSceneGoesWithTheWorldsCleanup()
+        {
+            using var state = new SharedState();
+            var scene = EnterTheMapsScene();
+            Assert.True(scene.IsAlive);
+            CCore.Client.MainWorldInstance.Cleanup();
+            System.GC.Collect();
+            System.GC.WaitForPendingFinalizers();
+            System.GC.Collect();
+            Assert.False(scene.IsAlive);
+        }
+
+        [Fact]
+        public void JoystickWalksTheChiefOneStepThroughTheWorldTick()
+        {
+            using var state = new SharedState();
+            var chief = EnterTheMap();
             Assert.NotNull(CCore.Client.MainWorldInstance.SceneGraph);
             var start = chief.Placement.GetLocation();
 

@@ -2,7 +2,7 @@
  * Builds simulated rigid bodies from each mesh part's physics data and, when a part has several
  * bodies, joins them into a ragdoll. Build and BuildByMesh both fill the shared RigidBodyList.
  * That list is then used to move all bodies together, to remove them from a scene, or to clean
- * them up. The ragdoll reference exists only when BuildByMesh has created one.
+ * them up. The ragdoll reference exists only when Build or BuildByMesh has created one.
  */
 using System.Collections.Generic;
 using SlimDX;
@@ -95,7 +95,7 @@ namespace PhysX
                 // bodies.
                 if (!singleBody)
                 {
-                    PhysicsRagdoll.CreateRagdoll(partBodies,data.JointDataList,mesh);
+                    ragdoll = PhysicsRagdoll.CreateRagdoll(partBodies,data.JointDataList,mesh);
                 }
             }
         }

@@ -56,8 +56,8 @@ namespace PhysX.Collider
         }
 
         /// <summary>
-        /// Allocates a fresh native shape on every call and saves it to the node. The record's own
-        /// material is not used here, only the default collider material.
+        /// Allocates a fresh native shape on every call, saves it to the node and releases it. The
+        /// record's own material is not used here, only the default collider material.
         /// </summary>
         public override void SaveToXND(XndNode node)
         {
@@ -72,6 +72,7 @@ namespace PhysX.Collider
 
             // Saves whatever the shape holds into the node's native pointer.
             DllImportAPI.vPhysXShape_SaveConvexToXnd(physShape, node.Ptr);
+            CSUtility.DllImportAPI.VIUnknown_Release(physShape);
         }
 
         /// <summary>

@@ -534,9 +534,12 @@ namespace PhysX.Rigid
         public override bool CopyFrom(ICopyable srcData)
         {
             PhysicsRigidBody srcPhysicsBody = srcData as PhysicsRigidBody;
-            this.CollidersList = srcPhysicsBody.CollidersList;
+            this.CollidersList = new List<PhysicsCollider>(srcPhysicsBody.CollidersList);
             this.Type = srcPhysicsBody.Type;
             this.PhysicsBodyInner = srcPhysicsBody.PhysicsBodyInner;
+            // The copy holds its own reference to the native actor, which its Cleanup releases.
+            if (this.PhysicsBodyInner != IntPtr.Zero)
+                CSUtility.DllImportAPI.VIUnknown_AddRef(this.PhysicsBodyInner);
             this.ID = srcPhysicsBody.ID;
             this.BoneID = srcPhysicsBody.BoneID;
             this.Location = srcPhysicsBody.Location;

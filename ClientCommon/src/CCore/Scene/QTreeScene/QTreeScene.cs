@@ -19,6 +19,8 @@ namespace CCore.Scene.QTreeScene
         public bool Dirty;
         private CSUtility.Support.AsyncObjManager<Guid, Actor> mAllSceneObjects = new CSUtility.Support.AsyncObjManager<Guid, Actor>();
 
+        // The handle the native scene calls back with; Cleanup frees it with the native scene.
+        GCHandle mCsHandle;
         QTreeSceneInfo mQTreeSceneInfo;
         public QTreeSceneInfo QTreeSceneInfo
         {
@@ -897,6 +899,8 @@ namespace CCore.Scene.QTreeScene
                     }, null);
                 mAllSceneObjects.Clear();
             }
+            if (mCsHandle.IsAllocated)
+                mCsHandle.Free();
             mIsValid = false;
         }
 
@@ -953,8 +957,8 @@ namespace CCore.Scene.QTreeScene
             Cleanup();
             
             // new c++场景对象
-            GCHandle csHandle = GCHandle.Alloc(this);
-            mScenePtr = DllImportAPI.vQTreeScene_New((IntPtr)csHandle);
+            mCsHandle = GCHandle.Alloc(this);
+            mScenePtr = DllImportAPI.vQTreeScene_New((IntPtr)mCsHandle);
 
             DllImportAPI.vSceneGraph_SetCreateSceneObjectEvent(mScenePtr, mCreateSceneObjectEvent);
             DllImportAPI.vSceneGraph_SetSceneObjectLoadFinishEvent(mScenePtr, mSceneObjectLoadFinishEvent);
@@ -991,8 +995,8 @@ namespace CCore.Scene.QTreeScene
         {
             mQTreeSceneInfo = info as QTreeSceneInfo;
 
-            GCHandle csHandle = GCHandle.Alloc(this);
-            mScenePtr = DllImportAPI.vQTreeScene_New((IntPtr)csHandle);
+            mCsHandle = GCHandle.Alloc(this);
+            mScenePtr = DllImportAPI.vQTreeScene_New((IntPtr)mCsHandle);
 
             fixed (vQTreeSceneInfo* pInfo = &mQTreeSceneInfo.Info)
             {
