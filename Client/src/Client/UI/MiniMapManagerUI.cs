@@ -109,7 +109,7 @@ namespace Client.UI
                             if (role != null && role.HeaderImageRoundTexture != string.Empty)
                             {
                                 texture.LoadTexture(role.HeaderImageRoundTexture);
-                                if (HeadImage != null && role != null)
+                                if (HeadImage != null)
                                 {
                                     HeadImage.State.Material.SetTexture("HeadIcon", texture);
                                 }
